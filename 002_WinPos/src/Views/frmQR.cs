@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace WinPos.Views
+{
+    public partial class frmQR : Form
+    {
+        public frmQR()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using log4net;
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using WinPos.Models.Master;
+using WinPos.Log;
+using System.Net.Http;
+using Newtonsoft.Json;
+using WinPos.Models.Reponse;
+using WinPos.Models.Entity;
+using WinPos.Common;
+using log4net.Config;
+
+
+
+namespace WinPos
+{
+    static class Program
+    {
+        private static readonly ILogService log = new FileLogService(MethodBase.GetCurrentMethod().DeclaringType);
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            try
+            {
+                //  Set GlobalContext.Properties["APP_LOG_PATH"] value
+                log4net.GlobalContext.Properties["APP_LOG_PATH"] = System.IO.Directory.GetCurrentDirectory() + "\\Log\\";
+
+                string log4NetPropertiesLogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config/Log4NetConfig.xml");
+
+                //  Initialize / configure the log4net logging system by watching the log4net configuration file
+                XmlConfigurator.ConfigureAndWatch(new FileInfo(log4NetPropertiesLogPath));
+
+                string logFileName = log.GetLogFileName();
+
+                //  If the logFileName is empty, throw exception to stop the process
+                if (String.IsNullOrEmpty(logFileName))
+                {
+                    throw new Exception("Error Application Start - Can not get application log file name");
+                }
+
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                Application.Run(new Views.frmMain());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+        }
+    }
+}
