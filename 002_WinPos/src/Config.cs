@@ -10,7 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Log;
-using WinPos.Models.Master;
+using static WinPos.Models.Master;
 
 namespace WinPos
 {

@@ -3,12 +3,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using WinPos.Models.Master;
 using WinPos.Log;
 using System.Net.Http;
 using Newtonsoft.Json;
-using WinPos.Models.Reponse;
-using WinPos.Models.Entity;
 using WinPos.Common;
 using log4net.Config;
 

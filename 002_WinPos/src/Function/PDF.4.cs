@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using iTextSharp.text;
 using System.IO.Ports;
 using System.Data;
 using PdfSharp.Pdf;
@@ -14,7 +13,6 @@ using WinPos.Dialogs.Receipt;
 using WinPos.Log;
 using WinPos.Common;
 using System.Collections;
-using iTextSharp.text.pdf;
 using System.Net;
 
 namespace WinPos.Function

@@ -8,7 +8,7 @@ using WinPos.Models;
 
 namespace WinPos.Function
 {
-    class PDF : IDisposable
+    partial class PDF : IDisposable
     {
 
         public static int GetHeight;

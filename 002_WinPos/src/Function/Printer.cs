@@ -1,5 +1,3 @@
-using BarcodeLib;
-using BusinessRefinery.Barcode;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;

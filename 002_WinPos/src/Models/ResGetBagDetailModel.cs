@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WinFormClinic.Models.GetDataBilling;
 using WinPos.Models;
 
 namespace WinPos.Models

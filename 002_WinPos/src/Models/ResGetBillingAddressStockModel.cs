@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WinFormClinic.Models.GetDataBilling;
 
 namespace WinPos.Models
 {

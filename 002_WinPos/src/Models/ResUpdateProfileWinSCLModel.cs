@@ -1,4 +1,3 @@
-using WinFormClinic.Models.GetDataBilling;
 
 namespace WinPos.Models
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WinFormClinic.Models.GetDataBilling;
 
 namespace WinPos.Models
 {

@@ -17,8 +17,6 @@ using System.Collections.Generic;
 using WinPos.Const;
 using WinPos.Services;
 using WinPos.Models.LMS;
-using BarcodeLib;
-using ThoughtWorks.QRCode.Codec;
 using WinPos.Extensions.D2HPrint;
 using WinPos.Models.Request;
 using static QRCoder.PayloadGenerator;

@@ -1,4 +1,3 @@
-using BusinessRefinery.Barcode;
 using Microsoft.VisualBasic;
 using Spire.Pdf.Graphics.Filters;
 using System;

@@ -9,7 +9,6 @@ using WinPos.Views;
 using WinPos.Models;
 using WinPos.Common;
 using System.Drawing.Printing;
-using BarcodeLib;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using WinPos.Services.Receive;
@@ -20,7 +19,6 @@ using WinPos.ThaiPost.Services;
 using WinPos.Log;
 using WinPos.Services.DomainServices.Shipping;
 using WinPos.Models.Actions;
-using PosLanguage;
 using WinPos.Services.IMPSystem;
 
 namespace WinPos.Views

@@ -16,7 +16,7 @@ using WinPos.Function;
 using WinPos.Helpers;
 using WinPos.Models;
 using WinPos.Models.Feature;
-using WinPos.Models.Master;
+using static WinPos.Models.Master;
 using WinPos.Services;
 
 namespace WinPos.Views

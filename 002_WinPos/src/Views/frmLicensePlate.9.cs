@@ -1,4 +1,3 @@
-using BarcodeLib;
 using WinPos.Common;
 using WinPos.Const;
 using WinPos.Models;

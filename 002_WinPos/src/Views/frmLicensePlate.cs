@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data.OleDb;
 using Newtonsoft.Json;
-using KWMaster;
 using System.Net.Http;
 using WinPos.Models;
 using WinPos.Services;

@@ -10,7 +10,7 @@ using log4net;
 using OfficeOpenXml;
 
 using WinPos.Models;
-using WinPos.Models.Master;
+using static WinPos.Models.Master;
 using WinPos.Models.API;
 using WinPos.Models.Customers;
 using WinPos.Models.User;

@@ -1,5 +1,4 @@
 using Ardalis.SmartEnum;
-using BarcodeLib;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using EDCLibrary;

@@ -1,8 +1,5 @@
-using BarcodeLib;
 using log4net;
 using Newtonsoft.Json;
-using SPC_Management;
-using SPS.EDC.CreditCard;
 using System;
 using System.Collections.Generic;
 using System.Data;

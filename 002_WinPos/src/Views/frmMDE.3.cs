@@ -1,4 +1,4 @@
-using ConstantCenter;
+using static WinPos.ConstantCenter;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,7 +9,7 @@ using Microsoft.VisualBasic;
 using WinPos.Function;
 using WinPos.Log;
 using WinPos.Models;
-using WinPos.Models.Master;
+using static WinPos.Models.Master;
 using WinPos.Models.Receive;
 using WinPos.Models.Feature;
 

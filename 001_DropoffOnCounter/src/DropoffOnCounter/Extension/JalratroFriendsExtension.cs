@@ -2,7 +2,7 @@ using DropoffOnCounter.Common;
 using DropoffOnCounter.Extension.EstimateDelDate;
 using DropoffOnCounter.Log;
 using DropoffOnCounter.Models.JalratroFriends;
-using DropoffOnCounter.Models.MasterData;
+using static DropoffOnCounter.Models.MasterData;
 using DropoffOnCounter.Models.Shipment;
 using DropoffOnCounter.Views.Dialog;
 using DropoffOnCounter.Helpers;

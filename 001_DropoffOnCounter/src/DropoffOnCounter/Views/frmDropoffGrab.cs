@@ -1,9 +1,9 @@
 using DropoffOnCounter.Common;
 using DropoffOnCounter.Helpers;
 using DropoffOnCounter.Models;
-using DropoffOnCounter.Models.FirstMileModels;
+using static DropoffOnCounter.Models.FirstMileModels;
 using DropoffOnCounter.Models.Grab;
-using DropoffOnCounter.Models.MasterData;
+using static DropoffOnCounter.Models.MasterData;
 using DropoffOnCounter.Models.Shipment;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
