@@ -527,5 +527,12 @@ namespace WinPos.PosWebService {
             this.InvokeAsync("RALRIVEX_GET_Consignment_Service", new object[] {
                         InputParameter}, this.RALRIVEX_GET_Consignment_ServiceOperationCompleted, userState);
         }
+
+        private void OnRALRIVEX_GET_Consignment_ServiceOperationCompleted(object arg) {
+            if ((this.RALRIVEX_GET_Consignment_ServiceCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.RALRIVEX_GET_Consignment_ServiceCompleted(this, new RALRIVEX_GET_Consignment_ServiceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }
