@@ -14,6 +14,7 @@ namespace WinPos.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:18080/edi")]
         public string WinPos_PosWebService_EdiServices {
             get {
                 return ((string)(this["WinPos_PosWebService_EdiServices"]));
