@@ -9,7 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using WeightLibrary.WeightScale;
+using static WeightLibrary.WeightScale;
 using WinPos.Common;
 using WinPos.Const;
 using WinPos.Const.AssessorialRating;
