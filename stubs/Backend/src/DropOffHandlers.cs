@@ -201,7 +201,19 @@ namespace Backend
             foreach (var booking in ((JArray)seed["bookings"]).OfType<JObject>())
                 foreach (var parcel in booking["parcels"].OfType<JObject>())
                     if (string.Equals((string)parcel["consignment"], consignment, StringComparison.OrdinalIgnoreCase)) return (booking, parcel);
-            return (null, null);
+            // A JalratroFriends (KF) consignment (data/kfbatches.json) goes through the same drop-off steps: its batch stands for the booking.
+            var batches = (JArray)seed["kfbatches"];
+            var kf = LibraryHandlers.KfConsignment(batches, consignment);
+            if (kf == null) return (null, null);
+            var batch = batches.First(b => b["consignments"].Any(x => (string)x["consignmentNo"] == (string)kf["consignmentNo"]));
+            return (new JObject { ["bookingNo"] = batch["batchNo"], ["branchId"] = seed.BranchId }, new JObject
+            {
+                ["consignment"] = kf["consignmentNo"], ["size"] = kf["packages"].First()["sizeId"], ["totalPackage"] = kf["packages"].Count(),
+                ["sender_name"] = kf["senderName"], ["sender_mobile"] = kf["senderMobile1"], ["sender_address"] = kf["senderAddress"], ["sender_province"] = kf["senderProvince"],
+                ["recipient_name"] = kf["recipientName"], ["recipient_mobile"] = kf["recipientMobile1"], ["recipient_address"] = kf["recipientAddress"],
+                ["recipient_subdistrict"] = kf["recipientSubdistrict"], ["recipient_district"] = kf["recipientDistrict"], ["recipient_province"] = kf["recipientProvince"],
+                ["recipient_zipcode"] = kf["recipientZipcode"],
+            });
         }
 
         private static IEnumerable<string> Consignments(JObject received) =>

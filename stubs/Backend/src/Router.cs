@@ -25,6 +25,10 @@ namespace Backend
         public NameValueCollection Query { get; }
         public string Body { get; }
         public Dictionary<string, string> Values { get; }
+        /// <summary>The body as received (multipart uploads keep their bytes here), its Content-Type, and this server's own address.</summary>
+        public byte[] RawBody { get; set; }
+        public string ContentType { get; set; }
+        public string BaseUrl { get; set; }
 
         private JToken _json;
         /// <summary>The body as JSON (an empty object when there is none). A body that is a JSON string holding JSON is unwrapped.</summary>

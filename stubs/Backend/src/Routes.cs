@@ -10,6 +10,8 @@ namespace Backend
         public const string DropOff = "/dropoff";         // DropOffAPI:URL
         public const string FirstmilePos = "/firstmilepos"; // FirstmilePosAPI:URL
         public const string PosPrice = "/posprice";       // [POSPrice]
+        // Also served, written in the handlers: /webapi ([WebAPI]), /cms ([WebCMSAPI]), /pgw ([WebAPIPaymentGateway]), /scltoken ([WebAPIGetTokenSCL]),
+        // /customerio, /addressio, /loyalty (KeLoyaltyApiUrl), /firstmile (FirstmileMembers), /webstock, /scl, /kf (DRABENEXFrinedsAPI:URL), /otp (OTPAPI:URL).
 
         public static Router Build(Store store)
         {
@@ -18,6 +20,12 @@ namespace Backend
             ShipmentHandlers.Register(router, store);
             DropOffHandlers.Register(router, store);
             PriceHandlers.Register(router, store);
+            ReportHandlers.Register(router, store);
+            CutoffHandlers.Register(router, store);
+            PaymentHandlers.Register(router, store);
+            LibraryHandlers.Register(router, store);
+            MemberHandlers.Register(router, store);
+            ServiceHandlers.Register(router, store);
             return router;
         }
     }

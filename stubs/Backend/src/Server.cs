@@ -76,9 +76,13 @@ namespace Backend
         private void Handle(HttpListenerContext context)
         {
             var request = context.Request;
-            string body;
-            using (var reader = new StreamReader(request.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
-            var call = new Call(request.HttpMethod, request.Url.AbsolutePath, request.Url.Query, body);
+            var raw = new MemoryStream();
+            request.InputStream.CopyTo(raw);
+            var body = Encoding.UTF8.GetString(raw.ToArray());
+            var call = new Call(request.HttpMethod, request.Url.AbsolutePath, request.Url.Query, body)
+            {
+                RawBody = raw.ToArray(), ContentType = request.ContentType, BaseUrl = BaseUrl,
+            };
             var logged = new LoggedRequest
             {
                 Method = call.Method,
@@ -104,7 +108,7 @@ namespace Backend
                 if (_requests.Count > KeptRequests) _requests.RemoveAt(0);
             }
             Console.WriteLine("{0:HH:mm:ss} {1} {2}{3} {4}{5}", DateTime.Now, call.Method, call.Path, request.Url.Query,
-                reply.StatusCode, body.Length > 0 ? " " + body : "");
+                reply.StatusCode, body.Length == 0 ? "" : (request.ContentType ?? "").StartsWith("multipart/") ? " [" + request.ContentType + ", " + raw.Length + " bytes]" : " " + body);
             if (reply.StatusCode == 404) Console.WriteLine("  no answer for " + call.Method + " " + call.Path);
 
             try
