@@ -10,14 +10,12 @@ using WinPos.Log;
 using WinPos.Models;
 using System.Configuration;
 using System.Collections;
-using WinPos.Printer;
 using WinPos.Views;
 using System.Reflection;
 using System.Globalization;
 using System.Text;
 using Microsoft.VisualBasic;
 using WinPos.Views.POS;
-using WinPos.Manager;
 using System.Net.Http.Headers;
 using System.Net.Http;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using static WinPos.ConstantCenter;
 
 namespace WinPos.Extensions
@@ -29,6 +30,22 @@ namespace WinPos.Extensions
                 Group value = m.Groups["value"];
                 return m.Value.Substring(0, value.Index - m.Index) + MaskValue(value.Value, type.Value) + "\"";
             });
+        }
+
+        /// <summary>
+        /// "UsedSFLicensePlate" gives "used_sf_license_plate".
+        /// </summary>
+        public static string ToSnakeCase(string text)
+        {
+            return Regex.Replace(text, "(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", "_").ToLower();
+        }
+
+        /// <summary>
+        /// A warning box; "|" in the content starts a new line.
+        /// </summary>
+        public static void PopupAlert(this string content, string caption)
+        {
+            MessageBox.Show(content.Replace("|", Environment.NewLine), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private static MaskingType? GetMaskingType(string key)

@@ -1,5 +1,6 @@
 namespace WinPos.Models
 {
+    using DropoffOnCounter.Models;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System.Net;
+using DropoffOnCounter.Models;
 
 namespace WinPos.Models
 {

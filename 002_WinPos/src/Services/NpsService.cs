@@ -397,7 +397,7 @@ namespace WinPos.Services
                         BaseUrl = ConfigurationManager.AppSettings["ApiUrl"].ToString(),
                         Endpoint = string.Format("NPS/config/{0}/{1}", branchID, npsId),
                         AppId = _config.getAppIDServerless(),
-                        AppKey = _config.getAppIDServerless()
+                        AppKey = _config.getAppKeyServerless()
                     };
 
                     // A null response, an unsuccessful response or a null Value all leave the
@@ -442,7 +442,7 @@ namespace WinPos.Services
                         BaseUrl = ConfigurationManager.AppSettings["ApiUrl"].ToString(),
                         Endpoint = string.Format("NPS/quota_remainder/{0}/{1}", branchID, npsId),
                         AppId = _config.getAppIDServerless(),
-                        AppKey = _config.getAppIDServerless()
+                        AppKey = _config.getAppKeyServerless()
                     };
 
                     // A failure yields an empty list here, and CheckQuotaRemainderNPS treats that
@@ -488,7 +488,7 @@ namespace WinPos.Services
                         BaseUrl = ConfigurationManager.AppSettings["ApiUrl"].ToString(),
                         Endpoint = "NPS/Create",
                         AppId = _config.getAppIDServerless(),
-                        AppKey = _config.getAppIDServerless(),
+                        AppKey = _config.getAppKeyServerless(),
                         Data = new CreateNpsModel
                         {
                             NpsId = npsId,
@@ -540,7 +540,7 @@ namespace WinPos.Services
                         BaseUrl = ConfigurationManager.AppSettings["ApiUrl"].ToString(),
                         Endpoint = "NPS/reprint_receipt",
                         AppId = _config.getAppIDServerless(),
-                        AppKey = _config.getAppIDServerless(),
+                        AppKey = _config.getAppKeyServerless(),
                         Data = new NpsReprintReceiptModel
                         {
                             NpsId = npsId,

@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Const;
 using WinPos.Extensions;
-using WinPos.Forms;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Models.Feature;
 using WinPos.Models.Shipment;
 using static WinPos.Const.PaymentConst;
 using static WinPos.Models.Shipment.ShipmentIssueModel;
-using static WinPos.Models.Shipment.ShipmentModel;
 
 namespace WinPos.Services.Base
 {

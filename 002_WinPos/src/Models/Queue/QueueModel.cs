@@ -1,0 +1,6 @@
+namespace WinPos.Models.Queue
+{
+    public class QueueModel
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace WinPos.Models.SF
+{
+    public class SFServicesModel
+    {
+    }
+
+    public class SFServicesFeeModel
+    {
+    }
+
+    public class SFInternationalSender
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace WinPos.Models.Shipment
+{
+    public class ShipmentIssueModel
+    {
+    }
+}
