@@ -67,7 +67,7 @@ namespace WinPos.Extensions
             return key.Equals(name, StringComparison.OrdinalIgnoreCase);
         }
 
-        private static string MaskValue(string value, MaskingType type)
+        internal static string MaskValue(string value, MaskingType type)
         {
             switch (type)
             {

@@ -33,6 +33,11 @@ namespace WinPos.Models
         public string consignmentNo { get; set; }
         public int packageNo { get; set; }
         public string packageType { get; set; }
+        public string packageSize { get; set; }
+        public string zoneId { get; set; }
+        public string zonePrice { get; set; }
+        public bool isWeighted { get; set; }
+        public bool isUsePromotionAlready { get; set; }
         public double discountAmount { get; set; }
         public double Surcharge { get; set; }
     }
@@ -40,6 +45,7 @@ namespace WinPos.Models
     public class ShipmentMDE
     {
         public bool check { get; set; }
+        public bool AllowDiscount { get; set; }
         public string consignmentNo { get; set; }
         public string sender { get; set; }
         public string idCard { get; set; }
