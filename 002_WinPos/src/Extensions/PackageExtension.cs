@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using WinPos.Models;
 using WinPos.Services.Base;
 
 namespace WinPos.Extensions
 {
+    /// <summary>
+    /// Package sizes and their prices from the branch master data (RateSurcharge, vas).
+    /// </summary>
     public static class PackageExtension
     {
         /// <summary>
@@ -22,6 +26,81 @@ namespace WinPos.Extensions
         public static int AdjustServiceByPostalCode(this string packageId, string postalCode)
         {
             return Master.oMasterData.masterBlockSize?.FirstOrDefault(x => x.postalCode == postalCode && x.packageId == packageId && x.isActive)?.serviceAdjust ?? 0;
+        }
+
+        public static MasterRateSurcharge GetRateSurcharge(string packageType)
+        {
+            return Master.oMasterData.RateSurcharge?.FirstOrDefault(x => x.packageType == packageType);
+        }
+
+        public static string GetPackageDescription(this string packageType)
+        {
+            return GetRateSurcharge(packageType)?.sizeDesc;
+        }
+
+        public static string GetSizeID(this string packageType)
+        {
+            return GetRateSurcharge(packageType)?.sizeId;
+        }
+
+        public static string GetPackageTypeBySizeDesc(this string sizeDesc)
+        {
+            return Master.oMasterData.RateSurcharge?.FirstOrDefault(x => x.sizeDesc == sizeDesc)?.packageType;
+        }
+
+        public static string GetPackageType(this string sizeId)
+        {
+            return Master.oMasterData.RateSurcharge?.FirstOrDefault(x => x.sizeId == sizeId)?.packageType;
+        }
+
+        public static BoxSize GetBoxSize(this string sizeId)
+        {
+            MasterRateSurcharge rate = Master.oMasterData.RateSurcharge?.FirstOrDefault(x => x.sizeId == sizeId);
+            return rate == null ? null : new BoxSize { size = rate.sizeId, packageType = rate.packageType, sizeDesc = rate.sizeDesc, maxWeight = rate.weightMax, groupType = rate.groupType };
+        }
+
+        /// <summary>
+        /// The displayed sizes of the given size groups, in sequence order.
+        /// </summary>
+        public static List<MasterRateSurcharge> GetMasterRateSurcharge(IEnumerable<string> sizeGroups)
+        {
+            return (Master.oMasterData.RateSurcharge ?? new List<MasterRateSurcharge>())
+                .Where(x => (x.isDisplay ?? false) && sizeGroups.Contains(x.sizeGroup))
+                .OrderBy(x => x.sequence)
+                .ToList();
+        }
+
+        /// <summary>
+        /// The size charged for a parcel: the smallest size of the list (all sizes by default) that
+        /// is at least the parcel's own size and holds its weight; "" when none does.
+        /// </summary>
+        public static string GetDimWeightPackageId(this string packageType, double weight, List<MasterRateSurcharge> rateSurcharges = null)
+        {
+            List<MasterRateSurcharge> rates = rateSurcharges ?? Master.oMasterData.RateSurcharge ?? new List<MasterRateSurcharge>();
+            MasterRateSurcharge own = rates.FirstOrDefault(x => x.packageType == packageType);
+            return rates.Where(x => own != null && x.weightMax >= own.weightMax && x.weightMax >= weight)
+                .OrderBy(x => x.weightMax)
+                .FirstOrDefault()?.packageType ?? string.Empty;
+        }
+
+        /// <summary>
+        /// The packaging price of a package type (its VAS), VAT included; vat gets the VAS's VAT
+        /// percent.
+        /// </summary>
+        public static double RetrieveSurchargePackaging(this string packageType, ref int vat)
+        {
+            MasterVAS vas = Master.oMasterData.vas?.FirstOrDefault(x => x.vasId == packageType);
+            vat = vas?.vat ?? 0;
+            return vas?.unitPrice ?? 0;
+        }
+
+        /// <summary>
+        /// The packaging price PVS gave, with vat set to the package VAS's VAT percent.
+        /// </summary>
+        public static double RetrieveSurchargePackagingByPVS(string packageType, ref int vat, double price)
+        {
+            RetrieveSurchargePackaging(packageType, ref vat);
+            return price;
         }
     }
 }

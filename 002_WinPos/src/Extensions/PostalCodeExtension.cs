@@ -17,5 +17,13 @@ namespace WinPos.Extensions
         {
             return postalCodeId.GetPostalCodeInfo()?.postalCode;
         }
+
+        /// <summary>
+        /// The id of a postal code in a district (tambon), or null when the master data has none.
+        /// </summary>
+        public static string GetPostalCodeID(this string postalCode, string district)
+        {
+            return Master.oMasterData.PostalCode?.FirstOrDefault(x => x.postalCode == postalCode && x.district == district)?.postalCodeId;
+        }
     }
 }

@@ -41,11 +41,12 @@ namespace WinPos.Extensions
         }
 
         /// <summary>
-        /// A warning box; "|" in the content starts a new line.
+        /// A message box with the error icon, or the warning icon when showErrorIcon is false;
+        /// "|" in the content starts a new line.
         /// </summary>
-        public static void PopupAlert(this string content, string caption)
+        public static void PopupAlert(this string content, string caption, bool showErrorIcon = true)
         {
-            MessageBox.Show(content.Replace("|", Environment.NewLine), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(content.Replace("|", Environment.NewLine), caption, MessageBoxButtons.OK, showErrorIcon ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
         }
 
         private static MaskingType? GetMaskingType(string key)
