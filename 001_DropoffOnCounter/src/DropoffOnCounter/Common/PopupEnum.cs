@@ -1,6 +1,4 @@
 using Ardalis.SmartEnum;
-using DropoffOnCounter.Models.SF.Request;
-using DropOffOnCounter.Models.KF.Resposne;
 
 namespace DropoffOnCounter.Common
 {

@@ -168,7 +168,7 @@ namespace DropoffOnCounter.Extension
             }
             else
             {
-                var frmDialog = new frmShowDialogCustom1(WarningEnum.consignmentNotMatching.Name, WarningEnum.consignmentNotMatching.Value, "รับทราบ");
+                new frmShowDialogCustom1(WarningEnum.consignmentNotMatching.Name, WarningEnum.consignmentNotMatching.Value, "รับทราบ").ShowDialog();
             }
             _logger.Info($"{SmartLog.endMethod}{MethodBase.GetCurrentMethod().Name}()");
         }
@@ -208,7 +208,7 @@ namespace DropoffOnCounter.Extension
                 }
                 else if (!(batchResponse.Data.Batches.Count() > 0))
                 {
-                    var dlg = new frmShowDialogCustom1(WarningEnum.notHaveBatch.Name, WarningEnum.notHaveBatch.Value, "ตกลง");
+                    new frmShowDialogCustom1(WarningEnum.notHaveBatch.Name, WarningEnum.notHaveBatch.Value, "ตกลง").ShowDialog();
                     return;
                 }
                 else
@@ -238,7 +238,7 @@ namespace DropoffOnCounter.Extension
                 // batch.
                 await dgvBatch.Rows[0].Cells[1].Value.ToString().GetConsignment(dgvReceive, dgvConfirm, chkAll);
                 txtConsignment.ClearAndFocus();
-                txtConsignment.Enabled();
+                txtConsignment.Enabled = true;
                 btnConfirm.Disabled();
                 btnPrint.Disabled();
             }
@@ -251,7 +251,7 @@ namespace DropoffOnCounter.Extension
             dgvReceive.Clear();
             // Select-all is re-enabled and unchecked each time, because the receive grid it acts
             // on has just been cleared.
-            chkAll.Enabled();
+            chkAll.Enabled = true;
             chkAll.Checked = false;
             ConsignmentResponse consignmentResponse = await apiParsing.GetAPIWIthQueryString<ConsignmentResponse>(
               sApiKFDetail.urlApi,

@@ -1,5 +1,5 @@
 using DropoffOnCounter.Common;
-using DropoffOnCounter.DataSet;
+using DropoffOnCounter.DataSets;
 using DropoffOnCounter.Extension;
 using DropoffOnCounter.Extension.EstimateDelDate;
 using DropoffOnCounter.Log;

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using static DropoffOnCounter.Helpers.ApiHelper;
-using static DropoffOnCounter.Models.MasterData.DataGrid;
 
 namespace DropoffOnCounter.Views
 {
