@@ -9,7 +9,7 @@ namespace DropoffOnCounter.Models
     /// and feature settings. Fields without an initializer stay null until assigned, so readers
     /// must not assume they are loaded.
     /// </summary>
-    class MasterData
+    public class MasterData
     {
         #region Constants
         /// <summary>

@@ -1,0 +1,201 @@
+using DropoffOnCounter.Extension;
+using DropoffOnCounter.Extension.EstimateDelDate;
+using DropoffOnCounter.Helpers;
+using DropoffOnCounter.Models;
+using DropoffOnCounter.Models.JalratroFriends;
+using DropoffOnCounter.Models.Kafka;
+using DropoffOnCounter.Models.Shipment;
+using DropoffOnCounter.Services.CutOffTime;
+using DropoffOnCounter.Services.Kafka;
+using DropoffOnCounter.Services.SF;
+using DropoffOnCounter.Views;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WinPos.Tests
+{
+    public class DropoffTests
+    {
+        /// <summary>
+        /// A local HTTP server on 127.0.0.1: answers each request with reply(method, path) and keeps
+        /// what it got.
+        /// </summary>
+        private sealed class Server : IDisposable
+        {
+            private readonly HttpListener _listener = new HttpListener();
+            public readonly List<(string Method, string Url, NameValueCollection Headers, string Body)> Requests = new List<(string, string, NameValueCollection, string)>();
+            public readonly string Url;
+
+            public Server(Func<string, string, (int, string)> reply)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                Url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}";
+                probe.Stop();
+                _listener.Prefixes.Add(Url + "/");
+                _listener.Start();
+                Task.Run(() =>
+                {
+                    while (true)
+                    {
+                        HttpListenerContext c;
+                        try { c = _listener.GetContext(); } catch { return; }
+                        string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                        lock (Requests) Requests.Add((c.Request.HttpMethod, c.Request.Url.PathAndQuery, c.Request.Headers, body));
+                        (int status, string json) = reply(c.Request.HttpMethod, c.Request.Url.PathAndQuery);
+                        byte[] bytes = Encoding.UTF8.GetBytes(json);
+                        c.Response.StatusCode = status;
+                        c.Response.ContentType = "application/json";
+                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        c.Response.Close();
+                    }
+                });
+            }
+
+            public void Dispose() => _listener.Close();
+        }
+
+        [Fact]
+        public void PopUpButtonsGiveOkYesAndCancelAndContactShowsTheChannels()
+        {
+            bool contactShown = false;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form contact = Application.OpenForms.OfType<frmChanelContact>().FirstOrDefault();
+                    if (contact != null) { contactShown = true; contact.Close(); }
+                };
+                timer.Start();
+                DialogResult Click(string button)
+                {
+                    using (frmDropOffPopUp popup = new frmDropOffPopUp())
+                    {
+                        popup.Show();
+                        ((Button)popup.Controls.Find(button, true)[0]).PerformClick();
+                        return popup.DialogResult;
+                    }
+                }
+                Assert.Equal(DialogResult.OK, Click("btPopUpConfirm"));
+                Assert.Equal(DialogResult.Cancel, Click("btBack"));
+                Assert.False(contactShown);
+                Assert.Equal(DialogResult.Yes, Click("btContactService"));
+                Assert.True(contactShown);
+            }
+        }
+
+        [Fact]
+        public void WeighedPackageIsSavedToDropOffSaveTempShipmentWithAppHeaders()
+        {
+            string status = "200";
+            using (Server server = new Server((m, p) => (200, "{\"status\":{\"statusCode\":\"" + status + "\"}}")))
+            {
+                MasterData.sApiDetail = new MasterData.ApiDetail { urlApi = server.Url + "/serverless", appId = "id1", appKey = "key1" };
+                MasterData.sProfile = new MasterData.Profile { branchId = "B01" };
+                MasterData.sUser = new MasterData.User { userId = "U01" };
+                List<ResPrintLPPackageDetail> packages = new List<ResPrintLPPackageDetail> { new ResPrintLPPackageDetail { consignmentNo = "GRB0000000011", packageNo = 1, dimWeight = 2.5, dimBreadth = 1, dimLength = 1, dimHeight = 1 } };
+
+                Assert.True(packages.SaveTempShipment());
+                status = "500";
+                Assert.False(packages.SaveTempShipment());
+
+                var request = server.Requests[0];
+                JObject body = JObject.Parse(request.Body);
+                Assert.Equal(("POST", "/serverless/DropOff/SaveTempShipment", "id1", "key1"), (request.Method, request.Url, request.Headers["appId"], request.Headers["appKey"]));
+                Assert.Equal(("GRB0000000011", 2.5, "B01", "U01"), ((string)body["consignmentNo"], (double)body["dimWeight"], (string)body["branchId"], (string)body["userId"]));
+            }
+        }
+
+        [Fact]
+        public void KafkaDropStatusPostsWithAppHeadersAndSucceedsOnlyOnCode200()
+        {
+            int code = 200;
+            using (Server server = new Server((m, p) => (200, "{\"response_code\":" + code + ",\"response_description\":\"x\"}")))
+            {
+                MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = server.Url + "/posweb/", appId = "id1", appKey = "key1" };
+                Assert.True(KafkaService.SendKafka(new DropStatusProduceRequest { ConsignmentNo = "CON1", Detail = "{}" }));
+                code = 500;
+                Assert.False(KafkaService.SendKafka(new DropStatusProduceRequest { ConsignmentNo = "CON1", Detail = "{}" }));
+
+                var request = server.Requests[0];
+                Assert.Equal(("POST", "/posweb/kafka/sync-drop-status", "id1", "key1", "CON1"), (request.Method, request.Url, request.Headers["app_id"], request.Headers["app_key"], (string)JObject.Parse(request.Body)["consignment-no"]));
+            }
+        }
+
+        [Fact]
+        public void CutoffTimeIsFetchedForTheBranchAndKeptOnlyForToday()
+        {
+            DateTime cutoff = DateTime.Today.AddHours(17);
+            using (Server server = new Server((m, p) => (200, "{\"response_code\":200,\"result\":{\"branch_id\":\"B01\",\"cutoff_time\":\"" + cutoff.ToString("s") + "\"}}")))
+            {
+                MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = server.Url + "/posweb", appId = "id1", appKey = "key1" };
+                MasterData.sProfile = new MasterData.Profile { branchId = "B01" };
+                MasterData.CutoffTimeToday = null;
+
+                Assert.Equal(cutoff, CutoffTimeService.GetCutoffTimeHistory());
+                Assert.Equal(cutoff, CutoffTimeService.GetCutoffTimeHistory());
+                Assert.Equal(("GET", "/posweb/cutoff-time?branch_id=B01"), (server.Requests.Single().Method, server.Requests.Single().Url));
+
+                MasterData.CutoffTimeToday = cutoff.AddDays(-1);
+                Assert.Equal(cutoff, CutoffTimeService.GetCutoffTimeHistory());
+                Assert.Equal(2, server.Requests.Count);
+            }
+        }
+
+        [Fact]
+        public void SFCloudPrintFollowsAQueuedJobToTheLabelUrl()
+        {
+            using (Server server = new Server((m, p) => m == "POST"
+                ? (202, "\"sf/jobs/7\"")
+                : (200, "{\"response_code\":200,\"result\":{\"obj\":{\"files\":[{\"url\":\"http://127.0.0.1/label.pdf\"}]}}}")))
+            {
+                MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = server.Url + "/posweb/", appId = "id1", appKey = "key1" };
+                MasterData.sProfile = new MasterData.Profile { branchId = "B01" };
+
+                Assert.Equal("http://127.0.0.1/label.pdf", SFService.SFCloudPrintPDF(new List<StandardLP> { new StandardLP { ConsignmentNo = "CON1", PackageNo = 1, QTY = 1 } }));
+                Assert.Equal(new[] { "POST /posweb/sf/cloud-print", "GET /posweb/sf/jobs/7" }, server.Requests.Select(r => r.Method + " " + r.Url));
+                Assert.Equal("CON1", (string)JObject.Parse(server.Requests[0].Body)["shipment_mde"]["consignment_no"]);
+            }
+        }
+
+        [Fact]
+        public void EstimatedDeliveryDateAddsTransitDaysSkippingDeliveryHolidaysAtCommitTime()
+        {
+            MasterData.sMasterData = new MasterData.ProfileServerless
+            {
+                services = new List<MasterData.MasterServices> { new MasterData.MasterServices { serviceCode = "2D", transitDay = 2, commitTime = new DateTime(2000, 1, 1, 17, 30, 0) } },
+                operationHolidays = new List<MasterData.OperationHolidaysModel>
+                {
+                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(1), isActive = true, isDel = true },
+                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(2), isActive = false, isDel = true },
+                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(3), isActive = true, isDel = false },
+                }
+            };
+            ConsignmentDetailResponse detail = new ConsignmentDetailResponse { Data = new ConsignmentDetailResponse.ConsignmentDetail { ConsignmentNo = "CON1", ServiceCode = "2D" } };
+
+            Assert.Equal(DateTime.Today.AddDays(3).AddHours(17.5), detail.ConvertConsigntoShipment().tb_ShipmentDropOff.estDelDate);
+            Assert.Equal(DateTime.Today.ToString("yyyyMMdd") + " 00:00:00", "CON1".GetEstDelDate("XX"));
+            Assert.Equal("05/01/2025", new DateTime(2025, 1, 5).GetEstimateDelDate());
+        }
+
+        [Fact]
+        public void LogMaskingHidesPasswordsWhollyAndPhonesInTheMiddle()
+        {
+            string masked = "{\"recipientMobile\":\"0812345678\",\"userPassword\":\"secret\",\"name\":\"Somchai\"}".Masking();
+
+            Assert.Equal("{\"recipientMobile\":\"08XXXX5678\",\"userPassword\":\"******\",\"name\":\"Somchai\"}", masked);
+            Assert.Equal("08X", "081".MaskingTelephone());
+        }
+    }
+}
