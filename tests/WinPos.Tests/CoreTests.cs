@@ -40,7 +40,6 @@ namespace WinPos.Tests
             Assert.DoesNotContain("0812345678", text);
         }
 
-#if CORE_MASTER // Need Master.cs (waits for EDCLibrary, stubs) and Object.cs (the library's MassageAlert): drop this #if and its #endif then.
         /// <summary>
         /// A local HttpListener that records the one request it gets and answers it.
         /// </summary>
@@ -206,6 +205,5 @@ namespace WinPos.Tests
             Assert.Equal(50m, "58000".GetRASPrice("58000-01", "M", 12));
             Assert.Equal(0m, "10500".GetRASPrice("10500-01", "S", 1));
         }
-#endif
     }
 }
