@@ -190,6 +190,7 @@ namespace WinPos.Models
             public string ProductID = string.Empty;
             public string ConsignmentNo = string.Empty;
             public decimal PromotionDiscountAmount = new decimal();
+            public string ZoneName = string.Empty;
         }
         public class User
         {
@@ -367,6 +368,12 @@ namespace WinPos.Models
             public string PromotionExpirationLabel { get; set; }
             public string PromotionNote { get; set; }
             public string PromotionPackageType { get; set; }
+            public string item_type { get; set; }
+            public string sender_zipcode { get; set; }
+            public double totalAmount { get; set; }
+            public string bookingNo { get; set; }
+            public double totalSurcharge { get; set; }
+            public string Insurance { get; set; }
         }
         public class EasyShipParcelDetail
         {
@@ -404,6 +411,7 @@ namespace WinPos.Models
         {
             public int Count = 0;
             public PackageItemDetail[] item = new PackageItemDetail[501];
+            public int totalContent { get; set; }
         }
         public class PackageItemDetail
         {
@@ -435,6 +443,10 @@ namespace WinPos.Models
 
             public decimal CBM = new decimal();
             public decimal Factor = new decimal();
+            public string VASItems { get; set; }
+            public int serviceAh { get; set; }
+            public bool isWeighted { get; set; }
+            public string package_type { get; set; }
         }
         public class VAS
         {

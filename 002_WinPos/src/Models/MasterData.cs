@@ -183,6 +183,8 @@ namespace WinPos.Models
         public bool? isDisplay { set; get; }
         public string groupType { set; get; }
         public int adjustDays { set; get; }
+        public string Zone { set; get; }
+        public bool IsWeighted { set; get; }
     }
 
     /// <summary>

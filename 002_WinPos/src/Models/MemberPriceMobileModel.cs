@@ -38,5 +38,9 @@ namespace WinPos.Models
         /// 0.30000000000000004.
         /// </summary>
         public double surcharge { get; set; }
+        public string packageType { get; set; }
+        public bool weighted { get; set; }
+        [Newtonsoft.Json.JsonProperty("price")]
+        public double priceAmount { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace WinPos.Models {
         public string serviceCode { get; set; } 
         public bool isRasRebate { get; set; } 
         public bool usedSfRate { get; set; } 
+        public string memberPriceCode { get; set; }
+        public bool isActive { get; set; }
     } 
 } 

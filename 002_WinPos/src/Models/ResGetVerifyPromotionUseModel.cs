@@ -15,5 +15,6 @@ namespace WinPos.Models
     {
         public string promotionCode { get; set; }
         public bool isUse { get; set; }
+        public bool isSupperUse { get; set; }
     }
 }

@@ -15,7 +15,6 @@ using WinPos.Models.Feature;
 
 using static WinPos.Extensions.FeatureSettingExtensions;
 using static WinPos.Models.Feature.FeatureNames;
-using WinPos.Models.AuthorizationRepo;
 using WinPos.Services.IMPSystem;
 using WinPos.Models.IMP.Request;
 using WinPos.Extensions;
@@ -108,13 +107,13 @@ namespace WinPos.Views
                                     if (packageDetailGroup != null)
                                     {
                                         //Find Package Type
-                                        string packageType = Master.oMasterData.RateSurcharge.Where(v => v.RateId == packageDetailGroup.RateId).Select(v => v.ServiceCode).FirstOrDefault();
+                                        string packageType = Master.oMasterData.RateSurcharge.Where(v => v.sizeId == packageDetailGroup.boxSize).Select(v => v.packageType).FirstOrDefault();
                                         // Falls back to the VAS name when no rate surcharge
                                         // matches the rate id. If neither lookup matches,
                                         // packageType stays null.
                                         if (string.IsNullOrWhiteSpace(packageType))
                                         {
-                                            packageType = Master.oMasterData.vas.Where(v => v.vasId == packageDetailGroup.VASItems).Select(v => v.vasName).FirstOrDefault();
+                                            packageType = Master.oMasterData.vas.Where(v => v.vasId == packageDetailGroup.VASItems).Select(v => v.vasDescription).FirstOrDefault();
                                         }
 
 
@@ -150,7 +149,7 @@ namespace WinPos.Views
                     }
 
                     //Full Receipt Address
-                    if (FeatureActive(FeatureNames.KBDExtraCare))
+                    if (FeatureNames.KBDExtraCare.FeatureActive())
                     {
                         // Checks insurance across the whole loaded shipment list, not only the
                         // selected shipments.
@@ -298,7 +297,7 @@ namespace WinPos.Views
 
                         // Uses the earning id of code P9 when the master list has one, and falls
                         // back to 3.
-                        Master.oMemberLoyaltyModel.earningID = Master.oMasterData.keRoyaltyEarninglist.FirstOrDefault(_ => _.eaningCode == "P9")?.earningId ?? 3;
+                        Master.oMemberLoyaltyModel.earningID = Master.oMasterData.keRoyaltyEarninglist.FirstOrDefault(_ => _.earningCode == "P9")?.earningId ?? 3;
                         Master.oMemberLoyaltyModel.totalAmountVat = Master.oReceipt.amount;
                         Master.oMemberLoyaltyModel.totalAmount = Master.oReceipt.discountAbleAount;
                         // Paid amount is gross minus discount. For example, 150 - 20 gives 130,
@@ -427,7 +426,7 @@ namespace WinPos.Views
 
                         // Mirrors the flat branch. The loyalty model on Master is updated too, so
                         // later readers see these totals.
-                        Master.oMemberLoyaltyModel.earningID = Master.oMasterData.keRoyaltyEarninglist.FirstOrDefault(_ => _.eaningCode == "P9")?.earningId ?? 3;
+                        Master.oMemberLoyaltyModel.earningID = Master.oMasterData.keRoyaltyEarninglist.FirstOrDefault(_ => _.earningCode == "P9")?.earningId ?? 3;
                         Master.oMemberLoyaltyModel.totalAmountVat = Master.oReceipt.amount;
                         Master.oMemberLoyaltyModel.totalAmount = Master.oReceipt.discountAbleAount;
                         Master.oMemberLoyaltyModel.paidAmount = Master.oReceipt.amount - Master.oReceipt.discount; //Discount - VatExc (Outside promotion)
@@ -456,7 +455,7 @@ namespace WinPos.Views
                     // This runs whether or not the loyalty block above ran.
                     saveReceiptRq.loyaltyDetails.isRKA = memberid.IsPhoneNumber();
                     //IMP point
-                    if (FeatureActive(FeatureNames.IMPDrabenexPoint))
+                    if (FeatureNames.IMPDrabenexPoint.FeatureActive())
                     {
                         var impMemberRs = IMPService.member_detail(new POSMemberDetailRequest { SenderMobile = receiveRequest.MobileNo });
                         // Overwrites any loyalty current point set above with the IMP member's
@@ -483,10 +482,10 @@ namespace WinPos.Views
                                 var packageDetail = new SaveReceiptV2PackageDetail();
 
                                 //Find Package Type                                                       
-                                string packageType = Master.oMasterData.RateSurcharge.Where(v => v.RateId == itemDetail.RateId).Select(v => v.ServiceCode).FirstOrDefault();
+                                string packageType = Master.oMasterData.RateSurcharge.Where(v => v.sizeId == itemDetail.boxSize).Select(v => v.packageType).FirstOrDefault();
                                 if (string.IsNullOrWhiteSpace(packageType))
                                 {
-                                    packageType = Master.oMasterData.vas.Where(v => v.vasId == itemDetail.VASItems).Select(v => v.vasName).FirstOrDefault();
+                                    packageType = Master.oMasterData.vas.Where(v => v.vasId == itemDetail.VASItems).Select(v => v.vasDescription).FirstOrDefault();
                                 }
 
                                 // When discount rows exist, a package is sent only if it has a
@@ -578,7 +577,7 @@ namespace WinPos.Views
                         // The call to IMP is made only when the discount profile is empty or does
                         // not appear in the promotion master.
                         if (string.IsNullOrWhiteSpace(Master.oReceipt.profileId)
-                            || Master.oMasterData.promotionMaster.All(v => v.profileId != Master.oReceipt.profileId))
+                            || Master.oMasterData.promotionMaster.All(v => v.discountProfile != Master.oReceipt.profileId))
                         {
                             IMPService.UsePromotion(new POSUsePromotionRequest()
                             {

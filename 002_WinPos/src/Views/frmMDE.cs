@@ -153,7 +153,7 @@ namespace WinPos.Views
 
 					if (Master.oShipmentList != null && Master.oShipmentList.Count > 0 &&
 						Master.oShipmentList
-							.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+							.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 							.ToList().Count > 0) // เฉพาะรายการตามเงื่อนไข
 					{
 						// Discountable base = surcharge + VAS amounts. VAS codes on the ignore
@@ -165,7 +165,7 @@ namespace WinPos.Views
 						double vasAmount = 0;
 						decimal fuelCharge = 0;
 						var discountShipments = Master.oShipmentList
-							.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+							.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 							.ToList();
 						foreach (var discountShipment in discountShipments)
 						{
@@ -179,7 +179,7 @@ namespace WinPos.Views
 									foreach (var vasItem in vasItems)
 									{
 										if (!Master.ListVASCodeIgnoreDiscount.Contains(vasItem.Code) &&
-											Master.oMasterData.vas.Where(v => v.Code == vasItem.Code).Any())
+											Master.oMasterData.vas.Where(v => v.vasId == vasItem.Code).Any())
 										{
 											vasAmount += vasItem.Amount;
 										}
@@ -206,13 +206,13 @@ namespace WinPos.Views
 					double totalSurcharge = 0;
 
 					var settleShipments1 = Master.oShipmentList
-						.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+						.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 						.ToList();
 
 					if (settleShipments1 != null && settleShipments1.Count > 0)
 					{
 						totalSurcharge = Master.oShipmentList
-							.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+							.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 							.Sum(s => s.surcharge);
 
 						packageDetailBasePriceGroups =
@@ -225,11 +225,11 @@ namespace WinPos.Views
 					// keys, so Distinct() changes nothing.
 					bool isPhoneToLoyalty =
 						Master.oShipmentList
-							.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
-							.GroupBy(g => g.mobileNo).Distinct().Count() == 1;
+							.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
+							.GroupBy(g => g.senderMobile1).Distinct().Count() == 1;
 					var singleSenderMobile = Master.oShipmentList.Where(shipment =>
-							consignmentSelectedList.Contains(shipment.consignment_no))
-						.GroupBy(g => g.mobileNo)
+							consignmentSelectedList.Contains(shipment.consignmentNo))
+						.GroupBy(g => g.senderMobile1)
 						.Select(shipment => shipment.Key).ToList();
 					bool singleSenderMobileBool = singleSenderMobile.Count() == 1;
 					// Any active KE6 or KE7 member price turns off the bulk-promotion block
@@ -242,7 +242,7 @@ namespace WinPos.Views
 
 					/* Check อนามัย */
 					var settleShipments = Master.oShipmentList
-						.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+						.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 						.ToList();
 					// Shipments with any serviceAh item also turn off the bulk-promotion block.
 					bool serviceAhCode = false;
@@ -263,16 +263,16 @@ namespace WinPos.Views
 					// is in its date window or the list is null.
 					var promotionMasterModel =
 						Master.oMasterData.promotionMaster?
-							.OrderByDescending(p => p.priority)
-							.FirstOrDefault(p => DateTime.Now >= p.startDate && DateTime.Now <= p.endDate);
+							.OrderByDescending(p => p.sequence)
+							.FirstOrDefault(p => DateTime.Now >= p.effectiveDate && DateTime.Now <= p.expireDate);
 
 					if (isPhoneToLoyalty)
 					{
 						using (Loyalty _loyalty = new Loyalty())
 						{
 							mobileNo = Master.oShipmentList
-								.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
-								.GroupBy(g => g.mobileNo)
+								.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
+								.GroupBy(g => g.senderMobile1)
 								.Select(shipment => shipment.Key)
 								.FirstOrDefault();
 
@@ -288,7 +288,7 @@ namespace WinPos.Views
 								// usedPromotion; 3 selected with 2 boxes lists the non-box parcels
 								// and stops the receive.
 								var hasFruit = Master.oShipmentList
-									.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no)).Count(shipment => shipment.PackageDetail != null && shipment.item_type == "กล่อง");
+									.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo)).Count(shipment => shipment.PackageDetail != null && shipment.item_type == "กล่อง");
 
 								if (hasFruit > 0) // พัสดุทั้งหมดต้องเป็นประเภทผลไม้
 								{
@@ -313,9 +313,9 @@ namespace WinPos.Views
 									else
 									{
 										var hshipment = Master.oShipmentList
-													.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+													.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 													.Where(s => s.item_type != "กล่อง")
-													.Select(s => s.consignment_no).ToArray();
+													.Select(s => s.consignmentNo).ToArray();
 										MessageBox.Show("ตรวจพบรายการพัสดุที่ไม่ใช่ประเภทผลไม้\nโปรดเลือกรายการพัสดุใหม่อีกครั้งเพื่อเข้าร่วมโปรโมชันพิเศษ\n\nรายการที่ไม่ใช่พัสดุประเภทผลไม้!!\n"
 											+ string.Join("\n", hshipment), "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -413,16 +413,16 @@ namespace WinPos.Views
 						if ((Master.oMemberLoyaltyModel.redeemId == 0 && !string.IsNullOrWhiteSpace(Master.oMemberLoyaltyModel.phone) ||
 							 string.IsNullOrWhiteSpace(Master.oMemberLoyaltyModel.phone)) &&
 							 Master.oShipmentList
-								.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no)).ToList().Count > 0
+								.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo)).ToList().Count > 0
 						)
 						{
 							var totalCon = Master.oShipmentList
-								.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+								.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 								.Sum(sum => sum.PackageDetail.totalContent);
 
 							var promotionMasterModel1 =
-								Master.oMasterData.promotionMaster.OrderByDescending(p => p.priority).FirstOrDefault(p =>
-									DateTime.Now >= p.startDate && DateTime.Now <= p.endDate);
+								Master.oMasterData.promotionMaster.OrderByDescending(p => p.sequence).FirstOrDefault(p =>
+									DateTime.Now >= p.effectiveDate && DateTime.Now <= p.expireDate);
 
 							if (promotionMasterModel1 != null)
 							{
@@ -445,11 +445,11 @@ namespace WinPos.Views
 										{
 											discountAuto = true;
 											totalSurcharge = Master.oShipmentList
-												.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+												.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 												.Sum(sum => sum.totalAmount);
 											double surcharge_temp = 0;
 											foreach (var item in Master.oShipmentList
-													 .Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no)))
+													 .Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo)))
 											{
 												// Zone is taken from the sender postcode and service
 												// code. The surcharge package type comes from the
@@ -458,8 +458,8 @@ namespace WinPos.Views
 												// matching member price add 0.
 												var zone_get =
 													Master.oMasterData.PostalCode.Where(l =>
-															l.PostCode.ToString() == item.sender_zipcode)
-														.Select(s => s.PostalCodeName.ToString())
+															l.postalCode == item.sender_zipcode)
+														.Select(s => s.pricezone)
 														.FirstOrDefault();
 
 												var zoneId = PostalCodeExtension.GetZoneType(zone_get,
@@ -469,14 +469,14 @@ namespace WinPos.Views
 												{
 													var packageType = Master.oMasterData.RateSurcharge
 														.Where(l => l.Zone == zoneId && l.IsWeighted == itemDetail.isWeighted)
-														.Select(s => s.Packagetype)
+														.Select(s => s.packageType)
 														.FirstOrDefault();
 
 													if (string.IsNullOrWhiteSpace(packageType))
 													{
 														packageType = Master.oMasterData.vas
-															.Where(l => l.Code == itemDetail.package_type)
-															.Select(s => s.Name)
+															.Where(l => l.vasId == itemDetail.package_type)
+															.Select(s => s.vasDescription)
 															.FirstOrDefault();
 													}
 
@@ -530,11 +530,11 @@ namespace WinPos.Views
 								double DiscountAmount_temp = 0;
 
 								totalbox = Master.oShipmentList
-									.Where(shipment => consignmentSelectedList.Contains(shipment.consignment_no))
+									.Where(shipment => consignmentSelectedList.Contains(shipment.consignmentNo))
 									.Sum(sum => sum.PackageDetail.totalContent);
 
 								List<PromotionMasterModel> promoMasterModels = Master.oMasterData
-									.promotionMaster.OrderBy(o => o.priority).Where(p => DateTime.Now >= p.startDate && DateTime.Now <= p.endDate).ToList();
+									.promotionMaster.OrderBy(o => o.sequence).Where(p => DateTime.Now >= p.effectiveDate && DateTime.Now <= p.expireDate).ToList();
 
 								// Promotion KE1908I5 is kept alone only when the box-type
 								// promotion applied and its member prices match the selected
@@ -568,7 +568,7 @@ namespace WinPos.Views
 									// DiscountAmount_temp is above zero, later promotions only
 									// skip their profile and code pick, but their discount loop
 									// below still runs.
-									promoMasterModels = promoMasterModels.OrderByDescending(p => p.priority).ToList();
+									promoMasterModels = promoMasterModels.OrderByDescending(p => p.sequence).ToList();
 
 									foreach (var proList in promoMasterModels)
 									{
@@ -582,9 +582,9 @@ namespace WinPos.Views
 												 usedPromotion1.promotionDetail.Count > 0)
 											{
 												if (usedPromotion1.promotionDetail
-														.Any(a => a.docNo == proList.discountMemberId)
+														.Any(a => a.promotionCode == proList.discountMemberId)
 													&& usedPromotion1.promotionDetail
-														.Where(a => a.docNo == proList.discountMemberId)
+														.Where(a => a.promotionCode == proList.discountMemberId)
 														.Select(p => p.isSupperUse).FirstOrDefault()) // ใช้ได้ 2 ครั้ง
 												{
 													var memberData =
@@ -606,7 +606,7 @@ namespace WinPos.Views
 																.Where(x => !x.isUsePromotionAlready))
 															{
 																bool checkPromotion = memberData.memberPriceDetail.Any(x =>
-																		x.packageTypeId == item.packageSize &&
+																		x.packageId == item.packageSize &&
 																		x.zoneId == item.zoneId &&
 																		x.weighted == item.isWeighted
 																	);
@@ -693,7 +693,7 @@ namespace WinPos.Views
 
 															Double memberPrice =
 																memberData.memberPriceDetail.Where(x =>
-																		x.packageTypeId ==
+																		x.packageId ==
 																		packageDetailBasePriceGroup.packageSize &&
 																		x.zoneId ==
 																		packageDetailBasePriceGroup.zoneId &&
@@ -820,8 +820,8 @@ namespace WinPos.Views
 					{
 						var isSingleSender = Master.oShipmentList
 							.Where(shipment =>
-								consignmentSelectedList.Contains(shipment.consignment_no))
-							.GroupBy(g => g.mobileNo).Distinct().Count() == 1;
+								consignmentSelectedList.Contains(shipment.consignmentNo))
+							.GroupBy(g => g.senderMobile1).Distinct().Count() == 1;
 						Master.oReceipt = new Receipt();
 						Master.oReceipt.full_receipt = false;
 

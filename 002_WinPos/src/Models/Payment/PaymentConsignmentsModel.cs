@@ -17,10 +17,10 @@ namespace WinPos.Models.Payment
         [JsonProperty("sender_name")]
         public string SenderName { get; set; } = string.Empty;
         [JsonProperty("cod_amount")]
-        public double CodAmount { get; set; } = 0;
+        public double Cod { get; set; } = 0;
         [JsonProperty("count_scl_con")]
         public int CountSCLCon { get; set; } = 0;
         [JsonProperty("cod_accounts")]
-        public string CodAccounts { get; set; } = string.Empty;
+        public string PbrCodAccountId { get; set; } = string.Empty;
     }
 }
