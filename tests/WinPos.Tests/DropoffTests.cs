@@ -1,9 +1,11 @@
+using DropoffOnCounter.Common;
 using DropoffOnCounter.Extension;
 using DropoffOnCounter.Extension.EstimateDelDate;
 using DropoffOnCounter.Helpers;
 using DropoffOnCounter.Models;
 using DropoffOnCounter.Models.JalratroFriends;
 using DropoffOnCounter.Models.Kafka;
+using DropoffOnCounter.Models.OTP;
 using DropoffOnCounter.Models.Shipment;
 using DropoffOnCounter.Services.CutOffTime;
 using DropoffOnCounter.Services.Kafka;
@@ -166,6 +168,58 @@ namespace WinPos.Tests
                 Assert.Equal("http://127.0.0.1/label.pdf", SFService.SFCloudPrintPDF(new List<StandardLP> { new StandardLP { ConsignmentNo = "CON1", PackageNo = 1, QTY = 1 } }));
                 Assert.Equal(new[] { "POST /posweb/sf/cloud-print", "GET /posweb/sf/jobs/7" }, server.Requests.Select(r => r.Method + " " + r.Url));
                 Assert.Equal("CON1", (string)JObject.Parse(server.Requests[0].Body)["shipment_mde"]["consignment_no"]);
+            }
+        }
+
+        [Fact]
+        public void KFConsignmentDetailIsReadWithAppHeadersIntoLabelAndPackages()
+        {
+            using (Server server = new Server((m, p) => (200, "{\"success\":true,\"data\":{\"consignmentNo\":\"KF001\",\"serviceCode\":\"2D\",\"totPkg\":2,\"recipientAddress\":\"- 12 Main Rd\",\"packages\":[{\"packageNo\":\"1\",\"weight\":\"2.5\"},{\"packageNo\":\"2\",\"weight\":\"\",\"length\":\"12.7\"}]}}")))
+            {
+                MasterData.sApiKFDetail = new MasterData.ApiKFDetail { urlApi = server.Url + "/kf/", appId = "id1", appKey = "key1" };
+
+                (ResPrintLPModel shipment, List<ResPrintLPPackageDetail> packages) = "KF001".GetConsignmentDetail().Result;
+
+                Assert.Equal(("KF001", 2, "12 Main Rd"), (shipment.tb_ShipmentDropOff.consignmentNo, shipment.tb_ShipmentDropOff.totalPackage, shipment.tb_ShipmentDropOff.recipientAddress));
+                Assert.Equal(new double?[] { 2.5, 0 }, packages.Select(x => x.dimWeight));
+                Assert.Equal(13, packages[1].dimLength);
+                var request = server.Requests.Single();
+                Assert.Equal(("GET", "/kf/external/consignment/KF001", "id1", "key1"), (request.Method, request.Url, request.Headers["AppID"], request.Headers["AppKey"]));
+            }
+        }
+
+        [Fact]
+        public void OtpRequestPostsThePhoneToItsRouteAndReadsTheToken()
+        {
+            using (Server server = new Server((m, p) => (200, "{\"Status\":1,\"Token\":\"T1\",\"Reference\":\"R1\"}")))
+            {
+                (OtpResponse otp, string status) = new ApiParsing().PostAPIWIthTInputOTP<OtpRequest, OtpResponse>(server.Url + "/otp/", OTPEnum.otpRequest.Controller, OTPEnum.otpRequest.Method, string.Format(OTPEnum.otpRequest.QueryString, "0812345678"), new OtpRequest { PhoneNumber = "0812345678" }, "id1", "key1").Result;
+
+                Assert.Equal(("T1", "R1", "OK"), (otp.Token, otp.Reference, status));
+                var request = server.Requests.Single();
+                Assert.Equal(("POST", "/otp/OTP/0812345678", "id1", "0812345678"), (request.Method, request.Url, request.Headers["AppID"], (string)JObject.Parse(request.Body)["PhoneNumber"]));
+            }
+        }
+
+        [Fact]
+        public void ConfigReadsAppPrinterAndWeightScaleFromTheConfigIniAboveTheWorkingFolder()
+        {
+            string ini = Path.GetFullPath(Path.Combine(Directory.GetCurrentDirectory(), "..", "config.ini"));
+            File.WriteAllText(ini, "[API]\nAppID=A1\nAppKey=K1\n[WebAPI]\nAddress=http://127.0.0.1:18080/webapi\n[PRINTER]\nReceipt=PDF\nBarcode=LABEL\n[WeightScale]\noRS232.Online=True\noRS232.Port=/dev/ttyS0\noRS232.Baudrate=9600\noRS232.DataBits=8\noRS232.Parity=Even\noRS232.StopBits=Two\nModel=CAS\n");
+            try
+            {
+                using (Config config = new Config())
+                {
+                    DropoffOnCounter.Master.App app = config.ReadAppConfig();
+                    DropoffOnCounter.Master.WeightScale scale = config.ReadWeightScaleConfig();
+                    Assert.Equal(("A1", "K1", "http://127.0.0.1:18080/webapi"), (app.app_id, app.app_key, app.url));
+                    Assert.Equal(("PDF", "LABEL"), (config.ReadPrinterConfig().Receipt, config.ReadPrinterConfig().Barcode));
+                    Assert.Equal(("CAS", true, "9600", 8, System.IO.Ports.Parity.Even, System.IO.Ports.StopBits.Two), (scale.Model, scale.RS232.Online, scale.RS232.BaudRate, scale.RS232.DataBits, scale.RS232.Parity, scale.RS232.StopBits));
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
             }
         }
 
