@@ -417,7 +417,7 @@ namespace DropoffOnCounter.Helpers
             {
                 List<StandardLP> _packages = new List<StandardLP>();
                 string qrcode = $"{_lp.consignmentNo.ToUpper()} {_lp.packageNo} {_lp.totalPackage} {_lp.routeCode}";
-                string sizeGroup = DropoffOnCounter.Models.MasterData.RateSurcharge?.FirstOrDefault(x => x.packageType == _lp.dimBreadth)?.sizeGroup ?? string.Empty;
+                string sizeGroup = DropoffOnCounter.Models.MasterData.RateSurcharge?.FirstOrDefault(x => x.packageType == _lp.sizeId)?.sizeGroup ?? string.Empty;
                 StandardLP _packageItem = new StandardLP
                 {
                     ConsignmentNo = _lp.consignmentNo.ToUpper(),
