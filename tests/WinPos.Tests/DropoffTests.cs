@@ -208,7 +208,7 @@ namespace WinPos.Tests
             File.WriteAllText(ini, "[API]\nAppID=A1\nAppKey=K1\n[WebAPI]\nAddress=http://127.0.0.1:18080/webapi\n[PRINTER]\nReceipt=PDF\nBarcode=LABEL\n[WeightScale]\noRS232.Online=True\noRS232.Port=/dev/ttyS0\noRS232.Baudrate=9600\noRS232.DataBits=8\noRS232.Parity=Even\noRS232.StopBits=Two\nModel=CAS\n");
             try
             {
-                using (Config config = new Config())
+                using (DropoffOnCounter.Helpers.Config config = new DropoffOnCounter.Helpers.Config())
                 {
                     DropoffOnCounter.Master.App app = config.ReadAppConfig();
                     DropoffOnCounter.Master.WeightScale scale = config.ReadWeightScaleConfig();

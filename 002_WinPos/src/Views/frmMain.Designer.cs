@@ -18,6 +18,7 @@ namespace WinPos.Views
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -26,7 +27,8 @@ namespace WinPos.Views
             // menuMain
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuQR});
+            this.mnuQR,
+            this.mnuDropoff});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -38,6 +40,13 @@ namespace WinPos.Views
             this.mnuQR.Size = new System.Drawing.Size(40, 20);
             this.mnuQR.Text = "QR";
             this.mnuQR.Click += new System.EventHandler(this.mnuQR_Click);
+            // 
+            // mnuDropoff
+            // 
+            this.mnuDropoff.Name = "mnuDropoff";
+            this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
+            this.mnuDropoff.Text = "Grab Drop off";
+            this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
             // 
             // PictureBox1
             // 
@@ -69,6 +78,7 @@ namespace WinPos.Views
 
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
+        private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -1,4 +1,6 @@
+using DropoffOnCounter.Models;
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace WinPos.Views
@@ -13,6 +15,27 @@ namespace WinPos.Views
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Fills the library's MasterData from config.ini and App.config, then opens the Grab drop-off screen.
+        /// </summary>
+        private void mnuDropoff_Click(object sender, EventArgs e)
+        {
+            using (Config config = new Config())
+            {
+                MasterData.sProfile = new MasterData.Profile { branchId = config.ReadBranch() };
+                MasterData.sUser = new MasterData.User { userId = Environment.UserName, userName = Environment.UserName, counterNo = config.ReadCounterNo() };
+                MasterData.sApiDetail = new MasterData.ApiDetail { urlApi = ConfigurationManager.AppSettings["ServerlessAPI:URL"], appId = config.getAppIDServerless(), appKey = config.getAppKeyServerless() };
+                MasterData.sApiFirstSmile = new MasterData.ApiFirstSmile { urlApi = ConfigurationManager.AppSettings["FirstmilePosAPI:URL"], appId = config.getAppIDServerless(), appKey = config.getAppKeyServerless() };
+                MasterData.sApiDropOffDetail = new MasterData.ApiDropOff { urlApi = ConfigurationManager.AppSettings["DropOffAPI:URL"] };
+                MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = ConfigurationManager.AppSettings["POSWebAPI:URL"], appId = config.getAppIDPosWeb(), appKey = config.getAppKeyPosWeb() };
+                MasterData.sPrinter = new MasterData.Printer { licensePlate = config.ReadPrinterConfig().Barcode, receipt = config.ReadPrinterConfig().Receipt };
+            }
+            using (DropoffOnCounter.Views.frmDropoffGrab frm = new DropoffOnCounter.Views.frmDropoffGrab())
             {
                 frm.ShowDialog(this);
             }
