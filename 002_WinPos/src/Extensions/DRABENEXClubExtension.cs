@@ -185,7 +185,7 @@ namespace WinPos.Extensions
 
                     // Sender history must be saved before the member request is built; if it
                     // fails, the clerk sees a message and nothing is registered.
-                    using (MasterData zmasterData = new MasterData())
+                    using (Function.MasterData zmasterData = new Function.MasterData())
                     {
                         var resInputModel = zmasterData.SaveSenderHistory(inputModel);
                         if (resInputModel == null || !"200".Equals(resInputModel?.statusCode))

@@ -92,5 +92,13 @@ namespace WinPos.Extensions
             count = Math.Min(count, value.Length - start);
             return value.Substring(0, start) + new string(character, count) + value.Substring(start + count);
         }
+
+        /// <summary>
+        /// A Thai mobile number: ten digits starting with 0, e.g. "0812345678".
+        /// </summary>
+        public static bool IsPhoneNumber(this string text)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(text ?? string.Empty, "^0[0-9]{9}$");
+        }
     }
 }
