@@ -122,4 +122,9 @@ namespace WinPos.Models
         public double totalPayment { get; set; }
         public double totalSurcharge { get; set; }
     }
+
+    public class DisplayCodAccountList
+    {
+        public string codAccountId { get; set; }
+    }
 }

@@ -85,7 +85,7 @@ namespace WinPos.Views
 						var frmCodAccountList = new frmCodAccountList();
 						frmCodAccountList._displayCodAccountLists = pbrFarmerCodAccountList.Select(code => new DisplayCodAccountList()
 						{
-							CodAccountId = code
+							codAccountId = code
 						}).ToList();
 						frmCodAccountList.ShowDialog();
 						if (frmCodAccountList.DialogResult == DialogResult.OK)
