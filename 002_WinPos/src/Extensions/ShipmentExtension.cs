@@ -41,5 +41,13 @@ namespace WinPos.Extensions
         {
             return ShopCommon.MasterProductItem.FirstOrDefault(x => x.Id == productItemId)?.ProductDesc_En;
         }
+
+        /// <summary>
+        /// The type a new MDE shipment is saved with: the type the screen holds, else Shop.
+        /// </summary>
+        public static string GetShipmentType(string remark, string shipmentType, string consignmentNo)
+        {
+            return string.IsNullOrWhiteSpace(shipmentType) ? ConstantCenter.ShipmentType.Shop : shipmentType;
+        }
     }
 }
