@@ -43,6 +43,25 @@ namespace WinPos.Views
                 CalculateTotalAmount();
         }
 
+        private void chSelAll_CheckedChanged(object sender, EventArgs e)
+        {
+            Master.oShipmentMDE.ForEach(s => s.check = chSelAll.Checked);
+            DataGridView1.Refresh();
+            CalculateTotalAmount();
+        }
+
+        private void DataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (DataGridView1.IsCurrentCellDirty)
+                DataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void DataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 0)
+                CalculateTotalAmount();
+        }
+
         /// <summary>
         /// Amount (Text) and VAT (Tag) of the ticked rows.
         /// </summary>

@@ -481,6 +481,7 @@ namespace WinPos.Views
             this.chSelAll.Size = new System.Drawing.Size(100, 17);
             this.chSelAll.TabIndex = 47;
             this.chSelAll.Text = "เลือกทั้งหมด";
+            this.chSelAll.CheckedChanged += new System.EventHandler(this.chSelAll_CheckedChanged);
             // 
             // DataGridView1
             // 
@@ -507,6 +508,8 @@ namespace WinPos.Views
             this.DataGridView1.Name = "DataGridView1";
             this.DataGridView1.Size = new System.Drawing.Size(780, 220);
             this.DataGridView1.TabIndex = 48;
+            this.DataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView1_CellValueChanged);
+            this.DataGridView1.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView1_CurrentCellDirtyStateChanged);
             // 
             // lblBoxesCap
             // 

@@ -171,9 +171,9 @@ namespace WinPos.Views
 						{
 							surchargeAmount += discountShipment.surcharge;
 							if (discountShipment.PackageDetail != null && discountShipment.VAS.item != null &&
-								discountShipment.VAS.item.ToList().Where(v => v.Amount > 0).Count() > 0)
+								discountShipment.VAS.item.ToList().Where(v => v != null && v.Amount > 0).Count() > 0)
 							{
-								var vasItems = discountShipment.VAS.item.ToList().Where(v => v.Amount > 0).ToList();
+								var vasItems = discountShipment.VAS.item.ToList().Where(v => v != null && v.Amount > 0).ToList();
 								if (vasItems != null && vasItems.Count > 0)
 								{
 									foreach (var vasItem in vasItems)
@@ -248,7 +248,7 @@ namespace WinPos.Views
 					bool serviceAhCode = false;
 					foreach (var item in settleShipments)
 					{
-						if (item.PackageDetail.item.Any(a => a.serviceAh == 1))
+						if (item.PackageDetail.item.Any(a => a != null && a.serviceAh == 1))
 						{
 							serviceAhCode = true;
 							break;
@@ -465,7 +465,7 @@ namespace WinPos.Views
 												var zoneId = PostalCodeExtension.GetZoneType(zone_get,
 													item.serviceCode);
 
-												foreach (var itemDetail in item.PackageDetail.item)
+												foreach (var itemDetail in item.PackageDetail.item.Where(i => i != null))
 												{
 													var packageType = Master.oMasterData.RateSurcharge
 														.Where(l => l.Zone == zoneId && l.IsWeighted == itemDetail.isWeighted)
