@@ -25,5 +25,15 @@ namespace WinPos.Extensions
         {
             return Master.oMasterData.PostalCode?.FirstOrDefault(x => x.postalCode == postalCode && x.district == district)?.postalCodeId;
         }
+
+        /// <summary>
+        /// The zone id that member prices and rate surcharges are keyed by for a postal code's price
+        /// zone: the master data gives the zone id itself as the price zone (e.g. "1"), whatever
+        /// the service.
+        /// </summary>
+        public static string GetZoneType(this string priceZone, string serviceCode = null)
+        {
+            return priceZone;
+        }
     }
 }
