@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -250,6 +251,88 @@ namespace WinPos.Tests
 
             Assert.Equal("{\"recipientMobile\":\"08XXXX5678\",\"userPassword\":\"******\",\"name\":\"Somchai\"}", masked);
             Assert.Equal("08X", "081".MaskingTelephone());
+        }
+
+        [Fact]
+        public void GrabDropOffFromTheMainWindowRunsABookingWithTwoParcelsToTheReceipt()
+        {
+            Backend.Server server = new Backend.Server();
+            server.Start();
+            DateTime started = DateTime.Now;
+            try
+            {
+                Queue<string> scans = new Queue<string>(new[] { "GB0000001", "GRB100000001", "GRB100000002", "confirm" });
+                bool busy = false;
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                    Form top = open.OfType<frmWeight>().FirstOrDefault() ?? open.OfType<DropoffOnCounter.Views.Dialog.frmShowDialogCustom1>().FirstOrDefault() ?? (Form)open.OfType<frmDropoffGrab>().FirstOrDefault();
+                    if (top is frmWeight weight)
+                    {
+                        ((NumericUpDown)typeof(frmWeight).GetField("numWeight", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(weight)).Value = 1.5m;
+                        weight.DialogResult = DialogResult.OK;
+                    }
+                    else if (top is DropoffOnCounter.Views.Dialog.frmShowDialogCustom1 dialog)
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                    else if (top is frmDropoffGrab grab && !busy)
+                    {
+                        // Each step runs from the message loop, not inside Tick, so the dialogs it opens get answered.
+                        busy = true;
+                        grab.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            Control Find(string name) => grab.Controls.Find(name, true)[0];
+                            string scan = scans.Count > 0 ? scans.Dequeue() : null;
+                            if (scan == null)
+                            {
+                                grab.Close();
+                            }
+                            else if (scan == "GB0000001")
+                            {
+                                Find("txtBooking").Text = scan;
+                                ((Button)Find("btnSearch")).PerformClick();
+                            }
+                            else if (scan == "confirm")
+                            {
+                                ((Button)Find("btnConfirm")).PerformClick();
+                            }
+                            else
+                            {
+                                Find("txtConsignment").Text = scan;
+                                typeof(frmDropoffGrab).GetMethod("txtConsignment_KeyPressAsync", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grab, new object[] { grab, new KeyPressEventArgs((char)Keys.Return) });
+                            }
+                            busy = false;
+                        }));
+                    }
+                };
+                using (WinPos.Views.frmMain main = new WinPos.Views.frmMain())
+                {
+                    main.Show();
+                    timer.Start();
+                    main.MainMenuStrip.Items["mnuDropoff"].PerformClick();
+                    timer.Stop();
+                }
+
+                List<string> paths = server.Requests.Select(r => r.Method + " " + r.Path).ToList();
+                Assert.Equal(3, paths.Count(p => p.EndsWith("/DropOff/SaveTempShipment")));
+                Assert.Equal(3, paths.Count(p => p.EndsWith("/kafka/sync-drop-status")));
+                Assert.Contains(paths, p => p.EndsWith("/DropOff/SaveReceivedV2"));
+                Assert.Contains(paths, p => p.EndsWith("/v1/booking/deposit"));
+                Assert.Contains(paths, p => p.EndsWith("/Shipment/SaveShipmentForGrab"));
+                // Three labels and the receipt reach the PDF printer that .ci/cups.sh sets up.
+                List<string> printed = null;
+                for (int i = 0; i < 50 && (printed == null || printed.Count < 4); i++, System.Threading.Thread.Sleep(200))
+                {
+                    printed = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started).ToList();
+                }
+                Assert.Equal(4, printed.Count);
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
     }
 }
