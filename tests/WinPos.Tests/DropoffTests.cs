@@ -328,6 +328,8 @@ namespace WinPos.Tests
                     printed = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started).ToList();
                 }
                 Assert.Equal(4, printed.Count);
+                string receivedNo = server.Requests.Last(r => r.Path.Contains("/Print/PrintReceivedDropOff/")).Query.Split('=').Last();
+                Assert.Contains(printed, f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Contains("received_no: " + receivedNo));
             }
             finally
             {
