@@ -23,6 +23,7 @@ using QRCoder;
 using Newtonsoft.Json;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 using PdfSharp.Drawing.Layout;
 namespace WinPos.Function
 {
@@ -183,7 +184,7 @@ namespace WinPos.Function
                         var bitmap = new Bitmap(imagePath);
                         var x1 = (rightMargin - 125) / 2;
                         logoHeight = bitmap.Height - 4;
-                        graphicsPDF.DrawImage(bitmap, x1, CurrentY, bitmap.Width, bitmap.Height);
+                        graphicsPDF.DrawImage(ToXImage(bitmap), x1, CurrentY, bitmap.Width, bitmap.Height);
                         CurrentY = CurrentY + 8;
                     }
 
@@ -862,7 +863,7 @@ namespace WinPos.Function
                             if (FeatureSettingExtensions.FeatureActive(FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition01 != null)
                             {
                                 CurrentY = CurrentY + 10;
-                                graphicsPDF.DrawImage(DynamicReceiptCommon.PicPosition01, CurrentX, CurrentY, 200, 125);
+                                graphicsPDF.DrawImage(ToXImage(DynamicReceiptCommon.PicPosition01), CurrentX, CurrentY, 200, 125);
 
                                 CurrentY = CurrentY + 140;
                                 conName = "---------------------------------------------------------------------------------------";
@@ -872,7 +873,7 @@ namespace WinPos.Function
                             if (FeatureSettingExtensions.FeatureActive(FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition02 != null)
                             {
                                 CurrentY = CurrentY + 10;
-                                graphicsPDF.DrawImage(DynamicReceiptCommon.PicPosition02, CurrentX, CurrentY, 200, 125);
+                                graphicsPDF.DrawImage(ToXImage(DynamicReceiptCommon.PicPosition02), CurrentX, CurrentY, 200, 125);
 
                                 CurrentY = CurrentY + 140;
                                 conName = "---------------------------------------------------------------------------------------";
@@ -995,11 +996,11 @@ namespace WinPos.Function
                             // Both QR codes are placed relative to the x computed for the "Terms
                             // and Conditions" heading, so changing that heading's text moves both
                             // codes.
-                            graphicsPDF.DrawImage(bitmap1, x - 50, CurrentY, 70, 70);
+                            graphicsPDF.DrawImage(ToXImage(bitmap1), x - 50, CurrentY, 70, 70);
 
                             string qrcordLin = "https://th.parcel-service.example/th/terms-and-conditions-of-carriage";
                             Bitmap bitmap3 = new Bitmap((Image)ByteToBmp(QRCoder.GenerateQrCodePayIn(qrcordLin)));
-                            graphicsPDF.DrawImage(bitmap3, x + 65, CurrentY, 70, 70);
+                            graphicsPDF.DrawImage(ToXImage(bitmap3), x + 65, CurrentY, 70, 70);
                             // This advance is 65 while the codes are 70 high. The following lines
                             // rely on the two extra line steps to clear the images.
                             CurrentY = CurrentY + 65;
@@ -1087,7 +1088,7 @@ namespace WinPos.Function
                                 // it sits under the minimum-spend line. The following +70 step
                                 // clears its 75 height.
                                 int currentY = CurrentY;
-                                graphicsPDF.DrawImage(qrCode, CurrentX + 60, currentY, 75, 75);
+                                graphicsPDF.DrawImage(ToXImage(qrCode), CurrentX + 60, currentY, 75, 75);
 
                                 CurrentY = CurrentY + normalFontHeight + 70;
                                 conName = "เมื่อแสดงความคิดเห็น";
@@ -1121,7 +1122,7 @@ namespace WinPos.Function
                         if (FeatureSettingExtensions.FeatureActive(FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition03 != null)
                         {
                             CurrentY = CurrentY + 10;
-                            graphicsPDF.DrawImage(DynamicReceiptCommon.PicPosition03, CurrentX, CurrentY, 200, 125);
+                            graphicsPDF.DrawImage(ToXImage(DynamicReceiptCommon.PicPosition03), CurrentX, CurrentY, 200, 125);
 
                             CurrentY = CurrentY + 140;
                             conName = "---------------------------------------------------------------------------------------";

@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using PdfSharp.Drawing;
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 using PdfSharp.Pdf;
 using WinPos.Log;
 using WinPos.Models;
@@ -17,6 +18,9 @@ namespace WinPos.Function
     partial class PDF : IDisposable
     {
         private static readonly ILogService log = new FileLogService(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
+
+        // PDFsharp finds no system fonts by itself; set before the fonts below are built.
+        private static readonly PdfSharp.Fonts.IFontResolver fontResolver = PdfSharp.Fonts.GlobalFontSettings.FontResolver ??= new PdfFontResolver();
 
         private bool disposedValue = false;
 
@@ -62,9 +66,9 @@ namespace WinPos.Function
         /// This brush paints black, so text drawn with BlueBrush looks the same as text drawn with
         /// BlackBrush.
         /// </summary>
-        public static SolidBrush BlueBrush = new SolidBrush(Color.Black);
-        public static SolidBrush RedBrush = new SolidBrush(Color.Red);
-        public static SolidBrush BlackBrush = new SolidBrush(Color.Black);
+        public static XSolidBrush BlueBrush = new XSolidBrush(XColors.Black);
+        public static XSolidBrush RedBrush = new XSolidBrush(XColors.Red);
+        public static XSolidBrush BlackBrush = new XSolidBrush(XColors.Black);
         /* #endregion    */
 
         public static string ReceiptNo = string.Empty;
@@ -81,6 +85,14 @@ namespace WinPos.Function
         public static int _pageTaxInvoice = 1;
         public static int _maxPageTaxInvoice = 1;
         public static bool _isLastPage = false;
+
+        private static XImage ToXImage(Image image)
+        {
+            MemoryStream ms = new MemoryStream();
+            image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            ms.Position = 0;
+            return XImage.FromStream(ms);
+        }
 
         public void PrintSCLQrCode(string printerName, string qrCode, string dateTimeQr)
         {
@@ -111,7 +123,7 @@ namespace WinPos.Function
                 QRCoder code = new QRCoder();
                 int imgY = Y;
                 var bitMap = new System.Drawing.Bitmap(ByteToBmp(code.GenerateQrCode_ConsignmentNo(qrCode)));
-                gfx.DrawImage(bitMap, X + 75, imgY, 55, 55);
+                gfx.DrawImage(ToXImage(bitMap), X + 75, imgY, 55, 55);
 
                 //Title
                 Y = 60 + lineHeight;
@@ -289,7 +301,7 @@ namespace WinPos.Function
                 var bitMap = new System.Drawing.Bitmap(ByteToBmp(QRCoder.GenerateQrCodePayIn(barcode)));
                 // The QR position follows the caption's measured width, so a longer barcode moves
                 // this 70 by 70 image to the left.
-                graph.DrawImage(bitMap, start - 50, CurrentY, 70, 70);
+                graph.DrawImage(ToXImage(bitMap), start - 50, CurrentY, 70, 70);
                 CurrentY = CurrentY + normalFontHeight + normalFontHeight;
                 text = "พัสดุที่อยู่ในสาขาทั้งหมด";
                 width = Convert.ToInt32(graph.MeasureString(text, normalFont).Width);

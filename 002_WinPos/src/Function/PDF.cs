@@ -13,7 +13,6 @@ namespace WinPos.Function
 
         public static int GetHeight;
         #region IDisposable Support
-        private bool disposedValue = false;
 
         protected virtual void Dispose(bool disposing)
         {
