@@ -685,7 +685,7 @@ namespace WinPos.Function
                                 CurrentY = CurrentY + normalFontHeight;
                                 g.DrawString(fmPrint, normalFont, BlackBrush, LogoXb, CurrentY);
 
-                                if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.IMPDrabenexPoint))
+                                if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.IMPDrabenexPoint))
                                 {
                                     CurrentY = CurrentY + normalFontHeight;
                                     fmPrint = @"ระดับสมาชิก : " + loyaltyTier;
@@ -760,7 +760,7 @@ namespace WinPos.Function
                                 // The points rate is written into the template text as 25.
                                 fmPrint = "หมายเหตุ : - ทุกยอดใช้จ่าย [Price] บาท/ใบเสร็จจะได้รับ 1 DRABENEX POINT".Replace("[Price]", "25");
                                 g.DrawString(fmPrint, normalFont, BlackBrush, CurrentX, CurrentY);
-                                if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.IMPDrabenexPoint))
+                                if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.IMPDrabenexPoint))
                                 {
                                     CurrentY = CurrentY + normalFontHeight;
                                     fmPrint = "โดยจะสะสม POINT หลังจากเซ็นรับสำเร็จเท่านั้น";
@@ -860,7 +860,7 @@ namespace WinPos.Function
                         {
 
                             //---------- Track and Trace QR Code ----------
-                            if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition01 != null)
+                            if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition01 != null)
                             {
                                 CurrentY += 10;
                                 // Each image is drawn at a fixed 290 by 181 and the cursor moves
@@ -873,7 +873,7 @@ namespace WinPos.Function
 
                             }
 
-                            if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition02 != null)
+                            if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition02 != null)
                             {
                                 CurrentY += 10;
                                 g.DrawImage(DynamicReceiptCommon.PicPosition02, CurrentX, CurrentY, 290, 181);
@@ -1101,7 +1101,7 @@ namespace WinPos.Function
                         // receipt without an address-change remark.
                         if (string.IsNullOrWhiteSpace(ReceiptStatus) && !printRequestChangeAddress)
                         {
-                            if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition03 != null)
+                            if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.DynamicReceipt) && DynamicReceiptCommon.PicPosition03 != null)
                             {
                                 CurrentY += 15;
                                 g.DrawImage(DynamicReceiptCommon.PicPosition03, CurrentX, CurrentY, 290, 181);
@@ -1119,7 +1119,7 @@ namespace WinPos.Function
                         // The coupon shows only on an original, when the feature is on and the
                         // survey service accepts this customer telephone and receipt. The image
                         // must also exist and an end date must be set.
-                        if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.NpsSurvey) && string.IsNullOrWhiteSpace(ReceiptStatus))
+                        if (FeatureSettingExtensions.FeatureActive(Models.Feature.FeatureNames.NpsSurvey) && string.IsNullOrWhiteSpace(ReceiptStatus))
                         {
                             if (npsService.NpsSurvey(2,custTel, ReceiptNo))
                             {
