@@ -11,7 +11,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using WinPos.Common;
-using WinPos.Common.Digital.Signature;
 using WinPos.Extensions;
 using WinPos.Log;
 using WinPos.Models;
