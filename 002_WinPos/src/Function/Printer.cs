@@ -436,5 +436,14 @@ namespace WinPos.Function
                 GC.Collect();
             }
         }
+
+        /// <summary>
+        /// Saves the report as folder\name.pdf, creating the folder when missing.
+        /// </summary>
+        private void ExportToPDFFile(ReportDocument report, string name, string folder)
+        {
+            Directory.CreateDirectory(folder);
+            report.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine(folder, name + ".pdf"));
+        }
     }
 }

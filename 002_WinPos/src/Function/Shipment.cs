@@ -312,7 +312,7 @@ namespace WinPos.Function
         /// Fire-and-forget: the helper does not wait for a response and nothing is returned, so a
         /// failure never reaches the caller.
         /// </summary>
-        public void SentSampling(Sampling.SamplingModel input)
+        public void SentSampling(Models.Sampling.SamplingModel input)
         {
             using (WebAPIUtil oWebAPI = new WebAPIUtil())
             {
