@@ -127,10 +127,10 @@ namespace WinPos.Function
 
                     // Line advance is the font height minus 3, which packs header lines tighter
                     // than the font's natural height.
-                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight(gfx)) - 3;
-                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight(gfx)) - 3;
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(gfx)) - 3;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(gfx)) - 3;
+                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight()) - 3;
+                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight()) - 3;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 3;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 3;
 
                     string printText = string.Empty;
                     int strWidth = 0;
@@ -295,8 +295,8 @@ namespace WinPos.Function
                     int iItem = 0;
                     // From the item list onward, line spacing uses font height minus 2 instead of
                     // the tighter minus 3 used in the header.
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(gfx)) - 2;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(gfx)) - 2;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 2;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 2;
 
                     bool isDeclareValue = false;
 

@@ -164,10 +164,10 @@ namespace WinPos.Function
 
                     // Each line step is the font height minus 3 to keep lines tight. The body
                     // section re-derives some of these with different offsets further down.
-                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight(graphicsPDF)) - 3;
-                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight(graphicsPDF)) - 3;
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(graphicsPDF)) - 3;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(graphicsPDF)) - 3;
+                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight()) - 3;
+                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight()) - 3;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 3;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 3;
 
                     var str = string.Empty;
                     string conName = string.Empty;
@@ -382,8 +382,8 @@ namespace WinPos.Function
 
                     // From here on the body uses a step of font height minus 2 for normal text,
                     // one more than the header used.
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(graphicsPDF)) - 2;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(graphicsPDF)) - 5;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 2;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 5;
                     bool isRemark = false;
                     bool isBox = false;
                     bool isFuelCharge = false;

@@ -279,10 +279,10 @@ namespace WinPos.Function
                 normalFont = new XFont("TH SarabunPSK", 10, XFontStyle.Bold, pdfOption);
                 // Line steps are the font's line spacing rounded to whole points, less 3 to pack
                 // rows tighter on the slip.
-                InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight(graph)) - 3;
-                InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight(graph)) - 3;
-                normalFontHeight = Convert.ToInt32(normalFont.GetHeight(graph)) - 3;
-                InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(graph)) - 3;
+                InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight()) - 3;
+                InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight()) - 3;
+                normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 3;
+                InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 3;
 
                 string text = string.Empty;
 
@@ -317,7 +317,7 @@ namespace WinPos.Function
 
 
                 XFont fontTitle = new XFont("TH SarabunPSK", 6, XFontStyle.Bold, pdfOption);
-                int lineHeight = Convert.ToInt32(fontTitle.GetHeight(graph)) - 3;
+                int lineHeight = Convert.ToInt32(fontTitle.GetHeight()) - 3;
                 #region * หลังจากรับเรียบร้อย shop ต้องคลิ๊ก 'บันทึกนำส่ง' อีกครั้ง
                 CurrentY += normalFontHeight;
                 text = "* หลังจากรับเรียบร้อย shop ต้องคลิ๊ก 'บันทึกนำส่ง' อีกครั้ง";

@@ -140,10 +140,10 @@ namespace WinPos.Function
                     normalFont = new XFont("TH SarabunPSK", 10, XFontStyle.Bold, unicodeOption);
 
                     // Subtracting 3 from the measured font height tightens the line spacing.
-                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight(pdfPageGrapics)) - 3;
-                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight(pdfPageGrapics)) - 3;
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(pdfPageGrapics)) - 3;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(pdfPageGrapics)) - 3;
+                    InvTitleHeight = Convert.ToInt32(InvTitleFont.GetHeight()) - 3;
+                    InvSubTitleHeight = Convert.ToInt32(InvSubTitleFont.GetHeight()) - 3;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 3;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 3;
 
                     string DataText = string.Empty;
 
@@ -307,8 +307,8 @@ namespace WinPos.Function
                     // Detail rows use a step one unit larger than the header rows (height minus 2
                     // instead of minus 3). For example, a measured height of 12 gives a step of 10
                     // here and 9 above.
-                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight(pdfPageGrapics)) - 2;
-                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight(pdfPageGrapics)) - 2;
+                    normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 2;
+                    InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 2;
                     //Detail
                     bool wasDukas = false;
 
