@@ -78,7 +78,7 @@ namespace WinPos.Function
                 ProcessPrintTaxInvoiceMultiPagePDF(printerName, logoPath, taxInvoiceNo, taxInvoice, taxInvoiceDetails, memberDetails);
 
 
-                for (int i = 1; i <= _maxPageReceipt; i++)
+                for (int i = 1; i <= _maxPageTaxInvoice; i++)
                 {
                     string checkfile;
 
