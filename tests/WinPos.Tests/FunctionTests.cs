@@ -1,0 +1,284 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using WinPos.Common;
+using WinPos.Function;
+using WinPos.Models;
+using WinPos.Models.SOP;
+using WinPos.Views;
+using Newtonsoft.Json;
+using System.Windows.Forms;
+using Xunit;
+
+#if FUNCTION_IN // Needs Function/, frmEODExport and frmMain's two jobs in the build (they wait for Master.cs, the stubs and frmShowDialogInformation): drop this #if and its #endif then.
+namespace WinPos.Tests
+{
+    [Collection("back end")]
+    public class FunctionTests
+    {
+        public FunctionTests()
+        {
+            Master.oProfile.branchId = "B001";
+            Master.oMasterData.Profile = new Profile();
+        }
+
+        // Answers `count` requests on the back end's address with `reply`; gives back each request
+        // as "METHOD url body".
+        private static List<string> Serve(int count, string reply, Action call)
+        {
+            using (HttpListener listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:18080/");
+                listener.Start();
+                Task<List<string>> served = Task.Run(() =>
+                {
+                    List<string> requests = new List<string>();
+                    for (int i = 0; i < count; i++)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        requests.Add(context.Request.HttpMethod + " " + context.Request.RawUrl + " " + new StreamReader(context.Request.InputStream).ReadToEnd());
+                        byte[] body = Encoding.UTF8.GetBytes(reply);
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                    return requests;
+                });
+                call();
+                Assert.True(served.Wait(10000), "the back end was not called");
+                return served.Result;
+            }
+        }
+
+        private static string PdfText(string file)
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return text;
+        }
+
+        private static SaveReceiptHead ReceiptHead()
+        {
+            return new SaveReceiptHead { companyName = "Parcel Co", branchName = "สาขาทดสอบ", address1 = "1 Road", address2 = "Bangkok", postalCode = "10110", taxId = "0105", telephone = "021", printedTimes = "1",
+                userId = "U1", userName = "Clerk", receiptStaff = "U1", receivedType = "เงินสด", custName = "Somsri", custTelephone = "089", custAddress = "2 Road",
+                custDistrict = "D", custAmphur = "A", custProvince = "P", custPostalCode = "10120", custTaxId = "", custBranchName = "", receiptDate = new DateTime(2026, 12, 13), totalAmount = 50, totalReceived = 100 };
+        }
+
+        private static List<SaveReceiptDetail> ReceiptDetails()
+        {
+            return new List<SaveReceiptDetail>
+            {
+                new SaveReceiptDetail { consignmentNo = "CN0001", recipientName = "Somchai", qty = 1, shipmentType = "NORMAL", remark = "", codAmount = "0", codAccount = "", deliveryRoute = "R1", estDelDate = "14/12/2026",
+                    detail = new List<detail> { new detail { receiptNo = "R0001", itemNo = 1, desc = "Box S", amount = 50, qty = 1 } } }
+            };
+        }
+
+        [Fact]
+        public void ReceiptPdfIsWrittenWithTheReceiptsText()
+        {
+            PDF.ReceiptNo = "R0001";
+            PDF.ReceiptStatus = "";
+            new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+                ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
+
+            string text = PdfText(@"D:\POS\ExportReceipt\R0001-1.pdf");
+            Assert.Contains("CN0001", text);
+            Assert.Contains("สาขาทดสอบ", text);
+        }
+
+        [Fact]
+        public void TaxInvoicePdfIsWrittenWithTheInvoicesText()
+        {
+            PDF.TaxInvoiceNo = "T0001";
+            PDF.ReceiptStatus = "";
+            PDF.TaxInvoice(false, false,
+                new TaxInvoice { taxInvoiceNo = "T0001", companyName = "Parcel Co", branchName = "สาขาทดสอบ", address1 = "1 Road", address2 = "Bangkok", postalCode = "10110", taxId = "0105", telephone = "021",
+                    printedTimes = "1", userId = "U1", userName = "Clerk", receiptStaff = "U1", receivedType = "เงินสด", custName = "บริษัท ลูกค้า", custIdCard = "", custBranchName = "", custAddress = "2 Road",
+                    custDistrict = "D", custAmphur = "A", custProvince = "P", custPostalCode = "10120", custTaxId = "0106", custTelephone = "022", taxInvoiceDate = new DateTime(2026, 12, 13), totalAmount = 50 },
+                new List<TaxInvoiceDetail> { new TaxInvoiceDetail { consignmentNo = "CN0002", productId = "BOX", itemNo = "1", desc = "Box S", amount = 50, sealNo = "", discount = "0" } },
+                new List<MemberDetail>());
+
+            string text = PdfText(@"D:\POS\ExportTaxInvoice\T0001.pdf");
+            Assert.Contains("T0001", text);
+            Assert.Contains("บริษัท ลูกค้า", text);
+        }
+
+        [Fact]
+        public void ReceiptFetchedFromTheBackEndComesOutOnThePdfPrinter()
+        {
+            string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            string reply = JsonConvert.SerializeObject(new PrintReceipt { profile = new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+                receiptHead = ReceiptHead(), receiptDetail = ReceiptDetails() });
+            using (Printer printer = new Printer())
+            {
+                PrintReceipt receipt = null;
+                List<string> requests = Serve(1, reply, () => receipt = printer.PrintReceipt("R0001", "U1", "PC1"));
+                Assert.StartsWith("GET /serverless/Print/PrintReceipt/B001?", requests[0]);
+                printer.PrintReceiptMultiPage("PDF", "", "R0001", receipt.profile, receipt.receiptHead, receipt.receiptDetail, "", receipt.TaxInvoice, receipt.taxInvoiceDetail, receipt.loyaltyDetail, true);
+            }
+
+            string text = "";
+            for (int i = 0; i < 100 && !text.Contains("R0001"); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                text = string.Concat(new DirectoryInfo(folder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start).Select(f => PdfText(f.FullName)));
+            }
+            Assert.Contains("R0001", text);
+            Assert.Contains("CN0001", text);
+        }
+
+        [Fact]
+        public void DailyRevenueReportIsFilledFromTheReply()
+        {
+            ResDailyRevenueReportModel report = null;
+            List<string> requests = Serve(1, "{\"informaionDetail\":{\"detail\":[{\"consignmentNo\":\"CN0003\",\"qty\":2}]}}",
+                () => report = new Report().GetReportDailyRevenue(new DateTime(2026, 12, 1), new DateTime(2026, 12, 13)));
+
+            Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/B001?", requests[0]);
+            Assert.Contains("dateFrom=20261201", requests[0]);
+            Assert.NotNull(report.informaionDetail);
+        }
+
+        [Fact]
+        public void PickUpManifestStatusesAndConsignmentInfoAreSent()
+        {
+            ScanCompleteDto.PrintPickupManifest = new PrintPickupManifestModel
+            {
+                BatchNo = "BATCH01",
+                SendConsignmentInfo = true,
+                SyncStatuses = new List<SyncStatusRequest> { new SyncStatusRequest { consignments = "CN0004", routeCode = "R1", linehualRoute = "L1" } }
+            };
+            List<string> requests = Serve(2, "{\"resultCode\":\"200\"}", () => new frmMain().StartSOPLScanComplete());
+
+            Assert.StartsWith("POST /posweb/pos/v2/sync-status-to-telsavia ", requests[0]);
+            Assert.Contains("CN0004", requests[0]);
+            Assert.StartsWith("POST /serverless/MDE/ConsignmentInfo ", requests[1]);
+            Assert.Contains("BATCH01", requests[1]);
+        }
+    
+        [Fact]
+        public void MdeExportScreenListsTheDaysShipments()
+        {
+            using (frmEODExport form = new frmEODExport())
+            {
+                form.Show();
+                List<string> requests = Serve(1, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}]}",
+                    () => ((Button)form.Controls.Find("btnSearch", true)[0]).PerformClick());
+                DataGridView grid = (DataGridView)form.Controls.Find("dgvShipmentForBatch", true)[0];
+
+                Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/B001?reportDate=", requests[0]);
+                Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
+            }
+        }
+
+        // One call of each back-end client: the request it makes and the reply it reads.
+
+        [Fact]
+        public void LoyaltyCustomerIsLookedUp()
+        {
+            ResSearchCustomerLoyaltyModel result = null;
+            List<string> requests = Serve(1, "{\"ResultCode\":\"200\",\"CustomerDetailList\":[{\"ActiveStatus\":\"A\"}]}",
+                () => result = new Loyalty().GetCustomerLoyalty(new ReqSearchCustomerLoyaltyModel()));
+            Assert.StartsWith("POST /loyalty/RALRIVEX_Customer_Details ", requests[0]);
+            Assert.Equal("A", result.CustomerDetailList[0].ActiveStatus);
+        }
+
+        [Fact]
+        public void MemberIsSaved()
+        {
+            SaveMemberRs result = null;
+            List<string> requests = Serve(1, "{\"statusCode\":\"200\"}", () => result = new Member().SaveMember(new SaveMemberRq()));
+            Assert.StartsWith("POST /serverless/Shipment/SaveMember ", requests[0]);
+            Assert.Equal("200", result.statusCode);
+        }
+
+        [Fact]
+        public void SenderHistoryIsSaved()
+        {
+            ResSaveSenderHistoryModel result = null;
+            List<string> requests = Serve(1, "{\"statusCode\":\"200\"}", () => result = new Function.MasterData().SaveSenderHistory(new ReqSaveSenderHistoryModel()));
+            Assert.StartsWith("POST /serverless/MasterData/SaveSenderHistory ", requests[0]);
+            Assert.Equal("200", result.statusCode);
+        }
+
+        [Fact]
+        public void StockProductsAreListed()
+        {
+            ResGetProductByShopCodeModel result = null;
+            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("B001"));
+            Assert.StartsWith("GET /serverless/Stock/GetProductByShopCode/", requests[0]);
+            Assert.Equal(500, result.order.minOrderAmount);
+        }
+
+        [Fact]
+        public void WithholdingTaxDetailIsSearched()
+        {
+            ResGetTaxDetailModel result = null;
+            List<string> requests = Serve(1, "{\"detail\":[{\"custTaxId\":\"0105\"}]}", () => result = new WHT().SearchTaxDetail(new ReqGetTaxDetailModel()));
+            Assert.StartsWith("POST /serverless/WithHoldingTax/SearchTaxDetail ", requests[0]);
+            Assert.Equal("0105", result.detail[0].custTaxId);
+        }
+
+        [Fact]
+        public void SclCapacityIsReserved()
+        {
+            ResUpdateTransactionCapacityModel result = null;
+            List<string> requests = Serve(1, "{\"item1\":200,\"item2\":\"OK\"}",
+                () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "B001", status = "Reserve", pkg = 2 }));
+            Assert.StartsWith("POST /cms/v1/scanqrcode ", requests[0]);
+            Assert.Equal(200, result.item1);
+        }
+
+        [Fact]
+        public void ScanOutShipmentsAreListed()
+        {
+            GetDataScanOutReadyRs result = null;
+            List<string> requests = Serve(1, "{}", () => result = new Scanout().GetDataScanOutReady());
+            Assert.StartsWith("GET /serverless/CutOff/", requests[0]);
+            Assert.NotNull(result);
+        }
+
+        [Fact]
+        public void WalletIsToppedUp()
+        {
+            ResJalratroWalletTopupModel result = null;
+            List<string> requests = Serve(1, "{}", () => result = new Payment().JalratroWalletTopup(new ReqJalratroWalletTopupModel()));
+            Assert.StartsWith("POST /serverless/Payment/KerrywalletTopup ", requests[0]);
+            Assert.NotNull(result);
+        }
+
+        [Fact]
+        public void CodAccountIsChanged()
+        {
+            ResSaveCodChangeAccount result = null;
+            List<string> requests = Serve(1, "{}", () => result = new COD().SaveCodChangeAccount(new ReqSaveCodChangeAccount()));
+            Assert.StartsWith("POST /serverless/Sale/CodChangeAccount ", requests[0]);
+            Assert.NotNull(result);
+        }
+
+        [Fact]
+        public void MobileIsToppedUp()
+        {
+            ResMPayTopupModel result = null;
+            List<string> requests = Serve(1, "{}", () => result = new MPay().MPayTopup(new ReqMPayTopupModel()));
+            Assert.StartsWith("POST /serverless/AIS/MPayTopup ", requests[0]);
+            Assert.NotNull(result);
+        }
+
+        [Fact]
+        public void WeightScaleCheckIsSaved()
+        {
+            ResSaveVerifyWeightScale result = null;
+            List<string> requests = Serve(1, "{}", () => result = new Setting().SaveVerifyWeightScale(new ReqSaveVerifyWeightScale()));
+            Assert.StartsWith("POST /serverless/Settings/SaveVerifyWeightScale ", requests[0]);
+            Assert.NotNull(result);
+        }
+}
+}
+#endif
