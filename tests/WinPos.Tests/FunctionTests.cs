@@ -134,6 +134,16 @@ namespace WinPos.Tests
         }
 
         [Fact]
+        public void SclQrSlipIsWrittenWithItsNumber()
+        {
+            new PDF().PrintSCLQrCode("PDF", "SCL0001", "13/12/2026 10:00");
+
+            string text = PdfText(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
+            Assert.Contains("SCL0001", text);
+            Assert.Contains("13/12/2026 10:00", text);
+        }
+
+        [Fact]
         public void DailyRevenueReportIsFilledFromTheReply()
         {
             ResDailyRevenueReportModel report = null;
