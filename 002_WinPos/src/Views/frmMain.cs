@@ -21,6 +21,32 @@ namespace WinPos.Views
         }
 
         /// <summary>
+        /// Sends what Printer.PrintPickUpManifest left in ScanCompleteDto: the SOP statuses it
+        /// collected, and the consignment info of the batch when asked.
+        /// </summary>
+        public void StartSOPLScanComplete()
+        {
+            var manifest = Common.ScanCompleteDto.PrintPickupManifest;
+            if (manifest.SyncStatuses.Count > 0)
+            {
+                using (Function.SOP sop = new Function.SOP())
+                {
+                    sop.SendSopStatusToTelsavia(manifest.SyncStatuses);
+                }
+            }
+            if (manifest.SendConsignmentInfo)
+                Services.Base.ShipmentService.SendEDIConsignmentInfo(manifest.BatchNo);
+        }
+
+        /// <summary>
+        /// Sends the consignment info of the last receipt printed.
+        /// </summary>
+        public void SendEDIConsignmentInfo()
+        {
+            Services.Base.ShipmentService.SendEDIConsignmentInfo(Function.Printer.ReceiptNo);
+        }
+
+        /// <summary>
         /// Fills the library's MasterData from config.ini and App.config, then opens the Grab drop-off screen.
         /// </summary>
         private void mnuDropoff_Click(object sender, EventArgs e)
