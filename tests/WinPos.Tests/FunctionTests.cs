@@ -15,7 +15,6 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using Xunit;
 
-#if FUNCTION_IN // Needs Function/, frmEODExport and frmMain's two jobs in the build (they wait for Master.cs, the stubs and frmShowDialogInformation): drop this #if and its #endif then.
 namespace WinPos.Tests
 {
     [Collection("back end")]
@@ -172,6 +171,7 @@ namespace WinPos.Tests
             Assert.Contains("BATCH01", requests[1]);
         }
     
+#if FRM_EOD_EXPORT // Needs frmEODExport in the build (it waits for frmShowDialogInformation): drop this #if and its #endif then.
         [Fact]
         public void MdeExportScreenListsTheDaysShipments()
         {
@@ -186,6 +186,7 @@ namespace WinPos.Tests
                 Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
             }
         }
+#endif
 
         // One call of each back-end client: the request it makes and the reply it reads.
 
@@ -291,4 +292,3 @@ namespace WinPos.Tests
         }
 }
 }
-#endif
