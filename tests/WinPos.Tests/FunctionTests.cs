@@ -290,5 +290,37 @@ namespace WinPos.Tests
             Assert.StartsWith("POST /serverless/Settings/SaveVerifyWeightScale ", requests[0]);
             Assert.NotNull(result);
         }
+
+        [Fact]
+        public void CutoffIsSaved()
+        {
+            ResSaveCutoffDeviceModel result = null;
+            List<string> requests = Serve(1, "{\"cutoffTime\":\"18:00\"}", () => result = new Cutoff().SaveCutoffDevice(new ReqSaveCutoffDeviceModel()));
+            Assert.StartsWith("PUT /serverless/Cutoff/SaveCutoffDeviceV2 ", requests[0]);
+            Assert.Equal("18:00", result.cutoffTime);
+        }
+
+        [Fact]
+        public void ClubMemberIsRegistered()
+        {
+            Models.FirstMile.ResRegisMember result = null;
+            List<string> requests = Serve(1, "{\"code\":\"200\"}",
+                () => result = new Firstmile().MemberServiceRegis(new Models.FirstMile.ReqRegisMember { mobileNo = "0812345678" }));
+            Assert.StartsWith("POST /firstmile/members/register ", requests[0]);
+            Assert.Contains("0812345678", requests[0]);
+            Assert.Equal("200", result.code);
+        }
+
+        [Fact]
+        public void EdcPaymentIsSavedAndMarkedOnTheReceipt()
+        {
+            bool saved = false;
+            List<string> requests = Serve(2, "{\"statusCode\":\"200\"}", () => saved = new EDCRabbit().SaveEDCRabbitTransaction(7, "00", "APPROVED", "VISA", "4111",
+                "INV1", 120, "TID1", "", "REF1", "APP1", "00", "M1", "", "", "", 0, null, "TX1"));
+            Assert.True(saved);
+            Assert.StartsWith("POST /serverless/Shipment/SaveEDCTran ", requests[0]);
+            Assert.StartsWith("PUT /serverless/Shipment/UpdateEDCRabbitReq ", requests[1]);
+            Assert.Equal("INV1", Master.oReceipt.edc_rabbit_invoice_number);
+        }
 }
 }
