@@ -26,13 +26,15 @@ namespace WinPos.Function
                 {
                     int _maxPage = 1;
                     int _Page2 = 0;
+                    // Pages hold up to 100 distinct consignments each, so they are counted too.
+                    int consignmentCount = taxInvoiceDetails.Select(x => x.consignmentNo).Distinct().Count();
                     // A count of 100 or fewer gives one page. Above that, the extra pages are the
                     // count divided by 100, rounded up, minus one. For example, 250 gives 1 + 1 =
                     // 2 extra, so 3 pages, and 200 gives 2 pages.
-                    if (taxInvoiceDetails.Count > 100)
+                    if (consignmentCount > 100)
                     {
-                        _Page2 = (taxInvoiceDetails.Count / 100) - 1;
-                        if (taxInvoiceDetails.Count % 100 != 0)
+                        _Page2 = (consignmentCount / 100) - 1;
+                        if (consignmentCount % 100 != 0)
                         {
                             _Page2++;
                         }
