@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using WinPos.Common;
@@ -20,6 +22,16 @@ namespace WinPos.Tests
     [Collection("back end")]
     public class FunctionTests
     {
+        // Under Mono the first use of System.Web.Services (the SOAP client of PosWebServiceTests)
+        // puts System.Web's configuration system in place, which reads no appSettings: have that
+        // happen now, then put the client one back, so the addresses in App.config stay readable.
+        static FunctionTests()
+        {
+            object section = System.Web.Services.Configuration.WebServicesSection.Current;
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+
         public FunctionTests()
         {
             Master.oProfile.branchId = "B001";
