@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Data;
 using PdfSharp.Pdf;
-using PdfSharp.Pdf.Printing;
 using WinPos.Models;
 using System.Configuration;
-using WinPos.Dialogs.Receipt;
 using WinPos.Log;
 using WinPos.Common;
 using System.Collections;
@@ -28,13 +26,15 @@ namespace WinPos.Function
                 {
                     int _maxPage = 1;
                     int _Page2 = 0;
+                    // Pages hold up to 100 distinct consignments each, so they are counted too.
+                    int consignmentCount = taxInvoiceDetails.Select(x => x.consignmentNo).Distinct().Count();
                     // A count of 100 or fewer gives one page. Above that, the extra pages are the
                     // count divided by 100, rounded up, minus one. For example, 250 gives 1 + 1 =
                     // 2 extra, so 3 pages, and 200 gives 2 pages.
-                    if (taxInvoiceDetails.Count > 100)
+                    if (consignmentCount > 100)
                     {
-                        _Page2 = (taxInvoiceDetails.Count / 100) - 1;
-                        if (taxInvoiceDetails.Count % 100 != 0)
+                        _Page2 = (consignmentCount / 100) - 1;
+                        if (consignmentCount % 100 != 0)
                         {
                             _Page2++;
                         }
@@ -80,7 +80,7 @@ namespace WinPos.Function
                 ProcessPrintTaxInvoiceMultiPagePDF(printerName, logoPath, taxInvoiceNo, taxInvoice, taxInvoiceDetails, memberDetails);
 
 
-                for (int i = 1; i <= _maxPageReceipt; i++)
+                for (int i = 1; i <= _maxPageTaxInvoice; i++)
                 {
                     string checkfile;
 
