@@ -68,7 +68,6 @@ namespace WinPos.Models
     public class CanceledConsignmentRq { }
     public class CanceledConsignmentRs { }
     public class CreateShipmentDLY29Request { }
-    public class ReadyShipmentToReceiptRs { }
     public class ResCheckEDCPaymentStatusModel { }
     public class VerifyTotalAmountByConsingmentRequest { }
     public class VerifyTotalAmountByConsingmentResponse { }
