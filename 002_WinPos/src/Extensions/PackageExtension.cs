@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WinPos.Models;
+using WinPos.Models.Shipment;
 using WinPos.Services.Base;
 
 namespace WinPos.Extensions
@@ -101,6 +102,33 @@ namespace WinPos.Extensions
         {
             RetrieveSurchargePackaging(packageType, ref vat);
             return price;
+        }
+
+        /// <summary>
+        /// A parcel's freight: the sender's member price for the charged size in the destination's
+        /// price zone when there is one, else the size's zone price, less the size's discount.
+        /// </summary>
+        public static (double FreightCharge, double Discount, string PriceSchemeId) RetrieveSurchargeTransportation(this FreightChargeRequest request)
+        {
+            string zone = request.PostalCodeId.GetPostalCodeInfo()?.pricezone;
+            MemberPriceDetailModel member = Master.memberPriceMobileModel?.memberPriceDetail?.FirstOrDefault(x => x.packageId == request.DimPackageId && x.zoneId == zone);
+            if (member != null)
+                return (member.surcharge, 0, ConstantCenter.PriceSchemeId.IndividualPrice);
+            MasterRateSurcharge rate = GetRateSurcharge(request.DimPackageId);
+            if (rate == null)
+                return (0, 0, ConstantCenter.PriceSchemeId.BasePrice);
+            double price = zone switch { "1" => rate.priceZone1, "2" => rate.priceZone2, "3" => rate.priceZone3, "4" => rate.priceZone4, "5" => rate.priceZone5, _ => 0 };
+            return (price, rate.discount, ConstantCenter.PriceSchemeId.BasePrice);
+        }
+
+        /// <summary>
+        /// The fee for having the recipient pay: the PBR VAS's unit price taken as a percent of the
+        /// freight.
+        /// </summary>
+        public static decimal CalculateServiceFeeToPaidByRecipient(decimal surcharge)
+        {
+            decimal percent = (decimal)(Master.oMasterData.vas?.FirstOrDefault(x => x.vasId == Master.VASPBR)?.unitPrice ?? 0);
+            return Math.Round(surcharge * percent / 100, 2, MidpointRounding.AwayFromZero);
         }
     }
 }

@@ -8,10 +8,6 @@ namespace WinPos.Views
 {
     public partial class frmLicensePlate : Form
     {
-        /// <summary>
-        /// Mobile number that IsSameMobile compares each member price entry against.
-        /// </summary>
-        public string _mobile;
         private static readonly ILogService _log = new FileLogService(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         private static readonly CultureInfo _enUS = new CultureInfo("en-US");
         /// <summary>

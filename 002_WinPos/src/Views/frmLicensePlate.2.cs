@@ -8,16 +8,12 @@ using System.Linq;
 using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Const;
-using WinPos.Core.Client.AWSEasyship.ApiProcess;
-using WinPos.Core.Client.AWSEasyship.Model;
 using WinPos.Extensions;
-using WinPos.Extensions.IMPSystemExtension;
 using WinPos.Models;
 using WinPos.Models.FirstMile;
 using WinPos.Models.Shipment;
 using WinPos.Services;
 using WinPos.Services.IMPSystem;
-using static WinPos.Models.MapingMember.Maping;
 
 namespace WinPos.Views
 {
@@ -45,7 +41,7 @@ namespace WinPos.Views
 
                 // With EasyShip weight enabled, the EasyShip weight box is used only when an
                 // EasyShip parcel is loaded. Blank text counts as 0 kg.
-                if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.EnableEasyShipWeight))
+                if (FeatureSettingExtensions.FeatureActive(WinPos.Models.Feature.FeatureNames.EnableEasyShipWeight))
                 {
                     if (Master.easyShipParcelDetail == null)
                     {
@@ -139,7 +135,7 @@ namespace WinPos.Views
                     if (chPackaging.Checked)
                 {
                     int gettax = 0;
-                    var _Surcharge = sizeInformation.packageType.RetrieveSurchargePackaging(out gettax);
+                    var _Surcharge = sizeInformation.packageType.RetrieveSurchargePackaging(ref gettax);
                     if (gettax > 0)
                     {
                         // Tax is taken out of the packaging surcharge, so the amount is treated as
@@ -329,7 +325,7 @@ namespace WinPos.Views
                     withBlock.Text = "-";
                     withBlock.TextAlign = ContentAlignment.MiddleCenter;
 
-                    if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.ParcelEasyShip))
+                    if (FeatureSettingExtensions.FeatureActive(WinPos.Models.Feature.FeatureNames.ParcelEasyShip))
                     {
                         if (Master.easyShipParcelDetail != null)
                         {
@@ -546,7 +542,7 @@ namespace WinPos.Views
                     if (_isPackage)
                     {
                         int gettax = 0;
-                        var _Surcharge = packageType.RetrieveSurchargePackaging(out gettax);
+                        var _Surcharge = packageType.RetrieveSurchargePackaging(ref gettax);
                         if (gettax > 0)
                         {
                             // Same tax-inclusive split as the main entry path. For example, 107

@@ -7,15 +7,11 @@ using System.Linq;
 using System.Windows.Forms;
 using WeightLibrary;
 using WinPos.Common;
-using WinPos.Common.Shipment;
 using WinPos.Const;
 using WinPos.Extensions;
 using WinPos.Models;
 using WinPos.Models.Shipment;
-using WinPos.Models.ThaiPostApiV2;
 using WinPos.Services;
-using WinPos.Views.Common;
-using BC = WinPos.Common.BC;
 using Common = WinPos.Common.Common;
 using PackageExtension = WinPos.Extensions.PackageExtension;
 using WinPos.Log;
@@ -261,8 +257,8 @@ namespace WinPos.Views
         {
             if (chAM.Checked)
             {
-                txtServiceCode.Text = EServiceCode.AM.ToString();
-                txtServiceCode.Tag = EServiceCode.AM.ToString();
+                txtServiceCode.Text = ConstantCenter.ServiceCode.AnteMeridiem;
+                txtServiceCode.Tag = ConstantCenter.ServiceCode.AnteMeridiem;
             }
             else
             {
@@ -281,7 +277,7 @@ namespace WinPos.Views
                 if (e.KeyChar == (char)13)
                     txtCodAmount.Focus();
                 else
-                    e.KeyChar = Common.CheckKeyNumInt(e.KeyChar);
+                    e.KeyChar = WinPos.Common.Common.CheckKeyNumInt(e.KeyChar);
             }
             catch (Exception)
             {
@@ -320,7 +316,7 @@ namespace WinPos.Views
                     return;
                 }
 
-                if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.GoodsDetail))
+                if (FeatureSettingExtensions.FeatureActive(WinPos.Models.Feature.FeatureNames.GoodsDetail))
                 {
                     // If an account code is set and the shipment is not EasyShip, all goods fields
                     // and the COD amount must pass validation before saving. ValidateText is
@@ -510,7 +506,7 @@ namespace WinPos.Views
                 btnSave.Focus();
             }
             else
-                e.KeyChar = Common.CheckKeyNumInt(e.KeyChar);
+                e.KeyChar = WinPos.Common.Common.CheckKeyNumInt(e.KeyChar);
         }
         private void txtCodAmount_TextChanged(object sender, EventArgs e)
         {
@@ -620,7 +616,7 @@ namespace WinPos.Views
                     {
                         Master.oWeightScale.Weigh = weightResponse.weight;
                         txtWeightValue.Text = Master.oWeightScale.Weigh.ToString("#0.000");
-                        if (FeatureSettingExtensions.FeatureActive(Feature.FeatureNames.EnableEasyShipWeight))
+                        if (FeatureSettingExtensions.FeatureActive(WinPos.Models.Feature.FeatureNames.EnableEasyShipWeight))
                         {
                             // The scale reading overwrites the EasyShip weight only when the given
                             // weight is missing, zero or less, above the EasyShip maximum, or when

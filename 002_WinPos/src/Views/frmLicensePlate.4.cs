@@ -10,15 +10,9 @@ using WinPos.Extensions;
 using WinPos.Function;
 using WinPos.Models;
 using WinPos.Models.Feature;
-using WinPos.Models.ToteBag;
 using WinPos.Models.Shipment;
-using WinPos.Models.Thaipost;
-using WinPos.Views.COD;
 using Microsoft.VisualBasic;
-using WinPos.Views.Base;
-using WinPos.Common.DigitalDatabaseCreator.DBHelper;
 using System.Data.SqlClient;
-using WinPos.Processes.hubLocationBooking;
 
 namespace WinPos.Views
 {
@@ -110,14 +104,14 @@ namespace WinPos.Views
 							|| "SILVER".Equals(string.IsNullOrEmpty(_tierMember) ? "-" : _tierMember.Replace(" ", "").ToUpper()))
 						{
 
-							_rateSurchargeStandard = _rateSurchargeStandard.Where(x => x.groupType.Equals(Constants.GroupType_STANDARD)).OrderBy(x => x.sequence).ToList();
+							_rateSurchargeStandard = _rateSurchargeStandard.Where(x => x.groupType.Equals(ConstantCenter.PackageGroupType.StandardBox)).OrderBy(x => x.sequence).ToList();
 							ShowDynamic(_rateSurchargeStandard);
 							CheckRateSurcharge(_rateSurchargeStandard, true);
                         }
                         else
                         {
                             var masterBlockSize = Master.oMasterData.masterBlockSize.Where(x => x.postalCode == postalCode && x.isActive).ToList();
-                            _rateSurchargeStandard = _rateSurchargeStandard.Where(x => x.groupType.Equals(Constants.GroupType_STANDARD)).OrderBy(x => x.sequence).ToList();
+                            _rateSurchargeStandard = _rateSurchargeStandard.Where(x => x.groupType.Equals(ConstantCenter.PackageGroupType.StandardBox)).OrderBy(x => x.sequence).ToList();
 
 							if (masterBlockSize.Count > 0)
                             {
@@ -177,11 +171,11 @@ namespace WinPos.Views
                             {
                                 //เรียก API
                                 var res = MemberPriceExtention.GetMemberPrice(senderPhone);
-                                if (res == null || (res.status == null && Constants.StatusCode_200 != res.status.statusCode))
+                                if (res == null || (res.status == null && "200" != res.status.statusCode))
                                 {
                                     throw new Exception(res.status.statusDesc);
                                 }
-                                else if (res != null && res.status != null && Constants.StatusCode_200.Equals(res.status.statusCode))
+                                else if (res != null && res.status != null && "200".Equals(res.status.statusCode))
                                 {
                                     //ส่งข้อมูลตัวเเปร
                                     Master.memberPriceMobileModel.phoneNo = senderPhone;
@@ -210,7 +204,7 @@ namespace WinPos.Views
 							if ("AM".Equals(prefix) || (_isAddService && "AM".Equals(basePrefix)))
 							{
 								txtServiceCode.Text = "ND";
-								txtServiceCode.Tag = Constants.ServiceCode_AM;
+								txtServiceCode.Tag = ConstantCenter.ServiceCode.AnteMeridiem;
 								chAM.Enabled = true;
 							}
 							else if ("SD".Equals(prefix) || prefix.StartsWith("SD") || ("SD".Equals(basePrefix) || (basePrefix.StartsWith("SD") && _isAddService)))
@@ -261,39 +255,39 @@ namespace WinPos.Views
 						
 						else
 						{
-							if (prefix.Equals(Constants.ServiceCode_AM) || (_isAddService && Constants.ServiceCode_AM.Equals(basePrefix)))
+							if (prefix.Equals(ConstantCenter.ServiceCode.AnteMeridiem) || (_isAddService && ConstantCenter.ServiceCode.AnteMeridiem.Equals(basePrefix)))
 							{
 								prefix = "ND";
 								txtServiceCode.Text = "ND";
-								txtServiceCode.Tag = Constants.ServiceCode_AM;
+								txtServiceCode.Tag = ConstantCenter.ServiceCode.AnteMeridiem;
 								chAM.Enabled = true;
 								_serviceCode = prefix;
-								_serviceCodeTag = Constants.ServiceCode_AM;
+								_serviceCodeTag = ConstantCenter.ServiceCode.AnteMeridiem;
 							}
 							else if ("SD".Equals(prefix)
 								|| prefix.StartsWith("SD")
-							  || (Constants.ServiceCode_SD.Equals(basePrefix) || (basePrefix.StartsWith(Constants.ServiceCode_SD) && _isAddService)))
+							  || (ConstantCenter.ServiceCode.SameDay.Equals(basePrefix) || (basePrefix.StartsWith(ConstantCenter.ServiceCode.SameDay) && _isAddService)))
 							{
-								var serviceCode = Constants.ServiceCode_SD;
-								if (Constants.ServiceCode_ND.Equals(consignment.consignmentDetail.serviceCode))
+								var serviceCode = ConstantCenter.ServiceCode.SameDay;
+								if (ConstantCenter.ServiceCode.NextDay.Equals(consignment.consignmentDetail.serviceCode))
 								{
-									serviceCode = Constants.ServiceCode_ND;
+									serviceCode = ConstantCenter.ServiceCode.NextDay;
 								}
-								else if (Constants.ServiceCode_SD.Equals(basePrefix) && consignment.consignmentDetail.serviceCode.StartsWith(Constants.ServiceCode_SD))
+								else if (ConstantCenter.ServiceCode.SameDay.Equals(basePrefix) && consignment.consignmentDetail.serviceCode.StartsWith(ConstantCenter.ServiceCode.SameDay))
 								{
 
 									if (consignment.vasIdSD)
 									{
-										serviceCode = Constants.ServiceCode_SD;
+										serviceCode = ConstantCenter.ServiceCode.SameDay;
 									}
 									else
 									{
-										serviceCode = Constants.ServiceCode_ND;
+										serviceCode = ConstantCenter.ServiceCode.NextDay;
 									}
 								}
-								else if (consignment.consignmentDetail.serviceCode.StartsWith(Constants.ServiceCode_SD))
+								else if (consignment.consignmentDetail.serviceCode.StartsWith(ConstantCenter.ServiceCode.SameDay))
 								{
-									serviceCode = Constants.ServiceCode_ND;
+									serviceCode = ConstantCenter.ServiceCode.NextDay;
 								}
 								else
 								{

@@ -1,14 +1,9 @@
-using Common.Models;
 using PosServerlessAPI.IMP.Domain.Models.Request;
-using PosServerlessAPI.IMP.Domain.Models.Response;
-using PosServerlessAPI.IMP.Domain.Models.Response.InnerModels;
-using WinPos.Backup;
 using WinPos.Common;
 using WinPos.Const;
 using WinPos.Enums;
 using WinPos.Extensions;
 using WinPos.Log;
-using WinPos.Print;
 using WinPos.Properties;
 using WinPos.Services;
 using Spire.Pdf;
@@ -21,7 +16,6 @@ using Microsoft.VisualBasic;
 using WinPos.Models;
 using WinPos.Models.IMP.Request;
 using WinPos.Services.IMPSystem;
-using PosServerlessAPI.IMP.Domain.Models.Response.InnerModels;
 
 namespace WinPos.Views
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Linq;
 using WinPos.Models;
 using WinPos.Common;
-using WinPos.Manager;
-using WinPos.Controller;
 using System.Text;
 using Newtonsoft.Json;
 using WinPos.Const;
@@ -214,13 +212,10 @@ namespace WinPos.Views
                     var afc = (double)FuelExtension.GetFuelCharge(
                     senderPhone,
                      txtPostalCode.Tag.ToString());
-                    // Writes into the grid row at _count before DataGridViewAddRows has run for
-                    // this iteration. This depends on that row index already existing when the
-                    // cell is set.
-                    dgvLicensePlate["RAS", _count].Value = Strings.FormatNumber(rasSurcharge, 2);
-                    dgvLicensePlate["AFC", _count].Value = Strings.FormatNumber(afc, 2);
                     // Add Row
                     DataGridViewAddRows(boxSize, dblQty, sizeDim, dbPUP, packaing, checkVat, packaging_Process, discount_Process, strSubpkg, intMinitus, dtCreatedDate, samplePkg, qr);
+                    dgvLicensePlate["RAS", _count].Value = Strings.FormatNumber(rasSurcharge, 2);
+                    dgvLicensePlate["AFC", _count].Value = Strings.FormatNumber(afc, 2);
 
                 }
 
@@ -323,8 +318,6 @@ namespace WinPos.Views
                     var afc = (double)FuelExtension.GetFuelCharge(
                         senderPhone,
                         txtPostalCode.Tag.ToString());
-                    dgvLicensePlate["RAS", _count].Value = Strings.FormatNumber(rasSurcharge, 2);
-                    dgvLicensePlate["AFC", _count].Value = Strings.FormatNumber(afc, 2);
 
                     var postalCodeId = txtPostalCode.Tag.ToString();
                     var serviceCode = txtServiceCode.Text;
@@ -346,6 +339,8 @@ namespace WinPos.Views
                     var response = PackageExtension.RetrieveSurchargeTransportation(request);
                     // Add Row
                     DataGridViewAddRows(boxSize, dblQty, sizeDim, response.FreightCharge, packaing, checkVat, packaging_Process, discount_Process, strSubpkg, intMinitus, dtCreatedDate, samplePkg, response.PriceSchemeId);
+                    dgvLicensePlate["RAS", _count].Value = Strings.FormatNumber(rasSurcharge, 2);
+                    dgvLicensePlate["AFC", _count].Value = Strings.FormatNumber(afc, 2);
                 }
 
                 _tempDatatable.Dispose();

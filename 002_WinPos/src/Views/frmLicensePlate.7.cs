@@ -11,22 +11,15 @@ using WinPos.Common;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using WinPos.Services.Receive;
-using WinPos.Services.Supervisor;
 using System.Data.SqlClient;
 using WinPos.Extensions;
-using WinPos.ThaiPost.Services;
 using WinPos.Log;
-using WinPos.Services.DomainServices.Shipping;
-using WinPos.Models.Actions;
 using WinPos.Services.IMPSystem;
 
 namespace WinPos.Views
 {
     public partial class frmLicensePlate : Form
     {
-        internal TextBox txtDiscount;
-
         /// <summary>
         /// Validates the form and saves the shipment whose consignment number is held in this
         /// form's Tag. Returns without saving when any check fails; every exception is logged and

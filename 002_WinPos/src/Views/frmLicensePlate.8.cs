@@ -10,10 +10,8 @@ using System.Text;
 using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Const;
-using WinPos.Domain.Entities.EntrustmentValue;
 using WinPos.Extensions;
 using WinPos.Function;
-using WinPos.Helpers;
 using WinPos.Models;
 using WinPos.Models.Feature;
 using static WinPos.Models.Master;
@@ -441,13 +439,13 @@ namespace WinPos.Views
                         _APIVas.vasId = _vas.Code;
                         // The description comes from master VAS data. An unknown code gives a null
                         // description, which concatenates as empty.
-                        var _vasDescription = MasterData.oMasterData.vas.FirstOrDefault(x => x.vasId == _vas.Code)?.vasDescription;
+                        var _vasDescription = Master.oMasterData.vas.FirstOrDefault(x => x.vasId == _vas.Code)?.vasDescription;
                         switch (_vas.Code)
                         {
                             case "COD": desc = _vasDescription + " (COD : " + _Shipment.codAmount.ToString() + ")"; break;
                             case "CODP":
                                 desc = _vasDescription + " (CODP : " + _Shipment.codAmount.ToString() + ")";
-                                remark = MasterData.oMember.Surcharge.ToString("#,##0.00") + "%";
+                                remark = Master.oMember.Surcharge.ToString("#,##0.00") + "%";
                                 break;
                             case "PBR":
                                 desc = "Paid by Recipient (PBR : " + _vas.Remark + ")";
@@ -477,7 +475,7 @@ namespace WinPos.Views
                     rq.shipment = new SaveShipment();
 
                     // Hotfix 2.18.7
-                    rq.branchId = Models.Master.MasterData.oProfile.branchId;
+                    rq.branchId = Master.oProfile.branchId;
                     rq.shipment.consignmentNo = txtConsignmentNo.Text;
                     rq.shipment.qty = _Shipment.QTY;
                     rq.shipment.weight = _Shipment.totalWeight;
@@ -496,7 +494,7 @@ namespace WinPos.Views
                     rq.shipment.codAccountId = _Shipment.codAccountId;
                     // Members use their own COD surcharge rate. Non-members get the default
                     // percentage.
-                    rq.shipment.codSurcharge = (!string.IsNullOrWhiteSpace(MasterData.oMember.MemberNo) ? MasterData.oMember.Surcharge : WinPos.Const.CODConst.CODPercentageDefault); // Hotfix 2.18.9, CRUD EZShip
+                    rq.shipment.codSurcharge = (!string.IsNullOrWhiteSpace(Master.oMember.MemberNo) ? Master.oMember.Surcharge : WinPos.Const.CODConst.CODPercentageDefault); // Hotfix 2.18.9, CRUD EZShip
                     rq.shipment.isMde = true;
                     rq.shipment.pkgStd = _Shipment.packageStandard;
                     rq.shipment.onTime = onTime;
@@ -514,9 +512,9 @@ namespace WinPos.Views
                     swSaveMember.Start();
                     _log.Info("saveMember : ******************************** Start ******************************");
                     SaveMemberRq saveMemberRq = null;
-                    if (WinPos.Models.Master.MasterData.oMember != null && !string.IsNullOrWhiteSpace(WinPos.Models.Master.MasterData.oMember.MemberNo))
+                    if (Master.oMember != null && !string.IsNullOrWhiteSpace(Master.oMember.MemberNo))
                     {
-                        var oMember = WinPos.Models.Master.MasterData.oMember;
+                        var oMember = Master.oMember;
                         saveMemberRq = new SaveMemberRq
                         {
                             bankAccountName = oMember.AccountName,
@@ -547,7 +545,7 @@ namespace WinPos.Views
                     {
                         // The member is saved before the shipment. A failed member save is only
                         // logged and does not stop the shipment save.
-                        if (saveMemberRq != null && !string.IsNullOrWhiteSpace(WinPos.Models.Master.MasterData.oMember.MemberNo))
+                        if (saveMemberRq != null && !string.IsNullOrWhiteSpace(Master.oMember.MemberNo))
                         {
                             var respMember = function.SaveMember(saveMemberRq);
                             _log.Info("saveMember : ******************************** End ******************************");
@@ -561,28 +559,28 @@ namespace WinPos.Views
                         {
                             var _resp = functionShipment.SaveShipment(rq);
                             _log.Info("SaveShipment : ******************************** End ******************************");
-                            if (MasterData.oShipmentMDE != null)
+                            if (Master.oShipmentMDE != null)
                             {
                                 // This drops any cached entry with the same consignment number
                                 // before the new one is added, so a resave replaces the entry
                                 // instead of duplicating it. The loop breaks right after Remove,
                                 // because continuing to enumerate a modified list would throw.
-                                foreach (var shipment in MasterData.oShipmentMDE)
+                                foreach (var shipment in Master.oShipmentMDE)
                                 {
                                     if (shipment.consignmentNo.Equals(_resp.consignmentNo))
                                     {
-                                        MasterData.oShipmentMDE.Remove(shipment);
+                                        Master.oShipmentMDE.Remove(shipment);
                                         break;
                                     }
                                 }
                             }
-                            if (MasterData.oShipmentList != null)
+                            if (Master.oShipmentList != null)
                             {
-                                foreach (var shipment in MasterData.oShipmentList)
+                                foreach (var shipment in Master.oShipmentList)
                                 {
                                     if (shipment.consignmentNo.Equals(_resp.consignmentNo))
                                     {
-                                        MasterData.oShipmentList.Remove(shipment);
+                                        Master.oShipmentList.Remove(shipment);
                                         break;
                                     }
                                 }
@@ -618,8 +616,8 @@ namespace WinPos.Views
                                 pDeclare.totalAmount = _shipmentType.IsPaidByRecipient() ? 0 : (decimal)TotalCustomerAmount;
                                 pDeclare.paidByRecipientAmount = (decimal)TotalRecipientAmount;
 
-                                WinPos.Models.Master.MasterData.oShipmentMDE.Add(pDeclare);
-                                WinPos.Models.Master.MasterData.oShipmentList.Add(_Shipment);
+                                Master.oShipmentMDE.Add(pDeclare);
+                                Master.oShipmentList.Add(_Shipment);
                             }
                         }
                     }
@@ -645,11 +643,11 @@ namespace WinPos.Views
                     isUsePromotion = false;
                     if (FeatureSettingExtensions.FeatureActive(FeatureNames.ParcelEasyShip))
                     {
-                        MasterData.easyShipParcelDetail = null;
+                        Master.easyShipParcelDetail = null;
                     }
                     if (FeatureSettingExtensions.FeatureActive(FeatureNames.GoodsDetail))
                     {
-                        MasterData.easyShipGoodsDetail = null;
+                        Master.easyShipGoodsDetail = null;
                     }
                     this.DialogResult = DialogResult.OK;
                     this.Close();
@@ -677,6 +675,7 @@ namespace WinPos.Views
                 dt.Columns.Add("Dim/Weight", typeof(string));
                 dt.Columns.Add("Surcharge", typeof(string));
                 dt.Columns.Add("PBR", typeof(string));
+                dt.Columns.Add("PBR_FEE", typeof(string));
                 dt.Columns.Add("Packaging", typeof(string));
                 dt.Columns.Add("Vat", typeof(string));
                 dt.Columns.Add("Disc", typeof(string));
@@ -712,7 +711,7 @@ namespace WinPos.Views
             }
 
             //End KBD
-            if (!MasterData.oProfile.codEnable)
+            if (!Master.oProfile.codEnable)
             {
                 txtDeclareValue.Enabled = false;
                 txtSealNo.Enabled = false;
@@ -723,27 +722,27 @@ namespace WinPos.Views
                 txtCODPercentage.Enabled = false;
 
             }
-            if (!MasterData.oMasterData.vas.Where(x => x.vasId.Equals("INSUR")).Any())
+            if (!Master.oMasterData.vas.Where(x => x.vasId.Equals("INSUR")).Any())
             {
                 txtDeclareValue.Enabled = false;
                 txtSealNo.Enabled = false;
             }
         }
         /// <summary>
-        /// This checkbox stores the lock in a global, MasterData.isLockSize, and swaps its colours
+        /// This checkbox stores the lock in a global, Master.isLockSize, and swaps its colours
         /// to show the state.
         /// </summary>
         public void chkLockSize_CheckedChanged(object sender, EventArgs e)
         {
             if (chkLockSize.Checked)
             {
-                MasterData.isLockSize = true;
+                Master.isLockSize = true;
                 chkLockSize.ForeColor = System.Drawing.Color.White;
                 chkLockSize.BackColor = LicensePlateConst.ClickColor;
             }
             else
             {
-                MasterData.isLockSize = false;
+                Master.isLockSize = false;
                 chkLockSize.BackColor = System.Drawing.Color.White;
                 chkLockSize.ForeColor = LicensePlateConst.ClickColor;
             }
@@ -758,7 +757,7 @@ namespace WinPos.Views
                 frmWeightTest.ShowDialog();
                 if (frmWeightTest.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
-                    txtWeightEzShipValue.Text = MasterData.oWeightScale.Weigh.ToString();
+                    txtWeightEzShipValue.Text = Master.oWeightScale.Weigh.ToString();
                 }
             }
         }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using WinPos.Extensions;
 using WinPos.Models.Feature;
 using WinPos.Services.IMPSystem;
-using WinPos.Services.CustomerLoyaltyService;
 using System.Net.Http;
 using Microsoft.VisualBasic;
 

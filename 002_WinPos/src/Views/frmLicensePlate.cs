@@ -15,7 +15,6 @@ using WinPos.Models;
 using WinPos.Services;
 using WinPos.Models.Feature;
 using WinPos.Const;
-using WinPos.Repositories;
 using WinPos.Extensions;
 
 namespace WinPos.Views
@@ -28,10 +27,10 @@ namespace WinPos.Views
         public string _productCode;
         public string _serviceCode;
         public string _serviceCodeTag;
-        public List<string> _packageList;
-        private readonly CutoffTimeService _cutoffTimeService;
+        public List<string> _packageList = new List<string>();
+        private readonly CutoffTimeService _cutoffTimeService = new CutoffTimeService();
         private bool connectWeighting;
-        private bool firstConnected;
+        private bool firstConnected = true;
         private bool isUseCoupon;
         private bool isUseDiscount;
         private bool isCouponAPiSucess;
@@ -44,8 +43,8 @@ namespace WinPos.Views
         private string _packageTypeToIMP;
         private DateTime? _createdDateToIMP;
         private decimal? _promotionDiscount;
-        private WeightLibrary.WeightScale WeightLib;
-        private Stopwatch swGetCustomerLoyalty;
+        private WeightLibrary.WeightScale WeightLib = new WeightLibrary.WeightScale();
+        private Stopwatch swGetCustomerLoyalty = new Stopwatch();
         private System.ComponentModel.IContainer components;
         internal System.Windows.Forms.Label Label2;
         internal System.Windows.Forms.Label Label1;
