@@ -10,11 +10,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WinPos.Common;
-using WinPos.Common.Constants;
-using WinPos.Components;
 using WinPos.Log;
 using WinPos.Models;
-using WinPos.Models.Inquiry;
 using WinPos.Models.TELSAVIA;
 using WinPos.Models.SOP;
 using WinPos.Services;
@@ -438,6 +435,15 @@ namespace WinPos.Function
                 // Forces a collection after the report is disposed.
                 GC.Collect();
             }
+        }
+
+        /// <summary>
+        /// Saves the report as folder\name.pdf, creating the folder when missing.
+        /// </summary>
+        private void ExportToPDFFile(ReportDocument report, string name, string folder)
+        {
+            Directory.CreateDirectory(folder);
+            report.ExportToDisk(ExportFormatType.PortableDocFormat, Path.Combine(folder, name + ".pdf"));
         }
     }
 }
