@@ -624,7 +624,7 @@ namespace WinPos.Views
                     swSaveShipment.Stop();
                     swPrintLP.Start();
                     _log.Info("Print LicenscPlate : ******************************** Start ******************************");
-                    using (Printer Pt = new Printer())
+                    using (WinPos.Function.Printer Pt = new WinPos.Function.Printer())
                     {
                         if (chkPrintLabel.Checked)
                         {

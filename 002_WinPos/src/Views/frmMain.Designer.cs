@@ -19,6 +19,7 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -28,7 +29,8 @@ namespace WinPos.Views
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
-            this.mnuDropoff});
+            this.mnuDropoff,
+            this.mnuLicensePlate});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -47,6 +49,13 @@ namespace WinPos.Views
             this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
+            // 
+            // mnuLicensePlate
+            // 
+            this.mnuLicensePlate.Name = "mnuLicensePlate";
+            this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
+            this.mnuLicensePlate.Text = "License Plate";
+            this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
             // 
             // PictureBox1
             // 
@@ -79,6 +88,7 @@ namespace WinPos.Views
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -66,5 +66,16 @@ namespace WinPos.Views
                 frm.ShowDialog(this);
             }
         }
+
+        /// <summary>
+        /// Opens the license-plate screen on a consignment number keyed in.
+        /// </summary>
+        private void mnuLicensePlate_Click(object sender, EventArgs e)
+        {
+            using (frmLicensePlate frm = new frmLicensePlate { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate") })
+            {
+                frm.ShowDialog(this);
+            }
+        }
     }
 }
