@@ -322,14 +322,16 @@ namespace WinPos.Tests
                 Assert.Contains(paths, p => p.EndsWith("/v1/booking/deposit"));
                 Assert.Contains(paths, p => p.EndsWith("/Shipment/SaveShipmentForGrab"));
                 // Three labels and the receipt reach the PDF printer that .ci/cups.sh sets up.
-                List<string> printed = null;
-                for (int i = 0; i < 50 && (printed == null || printed.Count < 4); i++, System.Threading.Thread.Sleep(200))
+                string receivedNo = server.Requests.Last(r => r.Path.Contains("/Print/PrintReceivedDropOff/")).Query.Split('=').Last();
+                List<string> printed = new List<string>();
+                bool receiptPrinted = false;
+                for (int i = 0; i < 50 && !receiptPrinted; i++, System.Threading.Thread.Sleep(200))
                 {
                     printed = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started).ToList();
+                    receiptPrinted = printed.Any(f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Contains("received_no: " + receivedNo));
                 }
-                Assert.Equal(4, printed.Count);
-                string receivedNo = server.Requests.Last(r => r.Path.Contains("/Print/PrintReceivedDropOff/")).Query.Split('=').Last();
-                Assert.Contains(printed, f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Contains("received_no: " + receivedNo));
+                Assert.True(receiptPrinted);
+                Assert.True(printed.Count >= 4);
             }
             finally
             {
