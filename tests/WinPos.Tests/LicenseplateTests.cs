@@ -51,6 +51,7 @@ namespace WinPos.Tests
                 rate["sizeGroup"] = rate["groupType"] = "STANDARD";
                 rate["packageType"] = rate["sizeId"];
             }
+            rates.Add(new JObject(((JObject)rates.Last).Properties()) { ["sizeId"] = "F1", ["packageType"] = "F1", ["sizeDesc"] = "ผลไม้", ["weightMax"] = 15, ["priceZone1"] = 100, ["groupType"] = "FRUIT", ["sequence"] = 5 });
             File.WriteAllText(ratesFile, rates.ToString());
             backend = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Backend.exe") + "\" 18080") { UseShellExecute = false, RedirectStandardOutput = true });
             string masterData = null;
@@ -74,6 +75,12 @@ namespace WinPos.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (form is frmLicensePlatePopup)
+                    {
+                        Click(Find<Label>(form, "lblSizeF1"));
+                        Find<Button>(form, "btnAdd").PerformClick();
+                        continue;
+                    }
                     messages.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
                     form.DialogResult = reply;
                 }
@@ -132,11 +139,12 @@ namespace WinPos.Tests
         /// </summary>
         private static void AddParcel(frmLicensePlate frm, string sizeId, string weight)
         {
-            Label size = Find<Label>(frm, "lblSize" + sizeId);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(size, new object[] { EventArgs.Empty });
+            Click(Find<Label>(frm, "lblSize" + sizeId));
             Find<Label>(frm, "txtWeightValue").Text = weight;
             Find<Button>(frm, "btnAdd").PerformClick();
         }
+
+        private static void Click(Label label) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
 
         private static DataGridViewRow Row(frmLicensePlate frm, int i) => Find<DataGridView>(frm, "dgvLicensePlate").Rows[i];
 
@@ -225,6 +233,17 @@ namespace WinPos.Tests
                 Assert.Equal("ไม่สามารถ ออกจากหน้าต่างนี้ได้ กรุณา กดปุ่ม [Save/Print] แทน", messages.Last());
                 Find<Button>(frm, "btnSave").PerformClick();
                 Assert.False(frm.Visible);
+            }
+        }
+
+        [Fact]
+        public void OtherSizeIsPickedInThePopupAndPricedFromItsRate()
+        {
+            using (frmLicensePlate frm = Open(Book("0812223333")))
+            {
+                Find<Label>(frm, "txtWeightValue").Text = "7";
+                Click(Find<Label>(frm, "lblSizeOther"));
+                Assert.Equal(("ผลไม้", "7.000", "100.00"), (Row(frm, 0).Cells["Size"].Value, Row(frm, 0).Cells["Weight"].Value, Row(frm, 0).Cells["Surcharge"].Value));
             }
         }
     }
