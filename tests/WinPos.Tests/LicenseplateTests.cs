@@ -162,8 +162,23 @@ namespace WinPos.Tests
                 Assert.Equal(("M", "4.200", "80.00"), (Row(frm, 0).Cells["Size"].Value, Row(frm, 0).Cells["Weight"].Value, Row(frm, 0).Cells["Surcharge"].Value));
                 Assert.Equal("1", Find<Label>(frm, "lblQty").Text);
 
+                Find<CheckBox>(frm, "chkPrintLabel").Checked = true;
+                using (Config config = new Config())
+                {
+                    Master.oPrinter = config.ReadPrinterConfig();
+                }
+                DateTime started = DateTime.Now.AddSeconds(-1);
                 Find<Button>(frm, "btnSave").PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+                // The label reaches the PDF printer that .ci/cups.sh sets up.
+                bool labelPrinted = false;
+                for (int i = 0; i < 50 && !labelPrinted; i++, System.Threading.Thread.Sleep(200))
+                {
+                    labelPrinted = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started)
+                        .Any(f => Process.Start(new ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Contains(consignmentNo + "\n1/1 M 4.200 Kg"));
+                }
+                Assert.True(labelPrinted);
             }
             JArray packages = (JArray)Consignment(consignmentNo)["packageDetail"];
             Assert.Single(packages);
