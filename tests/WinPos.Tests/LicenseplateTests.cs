@@ -44,15 +44,6 @@ namespace WinPos.Tests
                 File.Copy(Path.Combine(bin, file), Path.Combine(folder, file));
             foreach (string file in Directory.GetFiles(Path.Combine(bin, "data")))
                 File.Copy(file, Path.Combine(folder, "data", Path.GetFileName(file)));
-            string ratesFile = Path.Combine(folder, "data", "ratesurcharges.json");
-            JArray rates = JArray.Parse(File.ReadAllText(ratesFile));
-            foreach (JObject rate in rates)
-            {
-                rate["sizeGroup"] = rate["groupType"] = "STANDARD";
-                rate["packageType"] = rate["sizeId"];
-            }
-            rates.Add(new JObject(((JObject)rates.Last).Properties()) { ["sizeId"] = "F1", ["packageType"] = "F1", ["sizeDesc"] = "ผลไม้", ["weightMax"] = 15, ["priceZone1"] = 100, ["groupType"] = "FRUIT", ["sequence"] = 5 });
-            File.WriteAllText(ratesFile, rates.ToString());
             backend = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Backend.exe") + "\" 18080") { UseShellExecute = false, RedirectStandardOutput = true });
             string masterData = null;
             for (int i = 0; i < 100 && masterData == null; i++)
