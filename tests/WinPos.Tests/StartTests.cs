@@ -6,18 +6,24 @@ using Xunit;
 
 namespace WinPos.Tests
 {
+    [Collection("Forms")]
     public class StartTests
     {
         [Fact]
         public void MainWindowShowsWithItsLogoResource()
         {
-            using (frmMain frm = new frmMain())
+            // Its Load runs the start-up loader frmPST against the stand-in.
+            FormsTests.EnsureBackend();
+            FormsTests.Answer(() =>
             {
-                frm.Show();
-                Application.DoEvents();
-                Assert.True(frm.Visible);
-                Assert.NotNull(frm.MainMenuStrip);
-            }
+                using (frmMain frm = new frmMain())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.True(frm.Visible);
+                    Assert.NotNull(frm.MainMenuStrip);
+                }
+            });
             // D2HPvsService reads the logo this way for its Excel sheet.
             Image logo = (Image)new ComponentResourceManager(typeof(frmMain)).GetObject("PictureBox1.Image");
             Assert.True(logo.Width > 0 && logo.Height > 0);

@@ -10,6 +10,14 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            using (frmPST frm = new frmPST())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) Close();
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())

@@ -1,10 +1,8 @@
-using WinPos.Adapters;
 using WinPos.Common;
 using WinPos.Extensions;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Models.Feature;
-using WinPos.Repositories;
 using WinPos.Services;
 using WinPos.Utitlity;
 using Newtonsoft.Json;
@@ -19,7 +17,6 @@ using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WinPos.Models.Report;
 using WeightLibrary;
 using static WinPos.Models.Master;
 

@@ -1,0 +1,34 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.IO;
+using WinPos.Common;
+using WinPos.Models;
+using WinPos.Utitlity;
+
+namespace WinPos.Services
+{
+    /// <summary>
+    /// The branch's master data file masterData/masterData.txt (in the working folder).
+    /// </summary>
+    public static class MasterDataService
+    {
+        private static readonly string _folder = Path.Combine(Directory.GetCurrentDirectory(), "masterData");
+
+        /// <summary>
+        /// Downloads the branch's master data and writes it to the file.
+        /// </summary>
+        public static void CheckFileMasterData(string branchId)
+        {
+            var masterData = new WriteTextFile().ReadMasterData(branchId);
+            using (var fileUtil = new FileUtil())
+            {
+                fileUtil.WriteFileText(_folder, "masterData", new List<string> { JsonConvert.SerializeObject(masterData) }, ".txt");
+            }
+        }
+
+        public static MasterData ReadTextFileMasterData()
+        {
+            return JsonConvert.DeserializeObject<MasterData>(File.ReadAllText(Path.Combine(_folder, "masterData.txt")));
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using WinPos.Models;
+using WinPos.Views;
+using Xunit;
+
+namespace WinPos.Tests
+{
+    /// <summary>
+    /// The screens run against the back-end stand-in at the address App.config names (127.0.0.1:18080),
+    /// one server for the whole test run. Message boxes are answered by <see cref="Answer"/>.
+    /// </summary>
+    [Collection("Forms")]
+    public class FormsTests
+    {
+        // In its own AppDomain: the stand-in's HttpUtility would swap this domain's configuration
+        // system for System.Web's under Mono, and App.config's appSettings would read as null.
+        private static readonly Lazy<AppDomain> _backend = new Lazy<AppDomain>(() =>
+        {
+            AppDomain domain = AppDomain.CreateDomain("Backend", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.DoCallBack(StartBackend);
+            return domain;
+        });
+
+        private static void StartBackend()
+        {
+            try { new Backend.Server().Start(Backend.Server.DefaultPort); }
+            catch (Exception e) when (e is HttpListenerException || e is SocketException) { } // another run serves the port
+        }
+
+        public static void EnsureBackend()
+        {
+            _ = _backend.Value;
+            // Under Mono a SOAP client (PosWebServiceTests) hands this domain's configuration to
+            // System.Web, which reads no App.config: give it back to the client configuration.
+            var clientSystem = Activator.CreateInstance(Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration"), true);
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { clientSystem });
+        }
+
+        /// <summary>
+        /// Runs show (which opens a modal form) while a timer closes every message box it meets,
+        /// returning their texts.
+        /// </summary>
+        public static List<string> Answer(Action show)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                show();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void StartUpLoadsBranchMasterDataAndFeatures()
+        {
+            EnsureBackend();
+            DialogResult result = DialogResult.None;
+            var boxes = Answer(() => { using (var frm = new frmPST()) result = frm.ShowDialog(); });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("TH0001", Master.oProfile.branchId);
+            Assert.NotEmpty(Master.oMasterData.RateSurcharge);
+            Assert.Contains(Master.features.FeatureSettings, f => f.Name == "skip_using_adobe_acrobat" && f.Active);
+            Assert.Equal(DateTime.Today.AddHours(17.5), Common.ShopCommon.autoCutoffDateTime);
+            Assert.Single(boxes);
+        }
+    }
+}
