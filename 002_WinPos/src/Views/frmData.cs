@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Services.Discount;
-using WinPos.Services.Discount.Models;
 
 namespace WinPos.Views
 {
