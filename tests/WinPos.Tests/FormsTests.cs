@@ -73,12 +73,45 @@ namespace WinPos.Tests
             DialogResult result = DialogResult.None;
             var boxes = Answer(() => { using (var frm = new frmPST()) result = frm.ShowDialog(); });
 
-            Assert.Equal(DialogResult.OK, result);
+            Assert.True(result == DialogResult.OK, string.Join(" | ", boxes));
             Assert.Equal("TH0001", Master.oProfile.branchId);
             Assert.NotEmpty(Master.oMasterData.RateSurcharge);
             Assert.Contains(Master.features.FeatureSettings, f => f.Name == "skip_using_adobe_acrobat" && f.Active);
             Assert.Equal(DateTime.Today.AddHours(17.5), Common.ShopCommon.autoCutoffDateTime);
             Assert.Single(boxes);
+        }
+    
+
+        private static void Click(Form frm, string button)
+        {
+            frm.Show();
+            ((Button)frm.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
+        }
+
+        [Fact]
+        public void PopupsAnswerAsTheirCallersRead()
+        {
+            using (var cutBag = new Views.Popup.frmPopupAlertCutBag { TotalCon = 4, TotalBox = 6, BagNo = "B01" })
+            {
+                Click(cutBag, "btnCloseBag");
+                Assert.True(cutBag.IsConfirm);
+            }
+            using (var cutBag = new Views.Popup.frmPopupAlertCutBag())
+            {
+                Click(cutBag, "btnContinue");
+                Assert.False(cutBag.IsConfirm);
+            }
+            using (var sfInter = new Views.Popup.frmSFInterPopupAlert())
+            {
+                sfInter.Show();
+                typeof(Views.Popup.frmSFInterPopupAlert).GetMethod("btnInfo1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sfInter, new object[] { null, EventArgs.Empty });
+                Assert.True(sfInter.Controls.Find("lblMessage2", true)[0].Visible);
+            }
+            using (var box = new Views.Popup.CustomMessageBox("ยืนยัน", "หัวข้อ"))
+            {
+                Click(box, "buttonYes");
+                Assert.Equal(DialogResult.Yes, box.DialogResult);
+            }
         }
     }
 }
