@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Configuration;
 using System.Linq;
 using System.Net;
@@ -9,9 +10,23 @@ using System.Windows.Forms;
 using WinPos.Models;
 using WinPos.Views;
 using Xunit;
+using Xunit.Abstractions;
+
+// Mono's WinForms runs one message loop at a time well: test classes that show forms must not
+// run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// Mono's SOAP client hands the domain's configuration to System.Web, after which App.config's
+// appSettings read as null: its tests run last.
+[assembly: TestCollectionOrderer("WinPos.Tests.SoapLastOrderer", "WinPos.Tests")]
 
 namespace WinPos.Tests
 {
+    public class SoapLastOrderer : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections) =>
+            collections.OrderBy(c => c.DisplayName.Contains(nameof(PosWebServiceTests)));
+    }
+
     /// <summary>
     /// The screens run against the back-end stand-in at the address App.config names (127.0.0.1:18080),
     /// one server for the whole test run. Message boxes are answered by <see cref="Answer"/>.
@@ -19,26 +34,34 @@ namespace WinPos.Tests
     [Collection("Forms")]
     public class FormsTests
     {
-        // In its own AppDomain: the stand-in's HttpUtility would swap this domain's configuration
-        // system for System.Web's under Mono, and App.config's appSettings would read as null.
-        private static readonly Lazy<AppDomain> _backend = new Lazy<AppDomain>(() =>
+        // The stand-in runs in its own AppDomain (its HttpUtility would hand this domain's
+        // configuration to System.Web under Mono) on a free port, which App.config's addresses are
+        // pointed at: 18080 is shared with every other run on the machine.
+        private static readonly Lazy<int> _port = new Lazy<int>(() =>
         {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
             AppDomain domain = AppDomain.CreateDomain("Backend", null, AppDomain.CurrentDomain.SetupInformation);
-            domain.DoCallBack(StartBackend);
-            return domain;
+            domain.SetData("port", port);
+            domain.DoCallBack(() => new Backend.Server().Start((int)AppDomain.CurrentDomain.GetData("port")));
+            return port;
         });
-
-        private static void StartBackend()
-        {
-            try { new Backend.Server().Start(Backend.Server.DefaultPort); }
-            catch (Exception e) when (e is HttpListenerException || e is SocketException) { } // another run serves the port
-        }
 
         public static void EnsureBackend()
         {
-            _ = _backend.Value;
-            // Under Mono a SOAP client (PosWebServiceTests) hands this domain's configuration to
-            // System.Web, which reads no App.config: give it back to the client configuration.
+            int port = _port.Value;
+            // A SOAP client (PosWebServiceTests) hands this domain's configuration to System.Web,
+            // which reads no App.config: give it back to a client configuration, read from a copy
+            // of App.config whose addresses go to this stand-in.
+            string copy = Path.Combine(Path.GetTempPath(), "WinPos.Tests." + port + ".config");
+            if (!File.Exists(copy))
+            {
+                File.WriteAllText(copy, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace(":18080/", ":" + port + "/"));
+                var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+                setup.ConfigurationFile = copy;
+            }
             var clientSystem = Activator.CreateInstance(Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration"), true);
             typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { clientSystem });
         }
