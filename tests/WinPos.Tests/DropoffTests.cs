@@ -309,7 +309,7 @@ namespace WinPos.Tests
                 };
                 using (WinPos.Views.frmMain main = new WinPos.Views.frmMain())
                 {
-                    main.Show();
+                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
                     timer.Start();
                     main.MainMenuStrip.Items["mnuDropoff"].PerformClick();
                     timer.Stop();

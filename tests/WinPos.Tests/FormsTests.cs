@@ -1,69 +1,53 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Configuration;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using WinPos.Models;
 using WinPos.Views;
 using Xunit;
-using Xunit.Abstractions;
 
-// Mono's WinForms runs one message loop at a time well: test classes that show forms must not
-// run side by side.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-// Mono's SOAP client hands the domain's configuration to System.Web, after which App.config's
-// appSettings read as null: its tests run last.
-[assembly: TestCollectionOrderer("WinPos.Tests.SoapLastOrderer", "WinPos.Tests")]
+namespace System.Runtime.CompilerServices
+{
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
 
 namespace WinPos.Tests
 {
-    public class SoapLastOrderer : ITestCollectionOrderer
+    internal static class MonoConfiguration
     {
-        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections) =>
-            collections.OrderBy(c => c.DisplayName.Contains(nameof(PosWebServiceTests)));
+        /// <summary>
+        /// Under Mono the first use of System.Web's configuration (HttpUtility in the stand-in, a
+        /// SOAP client) hands the domain's configuration to System.Web, which reads no App.config:
+        /// appSettings would read as null from then on. Let that happen once, before any test, and
+        /// give it back to the client configuration; it is not taken again.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init()
+        {
+            Type.GetType("System.Web.HttpUtility, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+                .GetMethod("ParseQueryString", new[] { typeof(string) }).Invoke(null, new object[] { "a=b" });
+            var clientSystem = Activator.CreateInstance(Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration"), true);
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { clientSystem });
+        }
     }
 
     /// <summary>
     /// The screens run against the back-end stand-in at the address App.config names (127.0.0.1:18080),
     /// one server for the whole test run. Message boxes are answered by <see cref="Answer"/>.
     /// </summary>
-    [Collection("Forms")]
     public class FormsTests
     {
-        // The stand-in runs in its own AppDomain (its HttpUtility would hand this domain's
-        // configuration to System.Web under Mono) on a free port, which App.config's addresses are
-        // pointed at: 18080 is shared with every other run on the machine.
-        private static readonly Lazy<int> _port = new Lazy<int>(() =>
+        /// <summary>
+        /// Runs test with the back-end stand-in listening where App.config points (127.0.0.1:18080).
+        /// </summary>
+        public static void WithBackend(Action test)
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            AppDomain domain = AppDomain.CreateDomain("Backend", null, AppDomain.CurrentDomain.SetupInformation);
-            domain.SetData("port", port);
-            domain.DoCallBack(() => new Backend.Server().Start((int)AppDomain.CurrentDomain.GetData("port")));
-            return port;
-        });
-
-        public static void EnsureBackend()
-        {
-            int port = _port.Value;
-            // A SOAP client (PosWebServiceTests) hands this domain's configuration to System.Web,
-            // which reads no App.config: give it back to a client configuration, read from a copy
-            // of App.config whose addresses go to this stand-in.
-            string copy = Path.Combine(Path.GetTempPath(), "WinPos.Tests." + port + ".config");
-            if (!File.Exists(copy))
-            {
-                File.WriteAllText(copy, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace(":18080/", ":" + port + "/"));
-                var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
-                setup.ConfigurationFile = copy;
-            }
-            var clientSystem = Activator.CreateInstance(Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration"), true);
-            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { clientSystem });
+            var server = new Backend.Server();
+            server.Start();
+            try { test(); }
+            finally { server.Stop(); }
         }
 
         /// <summary>
@@ -92,9 +76,9 @@ namespace WinPos.Tests
         [Fact]
         public void StartUpLoadsBranchMasterDataAndFeatures()
         {
-            EnsureBackend();
             DialogResult result = DialogResult.None;
-            var boxes = Answer(() => { using (var frm = new frmPST()) result = frm.ShowDialog(); });
+            var boxes = new List<string>();
+            WithBackend(() => boxes = Answer(() => { using (var frm = new frmPST()) result = frm.ShowDialog(); }));
 
             Assert.True(result == DialogResult.OK, string.Join(" | ", boxes));
             Assert.Equal("TH0001", Master.oProfile.branchId);

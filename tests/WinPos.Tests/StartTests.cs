@@ -6,15 +6,13 @@ using Xunit;
 
 namespace WinPos.Tests
 {
-    [Collection("Forms")]
     public class StartTests
     {
         [Fact]
         public void MainWindowShowsWithItsLogoResource()
         {
             // Its Load runs the start-up loader frmPST against the stand-in.
-            FormsTests.EnsureBackend();
-            FormsTests.Answer(() =>
+            FormsTests.WithBackend(() => FormsTests.Answer(() =>
             {
                 using (frmMain frm = new frmMain())
                 {
@@ -23,7 +21,7 @@ namespace WinPos.Tests
                     Assert.True(frm.Visible);
                     Assert.NotNull(frm.MainMenuStrip);
                 }
-            });
+            }));
             // D2HPvsService reads the logo this way for its Excel sheet.
             Image logo = (Image)new ComponentResourceManager(typeof(frmMain)).GetObject("PictureBox1.Image");
             Assert.True(logo.Width > 0 && logo.Height > 0);
