@@ -120,5 +120,54 @@ namespace WinPos.Tests
                 Assert.Equal(DialogResult.Yes, box.DialogResult);
             }
         }
+    
+
+        /// <summary>
+        /// frmCoupon's look-up of a code for a bill of 200 baht with 100 baht of line discounts, the
+        /// ticked consignments carrying the given ID cards.
+        /// </summary>
+        private static (DialogResult, List<string>) CheckCoupon(string code, params string[] idCards)
+        {
+            Master.oProfile.branchId = "TH0001";
+            Master.oReceipt = new Master.Receipt { amount = 200, discountAllAmount = 100 };
+            Master.oShipmentMDE = idCards.Select(c => new ShipmentMDE { check = true, idCard = c }).ToList();
+            DialogResult result = DialogResult.None;
+            var boxes = new List<string>();
+            WithBackend(() => boxes = Answer(() =>
+            {
+                using (var frm = new frmCoupon())
+                {
+                    frm.Shown += (s, e) =>
+                    {
+                        frm.Controls.Find("txtCode", true)[0].Text = code;
+                        ((Button)frm.Controls.Find("btnCheck", true)[0]).PerformClick();
+                    };
+                    frm.ShowDialog();
+                    result = frm.DialogResult;
+                }
+            }));
+            return (result, boxes);
+        }
+
+        [Fact]
+        public void CouponLookUpPutsTheCappedDiscountOnTheReceipt()
+        {
+            var (result, _) = CheckCoupon("SHOP50", "1100000000001");
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("SHOP50", Master.oReceipt.promotion_code);
+            Assert.Equal(50, Master.oReceipt.discount);
+            Assert.Equal("ส่วนลด 50 บาท", Master.oReceipt.profileId); // the discount name wins over the profile name
+        }
+
+        [Fact]
+        public void CouponIsRefusedForConsignmentsOfTwoIdCards()
+        {
+            var (result, boxes) = CheckCoupon("SHOP50", "1100000000001", "1100000000002");
+
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.Equal(string.Empty, Master.oReceipt.promotion_code);
+            Assert.Contains(boxes, b => b.Contains("ไม่สามารถใช้ส่วนลดได้"));
+        }
     }
 }

@@ -90,7 +90,7 @@ namespace WinPos.Views
                     // every selected consignment must share the card that is sent to the service.
                     idCardList = Master.oShipmentMDE.Where(x => x.check).GroupBy(x => x.idCard).Select(x => x.Key).ToList();
 
-                    if (idCardList.Count > 2)
+                    if (idCardList.Count > 1)
                         throw new Exception("ไม่สามารถใช้ส่วนลดได้เนื่องจากมี หมายเลขบัตรประชาชนมากกว่า 1 ใบในจำนวน Consignment ที่เลือก");
 
                     if (idCardList != null && idCardList.Count > 0)

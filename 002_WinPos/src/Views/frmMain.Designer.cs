@@ -19,6 +19,7 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -47,6 +48,13 @@ namespace WinPos.Views
             this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
+            // 
+            // mnuCoupon
+            // 
+            this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Text = "Coupon";
+            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
+            this.menuMain.Items.Add(this.mnuCoupon);
             // 
             // PictureBox1
             // 
@@ -80,6 +88,7 @@ namespace WinPos.Views
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
+        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

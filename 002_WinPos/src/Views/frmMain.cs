@@ -20,6 +20,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuCoupon_Click(object sender, EventArgs e)
+        {
+            using (frmCoupon frm = new frmCoupon())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
