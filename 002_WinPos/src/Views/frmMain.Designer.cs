@@ -20,6 +20,7 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -30,7 +31,8 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuLicensePlate});
+            this.mnuLicensePlate,
+            this.mnuCoupon});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -57,6 +59,13 @@ namespace WinPos.Views
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
             // 
+            // mnuCoupon
+            // 
+            this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
+            this.mnuCoupon.Text = "Coupon";
+            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -78,6 +87,7 @@ namespace WinPos.Views
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinPos";
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).EndInit();
@@ -89,6 +99,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }
