@@ -19,6 +19,8 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -28,7 +30,9 @@ namespace WinPos.Views
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
-            this.mnuDropoff});
+            this.mnuDropoff,
+            this.mnuLicensePlate,
+            this.mnuCoupon});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -47,6 +51,20 @@ namespace WinPos.Views
             this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
+            // 
+            // mnuLicensePlate
+            // 
+            this.mnuLicensePlate.Name = "mnuLicensePlate";
+            this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
+            this.mnuLicensePlate.Text = "License Plate";
+            this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
+            // 
+            // mnuCoupon
+            // 
+            this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
+            this.mnuCoupon.Text = "Coupon";
+            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
             // 
             // PictureBox1
             // 
@@ -69,6 +87,7 @@ namespace WinPos.Views
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinPos";
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).EndInit();
@@ -79,6 +98,8 @@ namespace WinPos.Views
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -12,6 +12,22 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            using (frmPST frm = new frmPST())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) Close();
+            }
+        }
+
+        private void mnuCoupon_Click(object sender, EventArgs e)
+        {
+            using (frmCoupon frm = new frmCoupon())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
@@ -62,6 +78,17 @@ namespace WinPos.Views
                 MasterData.sPrinter = new MasterData.Printer { licensePlate = config.ReadPrinterConfig().Barcode, receipt = config.ReadPrinterConfig().Receipt };
             }
             using (DropoffOnCounter.Views.frmDropoffGrab frm = new DropoffOnCounter.Views.frmDropoffGrab())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Opens the license-plate screen on a consignment number keyed in.
+        /// </summary>
+        private void mnuLicensePlate_Click(object sender, EventArgs e)
+        {
+            using (frmLicensePlate frm = new frmLicensePlate { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate") })
             {
                 frm.ShowDialog(this);
             }
