@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using WinPos.Extensions;
+using WinPos.Function;
 using WinPos.Models;
 using WinPos.Services;
 using WinPos.Services.Payment;
+using WinPos.Views.Popup;
 using Xunit;
 
 namespace WinPos.Tests
@@ -74,6 +77,60 @@ namespace WinPos.Tests
             service.SetCutoffTimeAndOnTime(new DateTime(2026, 12, 13, 17, 0, 0), pickup, TimeSpan.Parse("14:30"), out cutoff, out onTime);
             Assert.Equal(new DateTime(2026, 12, 13, 17, 0, 0), cutoff);
             Assert.True(onTime);
+        }
+    
+        // Answers the club sign-up dialogs as a clerk would; typed-in details when accepted.
+        private static List<string> SignUp(string mobileNo, bool accept)
+        {
+            var finish = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is frmApplyMembership)
+                            f.Controls.OfType<Button>().First(b => b.Text == (accept ? "สมัครสมาชิก" : "ไม่สมัคร")).PerformClick();
+                        else if (f is frmScanIDCard)
+                            ((Button)f.Controls.Find("btnManual", true)[0]).PerformClick();
+                        else if (f is frmInputRegister)
+                        {
+                            f.Controls.Find("txtFirstName", true)[0].Text = "สมศรี";
+                            f.Controls.Find("txtLastName", true)[0].Text = "ใจงาม";
+                            f.Controls.Find("txtCitizenId", true)[0].Text = "1100100000099";
+                            ((Button)f.Controls.Find("btnSave", true)[0]).PerformClick();
+                        }
+                        else if (f is frmPopupFinishFlow)
+                        {
+                            finish.Add(f.Controls[0].Text);
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                mobileNo.RegisterDRABENEXClub();
+            }
+            return finish;
+        }
+
+        [Fact]
+        public void ClubSignUpTypedInIsRegisteredAndADeclineIsKeptForToday()
+        {
+            Master.oProfile.branchId = "TH0001";
+            Master.oUser.UserID = "U001";
+            FormsTests.WithBackend(() =>
+            {
+                Assert.Equal(new[] { "สมัครสมาชิกสำเร็จ" }, SignUp("081-555-0001", true));
+                Assert.Equal(new[] { "สมัครสมาชิกไม่สำเร็จ" }, SignUp("081-555-0001", true));
+                Assert.Empty(SignUp("081-555-0002", false));
+
+                using (var firstmile = new Firstmile())
+                {
+                    Assert.True(firstmile.CheckTier("0815550001").isAccepted);
+                    Assert.True(firstmile.CheckTier("0815550002").isRejectToday);
+                    Assert.False(firstmile.CheckTier("0815550002").isAccepted);
+                }
+            });
         }
     }
 }
