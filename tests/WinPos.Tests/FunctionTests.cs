@@ -19,7 +19,6 @@ using Xunit;
 
 namespace WinPos.Tests
 {
-    [Collection("back end")]
     public class FunctionTests
     {
         // Under Mono the first use of System.Web.Services (the SOAP client of PosWebServiceTests)
@@ -65,6 +64,15 @@ namespace WinPos.Tests
             }
         }
 
+        // Under MONO_IOMAP (.ci/test) the code's D:\POS\... paths become D:/POS/... when a file is
+        // written, but not when a folder is made: make the folder the file lands in.
+        private static string ExportFile(string windowsPath)
+        {
+            string file = windowsPath.Replace('\\', '/');
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return file;
+        }
+
         private static string PdfText(string file)
         {
             Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
@@ -92,12 +100,13 @@ namespace WinPos.Tests
         [Fact]
         public void ReceiptPdfIsWrittenWithTheReceiptsText()
         {
+            string file = ExportFile(@"D:\POS\ExportReceipt\R0001-1.pdf");
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
             new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
                 ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
 
-            string text = PdfText(@"D:\POS\ExportReceipt\R0001-1.pdf");
+            string text = PdfText(file);
             Assert.Contains("CN0001", text);
             Assert.Contains("สาขาทดสอบ", text);
         }
@@ -105,6 +114,7 @@ namespace WinPos.Tests
         [Fact]
         public void TaxInvoicePdfIsWrittenWithTheInvoicesText()
         {
+            string file = ExportFile(@"D:\POS\ExportTaxInvoice\T0001.pdf");
             PDF.TaxInvoiceNo = "T0001";
             PDF.ReceiptStatus = "";
             PDF.TaxInvoice(false, false,
@@ -114,7 +124,7 @@ namespace WinPos.Tests
                 new List<TaxInvoiceDetail> { new TaxInvoiceDetail { consignmentNo = "CN0002", productId = "BOX", itemNo = "1", desc = "Box S", amount = 50, sealNo = "", discount = "0" } },
                 new List<MemberDetail>());
 
-            string text = PdfText(@"D:\POS\ExportTaxInvoice\T0001.pdf");
+            string text = PdfText(file);
             Assert.Contains("T0001", text);
             Assert.Contains("บริษัท ลูกค้า", text);
         }
@@ -147,9 +157,10 @@ namespace WinPos.Tests
         [Fact]
         public void SclQrSlipIsWrittenWithItsNumber()
         {
+            string file = ExportFile(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
             new PDF().PrintSCLQrCode("PDF", "SCL0001", "13/12/2026 10:00");
 
-            string text = PdfText(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
+            string text = PdfText(file);
             Assert.Contains("SCL0001", text);
             Assert.Contains("13/12/2026 10:00", text);
         }
