@@ -17,20 +17,29 @@ using Newtonsoft.Json;
 using System.Windows.Forms;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace WinPos.Tests
 {
-    public class FunctionTests
+    internal static class MonoConfiguration
     {
         // Under Mono the first use of System.Web.Services (the SOAP client of PosWebServiceTests)
         // puts System.Web's configuration system in place, which reads no appSettings: have that
-        // happen now, then put the client one back, so the addresses in App.config stay readable.
-        static FunctionTests()
+        // happen before any test, then put the client one back, so App.config stays readable.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepAppSettings()
         {
             object section = System.Web.Services.Configuration.WebServicesSection.Current;
             typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
+    }
 
+    public class FunctionTests
+    {
         public FunctionTests()
         {
             Master.oProfile.branchId = "B001";
@@ -194,7 +203,6 @@ namespace WinPos.Tests
             Assert.Contains("BATCH01", requests[1]);
         }
     
-#if FRM_EOD_EXPORT // Needs frmEODExport in the build (it waits for frmShowDialogInformation): drop this #if and its #endif then.
         [Fact]
         public void MdeExportScreenListsTheDaysShipments()
         {
@@ -209,7 +217,27 @@ namespace WinPos.Tests
                 Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
             }
         }
-#endif
+
+        [Fact]
+        public void ShipmentSavedIsFoundAgain()
+        {
+            Backend.Server server = new Backend.Server();
+            server.Start();
+            try
+            {
+                Shipment shipment = new Shipment();
+                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "B001",
+                    shipment = new SaveShipment { consignmentNo = "CN0009", serviceCode = "ND", shipmentType = "NORMAL" } });
+                Models.Shipment.GetDataByConsignment found = shipment.GetDataByConsignment("CN0009", "U1");
+
+                Assert.Equal("CN0009", saved.consignmentNo);
+                Assert.Equal("ND", found.consignmentDetail.serviceCode);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
 
         // One call of each back-end client: the request it makes and the reply it reads.
 

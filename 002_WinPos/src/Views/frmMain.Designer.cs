@@ -20,6 +20,7 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -30,7 +31,8 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuLicensePlate});
+            this.mnuLicensePlate,
+            this.mnuEODExport});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -56,6 +58,13 @@ namespace WinPos.Views
             this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
+            // 
+            // mnuEODExport
+            // 
+            this.mnuEODExport.Name = "mnuEODExport";
+            this.mnuEODExport.Size = new System.Drawing.Size(80, 20);
+            this.mnuEODExport.Text = "Export MDE";
+            this.mnuEODExport.Click += new System.EventHandler(this.mnuEODExport_Click);
             // 
             // PictureBox1
             // 
@@ -89,6 +98,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -20,6 +20,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuEODExport_Click(object sender, EventArgs e)
+        {
+            using (frmEODExport frm = new frmEODExport())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         /// <summary>
         /// Sends what Printer.PrintPickUpManifest left in ScanCompleteDto: the SOP statuses it
         /// collected, and the consignment info of the batch when asked.
