@@ -15,6 +15,7 @@ using WinPos.Models.SOP;
 using WinPos.Views;
 using Newtonsoft.Json;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace System.Runtime.CompilerServices
@@ -204,18 +205,51 @@ namespace WinPos.Tests
         }
     
         [Fact]
-        public void MdeExportScreenListsTheDaysShipments()
+        public void MdeExportFromTheMainWindowWritesTheWorkbookAndTheSorterFile()
         {
-            using (frmEODExport form = new frmEODExport())
+            string folder = Path.Combine(Path.GetTempPath(), "mde" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string date = DateTime.Now.ToString("yyyyMMdd");
+            int rows = -1;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
             {
-                form.Show();
-                List<string> requests = Serve(1, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}]}",
-                    () => ((Button)form.Controls.Find("btnSearch", true)[0]).PerformClick());
-                DataGridView grid = (DataGridView)form.Controls.Find("dgvShipmentForBatch", true)[0];
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                if (top is frmEODExport export && rows < 0)
+                {
+                    ((Button)export.Controls.Find("btnSearch", true)[0]).PerformClick();
+                    rows = ((DataGridView)export.Controls.Find("dgvShipmentForBatch", true)[0]).Rows.Count;
+                    Button exportButton = (Button)export.Controls.Find("btnExportMDE", true)[0];
+                    export.BeginInvoke((Action)exportButton.PerformClick);
+                }
+                else if (top is frmEODExport done)
+                    done.Close();
+                else if (top.GetType().Name == "DialogForm")
+                {
+                    ((FolderBrowserDialog)top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top)).SelectedPath = folder;
+                    top.DialogResult = DialogResult.OK;
+                }
+                else if (top is frmShowDialogInformation information)
+                    information.DialogResult = DialogResult.OK;
+            };
 
-                Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/B001?reportDate=", requests[0]);
-                Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
+            List<string> requests;
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                timer.Start();
+                requests = Serve(2, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}],\"consignment\":[{\"consignmentNo\":\"CN0005\",\"codAmount\":0}]," +
+                    "\"package\":[{\"consignmentNo\":\"CN0005\",\"mpsCode\":\"1\"}],\"swbFile\":[{\"consignmentNo\":\"CN0005\",\"recipientZipcode\":\"10110\",\"totalPkg\":1,\"totalWeight\":1.5,\"cbm\":0.5}]}",
+                    () => ((ToolStripMenuItem)main.MainMenuStrip.Items.Find("mnuEODExport", false)[0]).PerformClick());
+                timer.Stop();
             }
+
+            Assert.Equal(1, rows);
+            Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/B001?reportDate=" + date, requests[0]);
+            Assert.StartsWith("PUT /serverless/CutOff/ExportFileMDE ", requests[1]);
+            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, "B001-MDE-" + date + ".xls"))))
+                Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
+            Assert.Equal("\r\nCN0005\t\t10110\t\t1\t1.5\t0.500\r\n", File.ReadAllText(Path.Combine(folder, "SWB_B001_" + date + ".txt")));
         }
 
         [Fact]
