@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -18,27 +17,8 @@ using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    internal sealed class ModuleInitializerAttribute : Attribute { }
-}
-
 namespace WinPos.Tests
 {
-    internal static class MonoConfiguration
-    {
-        // Under Mono the first use of System.Web.Services (the SOAP client of PosWebServiceTests)
-        // puts System.Web's configuration system in place, which reads no appSettings: have that
-        // happen before any test, then put the client one back, so App.config stays readable.
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void KeepAppSettings()
-        {
-            object section = System.Web.Services.Configuration.WebServicesSection.Current;
-            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
-                .SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-        }
-    }
-
     public class FunctionTests
     {
         public FunctionTests()
@@ -233,23 +213,23 @@ namespace WinPos.Tests
                     information.DialogResult = DialogResult.OK;
             };
 
-            List<string> requests;
-            using (frmMain main = new frmMain())
+            FormsTests.WithBackend(() =>
             {
-                main.Show();
-                timer.Start();
-                requests = Serve(2, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}],\"consignment\":[{\"consignmentNo\":\"CN0005\",\"codAmount\":0}]," +
-                    "\"package\":[{\"consignmentNo\":\"CN0005\",\"mpsCode\":\"1\"}],\"swbFile\":[{\"consignmentNo\":\"CN0005\",\"recipientZipcode\":\"10110\",\"totalPkg\":1,\"totalWeight\":1.5,\"cbm\":0.5}]}",
-                    () => ((ToolStripMenuItem)main.MainMenuStrip.Items.Find("mnuEODExport", false)[0]).PerformClick());
-                timer.Stop();
-            }
+                new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5 } });
+                using (frmMain main = new frmMain())
+                {
+                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
+                    timer.Start();
+                    main.MainMenuStrip.Items["mnuEODExport"].PerformClick();
+                    timer.Stop();
+                }
+            });
 
+            string branch = Master.oProfile.branchId;
             Assert.Equal(1, rows);
-            Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/B001?reportDate=" + date, requests[0]);
-            Assert.StartsWith("PUT /serverless/CutOff/ExportFileMDE ", requests[1]);
-            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, "B001-MDE-" + date + ".xls"))))
+            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, branch + "-MDE-" + date + ".xls"))))
                 Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
-            Assert.Equal("\r\nCN0005\t\t10110\t\t1\t1.5\t0.500\r\n", File.ReadAllText(Path.Combine(folder, "SWB_B001_" + date + ".txt")));
+            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(Path.Combine(folder, "SWB_" + branch.ToUpper() + "_" + date + ".txt")));
         }
 
         [Fact]

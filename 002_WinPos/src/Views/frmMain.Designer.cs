@@ -20,6 +20,7 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
@@ -32,6 +33,7 @@ namespace WinPos.Views
             this.mnuQR,
             this.mnuDropoff,
             this.mnuLicensePlate,
+            this.mnuCoupon,
             this.mnuEODExport});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
@@ -59,6 +61,12 @@ namespace WinPos.Views
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
             // 
+            // mnuCoupon
+            // 
+            this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
+            this.mnuCoupon.Text = "Coupon";
+            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
             // mnuEODExport
             // 
             this.mnuEODExport.Name = "mnuEODExport";
@@ -87,6 +95,7 @@ namespace WinPos.Views
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinPos";
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).EndInit();
@@ -98,6 +107,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
