@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -15,11 +14,11 @@ using WinPos.Models.SOP;
 using WinPos.Views;
 using Newtonsoft.Json;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace WinPos.Tests
 {
-    [Collection("back end")]
     public class FunctionTests
     {
         public FunctionTests()
@@ -55,6 +54,15 @@ namespace WinPos.Tests
             }
         }
 
+        // Under MONO_IOMAP (.ci/test) the code's D:\POS\... paths become D:/POS/... when a file is
+        // written, but not when a folder is made: make the folder the file lands in.
+        private static string ExportFile(string windowsPath)
+        {
+            string file = windowsPath.Replace('\\', '/');
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return file;
+        }
+
         private static string PdfText(string file)
         {
             Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
@@ -82,12 +90,13 @@ namespace WinPos.Tests
         [Fact]
         public void ReceiptPdfIsWrittenWithTheReceiptsText()
         {
+            string file = ExportFile(@"D:\POS\ExportReceipt\R0001-1.pdf");
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
             new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
                 ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
 
-            string text = PdfText(@"D:\POS\ExportReceipt\R0001-1.pdf");
+            string text = PdfText(file);
             Assert.Contains("CN0001", text);
             Assert.Contains("สาขาทดสอบ", text);
         }
@@ -95,6 +104,7 @@ namespace WinPos.Tests
         [Fact]
         public void TaxInvoicePdfIsWrittenWithTheInvoicesText()
         {
+            string file = ExportFile(@"D:\POS\ExportTaxInvoice\T0001.pdf");
             PDF.TaxInvoiceNo = "T0001";
             PDF.ReceiptStatus = "";
             PDF.TaxInvoice(false, false,
@@ -104,7 +114,7 @@ namespace WinPos.Tests
                 new List<TaxInvoiceDetail> { new TaxInvoiceDetail { consignmentNo = "CN0002", productId = "BOX", itemNo = "1", desc = "Box S", amount = 50, sealNo = "", discount = "0" } },
                 new List<MemberDetail>());
 
-            string text = PdfText(@"D:\POS\ExportTaxInvoice\T0001.pdf");
+            string text = PdfText(file);
             Assert.Contains("T0001", text);
             Assert.Contains("บริษัท ลูกค้า", text);
         }
@@ -137,9 +147,10 @@ namespace WinPos.Tests
         [Fact]
         public void SclQrSlipIsWrittenWithItsNumber()
         {
+            string file = ExportFile(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
             new PDF().PrintSCLQrCode("PDF", "SCL0001", "13/12/2026 10:00");
 
-            string text = PdfText(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
+            string text = PdfText(file);
             Assert.Contains("SCL0001", text);
             Assert.Contains("13/12/2026 10:00", text);
         }
@@ -173,22 +184,74 @@ namespace WinPos.Tests
             Assert.Contains("BATCH01", requests[1]);
         }
     
-#if FRM_EOD_EXPORT // Needs frmEODExport in the build (it waits for frmShowDialogInformation): drop this #if and its #endif then.
         [Fact]
-        public void MdeExportScreenListsTheDaysShipments()
+        public void MdeExportFromTheMainWindowWritesTheWorkbookAndTheSorterFile()
         {
-            using (frmEODExport form = new frmEODExport())
+            string folder = Path.Combine(Path.GetTempPath(), "mde" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string date = DateTime.Now.ToString("yyyyMMdd");
+            int rows = -1;
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
             {
-                form.Show();
-                List<string> requests = Serve(1, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}]}",
-                    () => ((Button)form.Controls.Find("btnSearch", true)[0]).PerformClick());
-                DataGridView grid = (DataGridView)form.Controls.Find("dgvShipmentForBatch", true)[0];
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                if (top is frmEODExport export && rows < 0)
+                {
+                    ((Button)export.Controls.Find("btnSearch", true)[0]).PerformClick();
+                    rows = ((DataGridView)export.Controls.Find("dgvShipmentForBatch", true)[0]).Rows.Count;
+                    Button exportButton = (Button)export.Controls.Find("btnExportMDE", true)[0];
+                    export.BeginInvoke((Action)exportButton.PerformClick);
+                }
+                else if (top is frmEODExport done)
+                    done.Close();
+                else if (top.GetType().Name == "DialogForm")
+                {
+                    ((FolderBrowserDialog)top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top)).SelectedPath = folder;
+                    top.DialogResult = DialogResult.OK;
+                }
+                else if (top is frmShowDialogInformation information)
+                    information.DialogResult = DialogResult.OK;
+            };
 
-                Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/B001?reportDate=", requests[0]);
-                Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
+            FormsTests.WithBackend(() =>
+            {
+                new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5 } });
+                using (frmMain main = new frmMain())
+                {
+                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
+                    timer.Start();
+                    main.MainMenuStrip.Items["mnuEODExport"].PerformClick();
+                    timer.Stop();
+                }
+            });
+
+            string branch = Master.oProfile.branchId;
+            Assert.Equal(1, rows);
+            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, branch + "-MDE-" + date + ".xls"))))
+                Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
+            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(Path.Combine(folder, "SWB_" + branch.ToUpper() + "_" + date + ".txt")));
+        }
+
+        [Fact]
+        public void ShipmentSavedIsFoundAgain()
+        {
+            Backend.Server server = new Backend.Server();
+            server.Start();
+            try
+            {
+                Shipment shipment = new Shipment();
+                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "B001",
+                    shipment = new SaveShipment { consignmentNo = "CN0009", serviceCode = "ND", shipmentType = "NORMAL" } });
+                Models.Shipment.GetDataByConsignment found = shipment.GetDataByConsignment("CN0009", "U1");
+
+                Assert.Equal("CN0009", saved.consignmentNo);
+                Assert.Equal("ND", found.consignmentDetail.serviceCode);
+            }
+            finally
+            {
+                server.Stop();
             }
         }
-#endif
 
         // One call of each back-end client: the request it makes and the reply it reads.
 
