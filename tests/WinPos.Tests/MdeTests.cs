@@ -30,6 +30,7 @@ namespace WinPos.Tests
         [Fact]
         public void ReceiveTakesOnlyTickedRowsAndRefusesAZeroQuantity()
         {
+            var shipments = Master.oShipmentList;
             Master.oShipmentList = new List<Master.ShipmentModel>
             {
                 new Master.ShipmentModel { consignmentNo = "C1", sclLocation = "SCL01" },
@@ -59,6 +60,7 @@ namespace WinPos.Tests
                 foreach (DataGridViewRow row in grid.Rows) row.Cells[0].Value = false;
                 Assert.Equal(0, ReceiveService.CheckTotalSelectedConsignment(grid, 2, 1));
             }
+            Master.oShipmentList = shipments;
         }
 
         [Fact]
