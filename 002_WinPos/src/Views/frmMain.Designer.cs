@@ -19,6 +19,7 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
@@ -29,7 +30,8 @@ namespace WinPos.Views
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
-            this.mnuDropoff});
+            this.mnuDropoff,
+            this.mnuLicensePlate});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -48,6 +50,13 @@ namespace WinPos.Views
             this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
+            // 
+            // mnuLicensePlate
+            // 
+            this.mnuLicensePlate.Name = "mnuLicensePlate";
+            this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
+            this.mnuLicensePlate.Text = "License Plate";
+            this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
             // 
             // mnuCoupon
             // 
@@ -88,6 +97,7 @@ namespace WinPos.Views
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
