@@ -92,5 +92,14 @@ namespace WinPos.Extensions
             count = Math.Min(count, value.Length - start);
             return value.Substring(0, start) + new string(character, count) + value.Substring(start + count);
         }
+
+        /// <summary>
+        /// An address part without its prefixes (ConstantCenter.AddressPrefix: "ต.", "อำเภอ", "จังหวัด" ...)
+        /// and spaces, as the master data's postal codes name it.
+        /// </summary>
+        public static string ToReplacePrefix(this string value)
+        {
+            return AddressPrefix.Aggregate(value, (text, prefix) => text?.Replace(prefix, string.Empty));
+        }
     }
 }

@@ -35,7 +35,10 @@ namespace WinPos.Models
     // Member
     public class ResGetDataBillingAddressListModel { }
     public class ResGetOTPBillingAddressModel { }
-    public class ResCreateBillingAccountModel { }
+    public class ResCreateBillingAccountModel
+    {
+        public Status status { get; set; }
+    }
     public class ResGetBillingAddressModel { }
 
     // StockOrder

@@ -11,6 +11,7 @@ using WinPos.Common;
 using WinPos.Extensions;
 using WinPos.Models;
 using WinPos.Models.Feature;
+using WinPos.Models.Shipment;
 using WinPos.Log;
 using System.Globalization;
 using System.Configuration;

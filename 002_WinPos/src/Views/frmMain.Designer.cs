@@ -21,6 +21,7 @@ namespace WinPos.Views
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -65,6 +66,13 @@ namespace WinPos.Views
             this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
             this.menuMain.Items.Add(this.mnuCoupon);
             // 
+            // mnuEasyShip
+            // 
+            this.mnuEasyShip.Name = "mnuEasyShip";
+            this.mnuEasyShip.Text = "EasyShip";
+            this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
+            this.menuMain.Items.Add(this.mnuEasyShip);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -99,6 +107,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
+        private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -28,6 +28,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuEasyShip_Click(object sender, EventArgs e)
+        {
+            using (frmCMS frm = new frmCMS())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
