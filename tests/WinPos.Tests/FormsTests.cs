@@ -10,31 +10,8 @@ using WinPos.Models;
 using WinPos.Views;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    internal sealed class ModuleInitializerAttribute : Attribute { }
-}
-
 namespace WinPos.Tests
 {
-    internal static class MonoConfiguration
-    {
-        /// <summary>
-        /// Under Mono the first use of System.Web's configuration (HttpUtility in the stand-in, a
-        /// SOAP client) hands the domain's configuration to System.Web, which reads no App.config:
-        /// appSettings would read as null from then on. Let that happen once, before any test, and
-        /// give it back to the client configuration; it is not taken again.
-        /// </summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void Init()
-        {
-            Type.GetType("System.Web.HttpUtility, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-                .GetMethod("ParseQueryString", new[] { typeof(string) }).Invoke(null, new object[] { "a=b" });
-            var clientSystem = Activator.CreateInstance(Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration"), true);
-            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { clientSystem });
-        }
-    }
-
     /// <summary>
     /// The screens run against the back-end stand-in at the address App.config names (127.0.0.1:18080),
     /// one server for the whole test run. Message boxes are answered by <see cref="Answer"/>.

@@ -31,10 +31,6 @@ namespace WinPos.Tests
 
         public LicenseplateTests()
         {
-            // An earlier test may have put System.Web's configuration system in place (see
-            // FunctionTests): put the client one back, so that App.config's addresses are read.
-            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
-                .SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             // The stand-in runs in its own process: in this one, its query parsing (System.Web)
             // would swap Mono's configuration system and empty AppSettings.
             string folder = Path.Combine(Path.GetTempPath(), "lp-backend-" + Guid.NewGuid().ToString("N"));

@@ -8,11 +8,11 @@ using WinPos.Utitlity;
 namespace WinPos.Services
 {
     /// <summary>
-    /// The branch's master data file masterData/masterData.txt (in the working folder).
+    /// The branch's master data file masterData/masterData.txt (in the working folder), named as frmPST writes it.
     /// </summary>
     public static class MasterDataService
     {
-        private static readonly string _folder = Path.Combine(Directory.GetCurrentDirectory(), "masterData");
+        private static readonly string _folder = Directory.GetCurrentDirectory() + @"\masterData";
 
         /// <summary>
         /// Downloads the branch's master data and writes it to the file.
@@ -28,7 +28,7 @@ namespace WinPos.Services
 
         public static MasterData ReadTextFileMasterData()
         {
-            return JsonConvert.DeserializeObject<MasterData>(File.ReadAllText(Path.Combine(_folder, "masterData.txt")));
+            return JsonConvert.DeserializeObject<MasterData>(File.ReadAllText(_folder + "/masterData.txt"));
         }
     }
 }

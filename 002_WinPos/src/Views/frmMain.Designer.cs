@@ -32,7 +32,9 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuLicensePlate});
+            this.mnuLicensePlate,
+            this.mnuCoupon,
+            this.mnuEasyShip});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -62,16 +64,16 @@ namespace WinPos.Views
             // mnuCoupon
             // 
             this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
             this.mnuCoupon.Text = "Coupon";
             this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
-            this.menuMain.Items.Add(this.mnuCoupon);
             // 
             // mnuEasyShip
             // 
             this.mnuEasyShip.Name = "mnuEasyShip";
+            this.mnuEasyShip.Size = new System.Drawing.Size(65, 20);
             this.mnuEasyShip.Text = "EasyShip";
             this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
-            this.menuMain.Items.Add(this.mnuEasyShip);
             // 
             // PictureBox1
             // 
