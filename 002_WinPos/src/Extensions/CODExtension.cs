@@ -42,5 +42,19 @@ namespace WinPos.Extensions
                 return JsonConvert.DeserializeObject<DataTable>(api.WebApiHelper(config.getWebAPICodAccountAddress(), json, config.getAppIDCMS(), config.getAppKeyCMS()));
             }
         }
+
+        /// <summary>
+        /// The sender's COD account of that id, as the account search finds it, or null.
+        /// </summary>
+        public static MemberModel GetCOD(this string mobileNo, string codAccountId)
+        {
+            var accounts = JsonConvert.DeserializeObject<System.Collections.Generic.List<MemberModel>>(JsonConvert.SerializeObject(GetNewCODAccount(mobileNo, codAccountId)));
+            return accounts?.FirstOrDefault(x => x.MemberNo == codAccountId || x.AccountCode == codAccountId);
+        }
+
+        public static bool VerifyCODAccount(this string mobileNo, string codAccountId)
+        {
+            return mobileNo.GetCOD(codAccountId) != null;
+        }
     }
 }

@@ -102,5 +102,18 @@ namespace WinPos.Extensions
             RetrieveSurchargePackaging(packageType, ref vat);
             return price;
         }
+
+        public static bool VerifyPackageWeight(this decimal weight)
+        {
+            return weight > 0;
+        }
+
+        /// <summary>
+        /// Whether the master data blocks this package size to this postal code.
+        /// </summary>
+        public static bool BlockByPostalCode(this string packageType, string postalCode)
+        {
+            return Master.oMasterData.masterBlockSize?.Any(x => x.isActive && x.packageId == packageType && x.postalCode == postalCode) ?? false;
+        }
     }
 }

@@ -26,5 +26,19 @@ namespace WinPos.Extensions
         {
             return Master.oMasterData.memberPrice?.FirstOrDefault(x => x.mobileNo == mobileNo)?.memberId;
         }
+
+        /// <summary>
+        /// A mobile number of the digits its prefix in the master data calls for.
+        /// </summary>
+        public static bool CheckValid(this string mobileNo)
+        {
+            return !string.IsNullOrWhiteSpace(mobileNo) && mobileNo.All(char.IsDigit)
+                && (Master.oMasterData.phonePrefix?.Any(x => mobileNo.StartsWith(x.prefix) && mobileNo.Length == x.digit) ?? false);
+        }
+
+        public static string GetIndividualServiceCode(this string mobileNo)
+        {
+            return Master.oMasterData.memberPrice?.FirstOrDefault(x => x.mobileNo == mobileNo)?.serviceCode;
+        }
     }
 }

@@ -25,5 +25,15 @@ namespace WinPos.Extensions
         {
             return Master.oMasterData.PostalCode?.FirstOrDefault(x => x.postalCode == postalCode && x.district == district)?.postalCodeId;
         }
+
+        /// <summary>
+        /// 0 a known postal code id, 1 one the master data lacks, 2 one whose postal code is full today.
+        /// </summary>
+        public static int VerifyPostalCodeID(this string postalCodeId)
+        {
+            var info = postalCodeId.GetPostalCodeInfo();
+            if (info == null) return 1;
+            return Master.oMasterData.masterPostalCodeCapacities?.Any(x => x.postalCode == info.postalCode && x.isFull) ?? false ? 2 : 0;
+        }
     }
 }

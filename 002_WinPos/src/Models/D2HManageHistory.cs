@@ -798,6 +798,7 @@ namespace WinPos.Models
         public int? Height { get; set; }
         public double? ChargeableWeight { get; set; }
         public decimal CODAmount { get; set; }
+        public enum FailCaseList { Other = 0, Consignment = 1, WaybillNo = 3, MDE = 4, COD = 6 }
     }
 
     public class D2HScanRequest

@@ -136,4 +136,6 @@ namespace WinPos.Models
         [JsonProperty("height")]
         public decimal? Height { get; set; }
     }
+    /// <summary>How a PVS-priced parcel is paid (pay_type).</summary>
+    public enum PAYTYPE { CASH_PAY = 1 }
 }
