@@ -71,5 +71,13 @@ namespace WinPos.Extensions
             }
             return usedSfRate;
         }
+
+        /// <summary>
+        /// The sender's member tier from the address history, or empty.
+        /// </summary>
+        public static string GetTier(this string mobileNo)
+        {
+            return new Shipment().GetAddressHistory(mobileNo)?.tier ?? string.Empty;
+        }
     }
 }

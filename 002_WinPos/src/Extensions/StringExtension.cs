@@ -92,5 +92,13 @@ namespace WinPos.Extensions
             count = Math.Min(count, value.Length - start);
             return value.Substring(0, start) + new string(character, count) + value.Substring(start + count);
         }
+
+        /// <summary>
+        /// The part of a space-separated QR value at that index ("C0001 1 2 ..." gives "C0001" at 0).
+        /// </summary>
+        public static string ToArrayToString(this string text, int index)
+        {
+            return text.Split(' ')[index];
+        }
     }
 }

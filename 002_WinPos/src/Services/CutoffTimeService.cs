@@ -3,26 +3,24 @@ using System;
 namespace WinPos.Services
 {
     /// <summary>
-    /// Today's cut-off of the branch, for the screens that save receipts and estimate delivery dates.
+    /// The counter's cutoff for today: the cutoff history the library keeps, else the branch
+    /// profile's cutoff time.
     /// </summary>
     public class CutoffTimeService
     {
-        /// <summary>
-        /// The cut-off already made today, or null (the library's service, on the same back end).
-        /// </summary>
         public DateTime? GetCutoffTimeHistory()
         {
             return DropoffOnCounter.Services.CutOffTime.CutoffTimeService.GetCutoffTimeHistory();
         }
 
         /// <summary>
-        /// The cut-off that applies (today's made one, else today at the branch's cut-off time) and
-        /// whether now is on time for it.
+        /// The cutoff is the history when there is one, else the pickup day at cutOffTime; the
+        /// pickup is on time up to and including it.
         /// </summary>
-        public void SetCutoffTimeAndOnTime(DateTime? cutoffTimeHistory, DateTime now, TimeSpan branchCutoffTime, out DateTime? cutoffTime, out bool onTime)
+        public void SetCutoffTimeAndOnTime(DateTime? cutoffTimeHistory, DateTime pickupDateTime, TimeSpan cutOffTime, out DateTime? newCutoffTime, out bool onTime)
         {
-            cutoffTime = cutoffTimeHistory ?? now.Date.Add(branchCutoffTime);
-            onTime = now <= cutoffTime.Value;
+            newCutoffTime = cutoffTimeHistory ?? pickupDateTime.Date.Add(cutOffTime);
+            onTime = pickupDateTime <= newCutoffTime.Value;
         }
     }
 }

@@ -17,8 +17,6 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        private readonly static CultureInfo _enUS;
-        private static readonly ILogService _log;
         private void btnComplete_Click(object sender, EventArgs e)
         {
             try

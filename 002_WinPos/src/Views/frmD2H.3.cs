@@ -9,40 +9,17 @@ using System.Collections.Generic;
 using System.Linq;
 using WinPos.Extensions;
 using System.Globalization;
-using WinPos.Models.PayGate.PGReq;
-using WinPos.Underlying;
 using System.Reflection;
 using WinPos.Function;
-using WinPos.Extensions.Adapters;
-using WinPos.Services.R2H.CedexFlexible;
-using WinPos.Views.Overlay;
-using WinPos.Models.AecPool;
-using WinPos.Services.Shipment;
-using WinPos.Services.RatesService;
-using WinPos.Extensions.Caching;
-using WinPos.Services.Feature;
 using WinPos.Models.Feature;
 using WinPos.Services;
 using WinPos.Services.D2H;
 using WinPos.Services.Payment;
-using WinPos.Views.AlphaPrintPreview;
-using WinPos.Views.AlphaPrint;
 
 namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        /// <summary>
-        /// Shared by all instances of the form.
-        /// </summary>
-        private static readonly CutoffTimeService _cutoffTimeService = new CutoffTimeService();
-
-        /// <summary>
-        /// Fixed culture so formatted dates use the Gregorian calendar whatever the machine's
-        /// culture.
-        /// </summary>
-        private static readonly CultureInfo _enUS = new CultureInfo("en-US");
-        private static readonly ILogService _log = DependencyResolver.Instance.Resolve<ILogService>();
 
         /// <summary>
         /// Takes payment for all orders of the selected sender on the selected day. It builds the
@@ -121,8 +98,8 @@ namespace WinPos.Views
                         {
                             if (Master.oMember != null && !Master.oMember.IsValidBillingAddress)
                             {
-                                frmInformationDialog frm = new frmInformationDialog();
-                                frm.ShowDialog();
+                                frmInformationDialog frmInfo = new frmInformationDialog();
+                                frmInfo.ShowDialog();
                             }
                         }
 

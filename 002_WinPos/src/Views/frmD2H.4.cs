@@ -12,25 +12,15 @@ using System.Windows.Forms;
 using static WeightLibrary.WeightScale;
 using WinPos.Common;
 using WinPos.Const;
-using WinPos.Const.AssessorialRating;
 using WinPos.Const.D2H;
-using WinPos.Const.Package;
 using WinPos.Extensions;
-using WinPos.Extensions.BlackLabel;
 using WinPos.Extensions.D2H;
 using WinPos.Models;
 using WinPos.Models.CMS;
-using WinPos.Models.CutoffTime;
-using WinPos.Models.CVRP;
 using WinPos.Models.PricePortal;
-using WinPos.Repositories.CutoffTime;
 using WinPos.Services;
 using WinPos.Services.D2H;
-using WinPos.Services.LogFile;
 using WinPos.Services.PricePortal;
-using WinPos.Services.WCF.D2HWcfService;
-using WinPos.Views.D2H;
-using WinPos.Views.D2H.NordComponent;
 
 namespace WinPos.Views
 {
@@ -213,7 +203,7 @@ namespace WinPos.Views
 
                 // Exports the D2HDto.D2HReports list, not the rows shown in the grid; a head row
                 // only needs to be selected.
-                if (!D2HService.ExportD2HToExcelReport(D2HDto.D2HReports, d2hDateFrom, d2hDateTo))
+                if (!D2HPvsService.ExportD2HToExcelReport(D2HDto.D2HReports, d2hDateFrom, d2hDateTo))
                 {
                     var msg = "ไม่สามารถพิมพ์ Excel ได้ในขณะนี้|กรุณาลองใหม่อีกครั้ง";
                     var title = "Print Excel D2H No. Error";
@@ -820,7 +810,7 @@ namespace WinPos.Views
                 {
                     if (isExcel)
                     {
-                        if (!D2HService.ExportD2HToExcelReport(items, dtHisFrom.Value.ToString("yyyyMMdd", _enUS), dtHisTo.Value.ToString("yyyyMMdd", _enUS)))
+                        if (!D2HPvsService.ExportD2HToExcelReport(items, dtHisFrom.Value.ToString("yyyyMMdd", _enUS), dtHisTo.Value.ToString("yyyyMMdd", _enUS)))
                         {
                             MessageBox.Show("ไม่สามารถพิมพ์ Excel ได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Excel Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }

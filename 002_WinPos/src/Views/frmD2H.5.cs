@@ -346,7 +346,7 @@ namespace WinPos.Views
             string key = string.Empty;
             try
             {
-                key = txtProductRemark.Text.ParseObjectToString();
+                key = ParseUtil.ParseObjectToString(txtProductRemark.Text);
                 return key;
             }
             catch (Exception)
@@ -457,33 +457,6 @@ namespace WinPos.Views
             }
             base.Dispose(disposing);
         }
-        internal System.Windows.Forms.Timer TimerWeightScale;
-        private System.Windows.Forms.Button btnConfirm;
-        internal System.Windows.Forms.DataGridView dgvSIPComplete;
-        private TextBox txtD2HNo;
-        internal System.Windows.Forms.Timer TimerD2HConvertToShipmentQueue;
-        internal System.Windows.Forms.TextBox txtScanConsignment;
-        internal System.Windows.Forms.TextBox txtProductCategoryRemark;
-        internal System.Windows.Forms.TextBox txtProductRemark;
-        internal System.Windows.Forms.Button bgProductRemark;
-        internal System.Windows.Forms.Button bgProductCategoryRemark;
-        private System.Windows.Forms.ComboBox cbbProductItem;
-        private System.Windows.Forms.ComboBox cbbProductCategory;
-        internal System.Windows.Forms.Label lblProductCategoryRemark;
-        internal System.Windows.Forms.Button bgProductItem;
-        internal System.Windows.Forms.Label lblProductRemark;
-        internal System.Windows.Forms.Label starProductItem;
-        internal System.Windows.Forms.Button bgProductCategory;
-        private WeightLibrary.WeightScale WeightLib;
-        private System.ComponentModel.IContainer components;
-        /// <summary>
-        /// Static, so the chosen category code and description are shared by every frmD2H instance
-        /// and keep their values after the form closes.
-        /// </summary>
-        private static string _productCode;
-        private static string _productDesc;
-
-        private static readonly ILogService _log = new LogService(typeof(frmD2H));
         #endregion
     }
 }

@@ -5,12 +5,8 @@ using EDCLibrary.Services.Drivers;
 using Microsoft.Win32;
 using System.Net.Http;
 using System.Windows.Forms;
-using WinPos.Constants;
-using WinPos.DataProvider;
 using WinPos.Extensions;
 using WinPos.Log;
-using WinPos.Models.Attribs;
-using WinPos.Modules;
 using WinPos.Services;
 
 namespace WinPos.Views

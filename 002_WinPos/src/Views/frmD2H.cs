@@ -22,14 +22,6 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        /// <summary>
-        /// These fields are static, so they are shared by every instance of this form.
-        /// </summary>
-        private static bool _isPrintedLabel = false;
-        private static string _productCode;
-        private static string _productDesc;
-        private static readonly ILogService _log = LogService.GetInstance;
-
         private void CreateNewD2HNo()
         {
             frmD2HYesNo form = new frmD2HYesNo();

@@ -24,5 +24,8 @@ namespace WinPos.Models
 
         [JsonProperty("is_black_label")]
         public bool IsBlackLabel { get; set; }
+
+        [JsonProperty("is_print_icon")]
+        public bool IsPrintIcon { get; set; }
     }
 }

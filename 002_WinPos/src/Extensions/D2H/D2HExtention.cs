@@ -11,7 +11,6 @@ using WinPos.Services.D2H;
 using WinPos.Services.Base;
 using static WinPos.Models.Master;
 using WinPos.Const;
-using WinPos.Services.POS;
 
 namespace WinPos.Extensions.D2H
 {
