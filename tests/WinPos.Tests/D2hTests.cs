@@ -1,0 +1,168 @@
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using WinPos.Common;
+using WinPos.Extensions;
+using WinPos.Models;
+using WinPos.Models.CMS;
+using WinPos.Services.D2H;
+using Xunit;
+
+namespace WinPos.Tests
+{
+    /// <summary>
+    /// The door-to-home jobs against the in-process back-end stand-in (port 18080, as App.config
+    /// and config.ini point). The stand-in does not serve the D2H slip paths yet, so this class adds
+    /// them to its router: slips, scans (kept as the "d2h" records its D2H/Payment search reads),
+    /// details and the D2H masters.
+    /// </summary>
+    [Collection("back end")]
+    public class D2hTests : IDisposable
+    {
+        private static readonly string[] Statuses = { "", "Created", "Pending", "Completed", "Paid", "Deleted" };
+        private static readonly string[] CostCodes = { "", "TRANS", "RAS", "FUEL", "COD" };
+        private readonly Backend.Server _server = new Backend.Server();
+
+        public D2hTests()
+        {
+            // Other runs on this machine may hold the port for a while: wait for it.
+            for (int i = 0; ; i++)
+            {
+                try { _server.Start(); break; }
+                catch (System.Net.Sockets.SocketException) when (i < 300) { System.Threading.Thread.Sleep(200); }
+            }
+            AddD2HPaths(_server.Router, _server.Store);
+            // Under Mono the stand-in's first query string (HttpUtility) starts System.Web, which puts its own
+            // configuration system in place of the program's App.config: put the program's back.
+            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object appConfig = configSystem.GetValue(null);
+            new WebClient().DownloadString(_server.BaseUrl + "/posweb/D2H/Header?d2h_no=-");
+            configSystem.SetValue(null, appConfig);
+            string json = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(_server.BaseUrl + "/serverless/MasterData/GetMasterData/TH0001");
+            Master.oMasterData = JObject.Parse(json).ToObject<MasterData>();
+            // The D2H records carry numeric postal code ids (recipient_postalcode_id is an int).
+            Master.oMasterData.PostalCode.ForEach(p => p.postalCodeId = p.postalCodeId.Replace("-", ""));
+            Master.oProfile = Master.oMasterData.Profile;
+            Master.oProfile.senderPostalCodeId = "1050001";
+            Master.oUser.UserID = "U001";
+            D2HService.D2HClearAllCommon();
+            D2HService.InitialMasterData();
+        }
+
+        public void Dispose() => _server.Stop();
+
+        private static void AddD2HPaths(Backend.Router r, Backend.Store store)
+        {
+            const string P = "/posweb/D2H";
+            Func<object, JObject> ok = result => new JObject { ["response_code"] = 200, ["response_description"] = "Success", ["result"] = JToken.FromObject(result) };
+            Func<JObject, JObject> heads = head => head == null ? new JObject { ["response_code"] = 404 } : ok(new { d2h_header = new[] { head } });
+            r.Add("GET " + P + "/CostType", c => ok(new { d2h_cost_type = Enumerable.Range(1, 4).Select(i => new { id = i, code = CostCodes[i] }) }));
+            r.Add("GET " + P + "/PriceZone", c => ok(new { d2h_price_zone = Enumerable.Range(1, 5).Select(i => new { id = 10 + i, code = i.ToString() }) }));
+            r.Add("GET " + P + "/CodType", c => ok(new { d2h_status = new[] { new { id = 1, code = "COD" }, new { id = 2, code = "CODP" } } }));
+            r.Add("POST " + P + "/Header", c =>
+            {
+                string no = store.Next("D2H");
+                return heads(store.Save("d2hHead", no, new JObject { ["d2h_no"] = no, ["branch_id"] = c.Get("branch_id"), ["create_by"] = c.Get("user_id"), ["create_date"] = DateTime.Now, ["status"] = "Created" }));
+            });
+            r.Add("GET " + P + "/Header", c => heads(store.Find("d2hHead", c.Get("d2h_no"))));
+            r.Add("POST " + P + "/Header/Status", c =>
+            {
+                JObject head = store.Find("d2hHead", c.Get("d2h_no"));
+                if (head != null) head["status"] = Statuses[int.Parse(c.Get("d2h_status_id"))];
+                return heads(head);
+            });
+            r.Add("POST " + P + "/Scan", c =>
+            {
+                JObject rq = (JObject)c.Json, mde = (JObject)rq["d2h_mde"], item = (JObject)rq["d2h_scan_item"];
+                string no = (string)rq["d2h_no"];
+                JObject slip = store.Find("d2h", no) ?? store.Save("d2h", no, new JObject { ["branch_id"] = "TH0001", ["d2h_no"] = no, ["create_date"] = DateTime.Now, ["sender_name"] = mde["sender_name"], ["sender_mobile_no"] = mde["sender_mobile_no"], ["packages"] = new JArray(), ["details"] = new JArray() });
+                int id = ((JArray)slip["details"]).Count + 1;
+                foreach (JToken cost in rq["d2h_cost"])
+                    ((JArray)slip["packages"]).Add(new JObject { ["consignment_no"] = item["consignment_no"], ["package_seq_no"] = item["package_seq_no"], ["dim_package_id"] = rq["d2h_package"]["dim_package_id"], ["amount"] = cost["amount"], ["cost_type"] = CostCodes[(int)cost["cost_type_id"]] });
+                Func<string, decimal> amount = code => rq["d2h_cost"].Where(x => CostCodes[(int)x["cost_type_id"]] == code).Sum(x => (decimal)x["amount"]);
+                ((JArray)slip["details"]).Add(new JObject { ["ID"] = id, ["D2HNo"] = no, ["ConsignmentNo"] = item["consignment_no"], ["PackageNo"] = item["package_seq_no"], ["DimWtPackageID"] = rq["d2h_package"]["dim_package_id"], ["Weight"] = rq["d2h_package"]["weight"], ["SenderMobile"] = mde["sender_mobile_no"], ["TRANS"] = amount("TRANS"), ["RAS"] = amount("RAS"), ["FUEL"] = amount("FUEL") });
+                return ok(new { d2h_scan_item = new { id, consignment_no = item["consignment_no"] } });
+            });
+            r.Add("GET " + P + "/Detail", c => ok(store.Find("d2h", c.Get("d2h_no"))?["details"] ?? new JArray()));
+        }
+
+        /// <summary>The screen's state after a scanned QR passed the checks, as frmD2H leaves it.</summary>
+        private static ScanQRCodeDetails Scanned(string consignmentNo, int postalCodeId, string postalCode, decimal codAmount = 0)
+        {
+            var cms = new ScanQRCodeDetails { ConsignmentNo = consignmentNo, RecipientPostalCode = postalCode, SenderMobile = "0891112222", RecipientMobile = "0812345678" };
+            D2HDto.CurrentScanQR = new D2HScanQR { ConsignmentNo = consignmentNo, PackageNo = 1, Width = 20, Length = 20, Height = 10, Weight = 2.5, PackageSize = "BOX" };
+            D2HDto.CurrentScanResponse = new D2HScanResponse
+            {
+                CMSAPI = cms,
+                D2HScanItem = new D2HScanItem { ConsignmentNo = consignmentNo, PackageSeqNo = 1 },
+                D2HMde = new D2HMde { ConsignmentNo = consignmentNo, SenderName = "สมหญิง", SenderMobileNo = "0891112222", RecipientPostalCodeID = postalCodeId },
+                D2HCODScan = codAmount > 0 ? new D2HCodScan { ConsignmentNo = consignmentNo, CODAccount = "COD0001", CODAmount = codAmount } : null
+            };
+            return cms;
+        }
+
+        [Fact]
+        public void ASlipIsOpenedItsParcelPricedFromTheSeedRatesSavedFoundAgainPaidForAndCompleted()
+        {
+            D2HHeader head = D2HHeadService.CreateD2HHeaderAPI();
+            Assert.Equal("Created", D2HHeadService.GetD2HHeadByD2HNo(head.D2HNo).Status);
+
+            D2HDto.SelectedPackage = Master.oMasterData.RateSurcharge.First(x => x.sizeId == "M");
+            D2HSaveScanRequest request = D2HService.ConvertToD2HSaveScan(Scanned("C0001", 2000001, "20000"), 2.5m, head.D2HNo);
+            // Zone 2 (postal code 20000) of size M in the seed rates; no remote-area or fuel surcharge there.
+            Assert.Equal(new[] { ("TRANS", (decimal)D2HDto.SelectedPackage.priceZone2) }, request.D2HCosts.Select(x => (CostCodes[x.D2HCostTypeID.Value], x.Amount)));
+            Assert.Equal(12, request.D2HTransitInfo.D2HPriceZoneID);
+            Assert.Equal(1, D2HService.D2HSaveScanAPI(request));
+
+            D2HDetail found = D2HDetailService.GetD2HDetailByD2HNo(head.D2HNo).Single();
+            Assert.Equal(("C0001", (decimal)D2HDto.SelectedPackage.priceZone2), (found.ConsignmentNo, found.TRANS));
+            D2HScanQR row = D2HDetailService.ConvertToSIPCompleteList(new List<D2HDetail> { found }).Single();
+            Assert.Equal(D2HDto.SelectedPackage.packageType.GetPackageDescription(), row.DimPackageSize);
+
+            D2HPaymentSender sender = D2HPaymentService.SearchD2HPaymentSenderList(DateTime.Today.ToString("yyyy-MM-dd"), "0891112222", "").Single();
+            Assert.Equal((1, (decimal)D2HDto.SelectedPackage.priceZone2), (sender.TotalBoxs, sender.TotalAmount));
+
+            Assert.True(D2HHeadService.D2HExcuteCompleted(head.D2HNo));
+            Assert.Equal("Completed", D2HHeadService.GetD2HHeadByD2HNo(head.D2HNo).Status);
+            Assert.Null(D2HHeadService.GetD2HHeadByD2HNo("D2H-NONE"));
+        }
+
+        [Fact]
+        public void PvsPricesTheParcelThroughTheStandInAndAddsTheCodFeeWithoutItsVat()
+        {
+            Master.oProfile.fcVatable = true;
+            // 2.5 kg, 20+20+10 cm to 10110 (zone 1): size S at its zone-1 rate, as PVS prices it.
+            decimal surcharge = (decimal)Master.oMasterData.RateSurcharge.First(x => x.sizeId == "S").priceZone1;
+            // 1000 COD at the member's 3%: 30.00 with VAT inside, 1.96 of it VAT.
+            D2HDto.CurrentMemberLists.Add(new D2HScannedMember { MobileNo = "0891112222", CODType = "COD", CODPercent = 3 });
+            D2HSaveScanRequest request = D2HPvsService.ConvertToD2HSaveScan(Scanned("C0002", 1011001, "10110", 1000), 2.5m, "D2H-PVS");
+            Assert.Equal(new[] { ("TRANS", surcharge), ("COD", 28.04m) }, request.D2HCosts.Select(x => (CostCodes[x.D2HCostTypeID.Value], x.Amount)));
+            Assert.Equal((1000m, 3m, 1), (request.D2HCod.CODAmount, request.D2HCod.CODPercent, request.D2HCod.D2HCODTypeID));
+
+            Master.oProfile.fcVatable = false;
+            request = D2HPvsService.ConvertToD2HSaveScan(Scanned("C0002", 1011001, "10110", 1000), 2.5m, "D2H-PVS");
+            Assert.Equal(30.00m, request.D2HCosts.Last().Amount);
+
+            D2HDto.CurrentMemberLists[0].CODType = "CODP 2";
+            request = D2HPvsService.ConvertToD2HSaveScan(Scanned("C0002", 1011001, "10110", 1000), 2.5m, "D2H-PVS");
+            Assert.Equal("TRANS", CostCodes[request.D2HCosts.Single().D2HCostTypeID.Value]);
+            Assert.Equal(2, request.D2HCod.D2HCODTypeID);
+        }
+
+        [Fact]
+        public void ScanChecksTakeTheConsignmentFromTheQrAndJudgePostalCodesPhonesAndBlockedSizes()
+        {
+            Assert.Equal("C0003", "C0003 1 2 X".ToArrayToString(0));
+
+            Master.oMasterData.masterPostalCodeCapacities = new List<MasterPostalCodeCapacities> { new MasterPostalCodeCapacities { postalCode = "50000", isFull = true } };
+            Assert.Equal(new[] { 0, 1, 2 }, new[] { "1050001", "9999999", "5000001" }.Select(x => x.VerifyPostalCodeID()));
+
+            Assert.Equal(new[] { true, false, false, true }, new[] { "0891112222", "089111222", "0791112222", "021234567" }.Select(x => x.CheckValid()));
+
+            Master.oMasterData.masterBlockSize = new List<MasterBlockSize> { new MasterBlockSize { postalCode = "58000", packageId = "BOX", isActive = true }, new MasterBlockSize { postalCode = "50000", packageId = "BOX", isActive = false } };
+            Assert.Equal(new[] { true, false, false }, new[] { "58000", "50000", "10110" }.Select(x => "BOX".BlockByPostalCode(x)));
+        }
+    }
+}
