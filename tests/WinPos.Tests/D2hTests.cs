@@ -27,19 +27,13 @@ namespace WinPos.Tests
 
         public D2hTests()
         {
-            // Other runs on this machine may hold the port for a while: wait for it.
-            for (int i = 0; ; i++)
-            {
-                try { _server.Start(); break; }
-                catch (System.Net.Sockets.SocketException) when (i < 300) { System.Threading.Thread.Sleep(200); }
-            }
+            _server.Start();
             AddD2HPaths(_server.Router, _server.Store);
             // Under Mono the stand-in's first query string (HttpUtility) starts System.Web, which puts its own
-            // configuration system in place of the program's App.config: put the program's back.
-            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            object appConfig = configSystem.GetValue(null);
+            // configuration system (no appSettings) in place of App.config's: put a client one back.
             new WebClient().DownloadString(_server.BaseUrl + "/posweb/D2H/Header?d2h_no=-");
-            configSystem.SetValue(null, appConfig);
+            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            configSystem.SetValue(null, Activator.CreateInstance(configSystem.FieldType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             string json = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(_server.BaseUrl + "/serverless/MasterData/GetMasterData/TH0001");
             Master.oMasterData = JObject.Parse(json).ToObject<MasterData>();
             // The D2H records carry numeric postal code ids (recipient_postalcode_id is an int).
