@@ -27,7 +27,7 @@ namespace WinPos.Views
         /// discount. It then offers a full receipt, saves, marks the D2H orders paid and refreshes
         /// the grid.
         /// </summary>
-        private void btnPayment_Click(object sender, EventArgs e)
+        internal void btnPayment_Click(object sender, EventArgs e)
         {
             try
             {

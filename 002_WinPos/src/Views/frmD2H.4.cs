@@ -57,7 +57,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnManageSearch_Click(object sender, EventArgs e)
+        internal void btnManageSearch_Click(object sender, EventArgs e)
         {
             ClearDataManageGrid();
             ManagementSearch();
@@ -100,7 +100,7 @@ namespace WinPos.Views
             }
         }
 
-        private void dgvManageD2HHead_RowEnter(object sender, DataGridViewCellEventArgs e)
+        internal void dgvManageD2HHead_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -146,7 +146,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnReceived_Click(object sender, EventArgs e)
+        internal void btnReceived_Click(object sender, EventArgs e)
         {
             try
             {
@@ -192,7 +192,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnExcel_Click(object sender, EventArgs e)
+        internal void btnExcel_Click(object sender, EventArgs e)
         {
             if (dgvManageD2HHead.SelectedRows.Count > 0)
             {
@@ -211,7 +211,7 @@ namespace WinPos.Views
                 }
             }
         }
-        private void btnCancelPackage_Click(object sender, EventArgs e)
+        internal void btnCancelPackage_Click(object sender, EventArgs e)
         {
             try
             {
@@ -280,7 +280,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnCancelD2H_Click(object sender, EventArgs e)
+        internal void btnCancelD2H_Click(object sender, EventArgs e)
         {
             try
             {
@@ -355,7 +355,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnPrintLP_Click(object sender, EventArgs e)
+        internal void btnPrintLP_Click(object sender, EventArgs e)
         {
             if (dgvManageD2HDetail.SelectedRows.Count > 0)
             {
@@ -366,7 +366,7 @@ namespace WinPos.Views
             }
         }
 
-        private void TimerWeightScale_Tick(object sender, EventArgs e)
+        internal void TimerWeightScale_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -455,7 +455,7 @@ namespace WinPos.Views
             }
         }
 
-        private void tbD2H_SelectedIndexChanged(object sender, EventArgs e)
+        internal void tbD2H_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -487,7 +487,7 @@ namespace WinPos.Views
             }
         }
 
-        private void lblRecipientPostalCode_DoubleClick(object sender, EventArgs e)
+        internal void lblRecipientPostalCode_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -542,7 +542,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnNewLabel_Click(object sender, EventArgs e)
+        internal void btnNewLabel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -724,7 +724,7 @@ namespace WinPos.Views
             }
         }
 
-        private void lblCODAccount_DoubleClick(object sender, EventArgs e)
+        internal void lblCODAccount_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -769,14 +769,14 @@ namespace WinPos.Views
                 _log.Error(Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod()) + " Exception: " + error);
             }
         }
-        private void dtHisFrom_ValueChanged(object sender, EventArgs e)
+        internal void dtHisFrom_ValueChanged(object sender, EventArgs e)
         {
             // The two pickers bound each other, so the start date cannot be set after the end
             // date.
             dtHisTo.MinDate = dtHisFrom.Value;
         }
 
-        private void dtHisTo_ValueChanged(object sender, EventArgs e)
+        internal void dtHisTo_ValueChanged(object sender, EventArgs e)
         {
             dtHisFrom.MaxDate = dtHisTo.Value;
         }
@@ -860,7 +860,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnHistorySearch_Click(object sender, EventArgs e)
+        internal void btnHistorySearch_Click(object sender, EventArgs e)
         {
             try
             {
@@ -876,7 +876,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnHistoryExcel_Click(object sender, EventArgs e)
+        internal void btnHistoryExcel_Click(object sender, EventArgs e)
         {
             try
             {

@@ -11,7 +11,7 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        private void dgvSIPComplete_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        internal void dgvSIPComplete_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {
@@ -36,7 +36,7 @@ namespace WinPos.Views
                 _log.Error($"{Common.Common.GetCurrentMethod(System.Reflection.MethodBase.GetCurrentMethod())} Exception: {innerMessage}");
             }
         }
-        private void dgvSIPComplete_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        internal void dgvSIPComplete_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             try
             {
@@ -91,7 +91,7 @@ namespace WinPos.Views
                 _log.Error($"{Common.Common.GetCurrentMethod(System.Reflection.MethodBase.GetCurrentMethod())} Exception: {innerMessage}");
             }
         }
-        private void frmD2H_FormClosing(object sender, FormClosingEventArgs e)
+        internal void frmD2H_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Clears the shared D2H state when this screen closes.
             D2HService.D2HClearAllCommon();
@@ -101,7 +101,7 @@ namespace WinPos.Views
             this.TimerWeightScale.Stop();
             this.WeightLib.Disconnect();
         }
-        private void TimerD2HConvertToShipmentQueue_Tick(object sender, EventArgs e)
+        internal void TimerD2HConvertToShipmentQueue_Tick(object sender, EventArgs e)
         {
             // Stopping first means the interval is counted from the end of CreateD2HToShipment, so
             // a slow conversion never has a second tick queued behind it.
@@ -109,7 +109,7 @@ namespace WinPos.Views
             D2HService.CreateD2HToShipment();
             TimerD2HConvertToShipmentQueue.Start();
         }
-        private void txtScanConsignment_TextChanged(object sender, EventArgs e)
+        internal void txtScanConsignment_TextChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrWhiteSpace(txtScanConsignment.Text))
             {
@@ -121,7 +121,7 @@ namespace WinPos.Views
                 txtScanConsignment.SelectionStart = txtScanConsignment.TextLength + 1;
             }
         }
-        private void cbbProductCategory_SelectionChangeCommitted(object sender, EventArgs e)
+        internal void cbbProductCategory_SelectionChangeCommitted(object sender, EventArgs e)
         {
             try
             {
@@ -186,7 +186,7 @@ namespace WinPos.Views
                 
             }
         }
-        private void cbbProductItem_SelectionChangeCommitted(object sender, EventArgs e)
+        internal void cbbProductItem_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // A remark is required only for the other item under category "0016".
             // ValidateProductCategories enforces the same pair.
@@ -205,11 +205,11 @@ namespace WinPos.Views
                 this.bgProductRemark.Visible = false;
             }
         }
-        private void cbbProductCategory_TextUpdate(object sender, EventArgs e)
+        internal void cbbProductCategory_TextUpdate(object sender, EventArgs e)
         {
             GetDatacbbProductCategory(cbbProductCategory.Text);
         }
-        private void cbbProductItem_TextUpdate(object sender, EventArgs e)
+        internal void cbbProductItem_TextUpdate(object sender, EventArgs e)
         {
             GetDatacbbProductCategoryDetails(cbbProductItem.Text);
         }
@@ -313,7 +313,7 @@ namespace WinPos.Views
         /// Returns null when nothing is selected or the value is not numeric, so comparisons
         /// against 9999 or 0 are false in that case.
         /// </summary>
-        private int? GetProductItemKey()
+        internal int? GetProductItemKey()
         {
             int? key = null;
             try
@@ -327,7 +327,7 @@ namespace WinPos.Views
                 return key;
             }
         }
-        private string GetProductCategoryKey()
+        internal string GetProductCategoryKey()
         {
             string key = string.Empty;
             try
@@ -341,7 +341,7 @@ namespace WinPos.Views
                 return key;
             }
         }
-        private string GetProductItemRemark()
+        internal string GetProductItemRemark()
         {
             string key = string.Empty;
             try
@@ -410,7 +410,7 @@ namespace WinPos.Views
         /// item "9999" under category "0016" has a remark, and an item is chosen when the item list
         /// is shown. Returns true only when all pass.
         /// </summary>
-        private bool ValidateProductCategories()
+        internal bool ValidateProductCategories()
         {
             var productCategoryKey = this.GetProductCategoryKey();
             // The placeholder "0" fails only while the category combo is shown.

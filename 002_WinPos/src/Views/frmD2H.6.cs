@@ -22,9 +22,9 @@ namespace WinPos.Views
         public static string Percentage = string.Empty;
 
         private static bool firstConnected = true;
-        private static bool _isPrintedLabel = false;
-        private static string _productCode = string.Empty;
-        private static string _productDesc = string.Empty;
+        internal static bool _isPrintedLabel = false;
+        internal static string _productCode = string.Empty;
+        internal static string _productDesc = string.Empty;
         private static readonly CutoffTimeService _cutoffTimeService = new CutoffTimeService();
         /// <summary>
         /// A fixed culture keeps number and date formatting independent of the machine's regional

@@ -23,7 +23,7 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        protected virtual void InitializeComponent()
         {
             components = new Container();
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
@@ -2658,51 +2658,51 @@ namespace WinPos.Views
         internal System.Windows.Forms.DataGridViewTextBoxColumn DataGridViewTextBoxColumn1;
         internal System.Windows.Forms.DataGridViewTextBoxColumn DataGridViewTextBoxColumn3;
         internal Label Label14;
-        Button btnConfirm;
+        internal Button btnConfirm;
         internal Label Label6;
-        Button btnClearD2HNo;
+        internal Button btnClearD2HNo;
         internal PictureBox PicInfo;
         internal DataGridView dgvSIPComplete;
         internal Panel panel1;
         internal Label Label22;
         internal Label lblWeightValue;
-        Label lblTotalBoxes;
-        private TabControl tbD2H;
-        private TabPage tbShipmet;
-        private TextBox txtD2HNo;
-        private Button btnComplete;
-        private Button btnSearchD2H;
-        private TabPage tbManage;
+        internal Label lblTotalBoxes;
+        internal TabControl tbD2H;
+        internal TabPage tbShipmet;
+        internal TextBox txtD2HNo;
+        internal Button btnComplete;
+        internal Button btnSearchD2H;
+        internal TabPage tbManage;
         internal Label Label11;
         internal GroupBox GroupBox2;
         internal Timer TimerD2HConvertToShipmentQueue;
-        private DataGridViewTextBoxColumn Column4;
-        private DataGridViewTextBoxColumn DataGridViewTextBoxColumn8;
-        private DataGridViewTextBoxColumn DataGridViewTextBoxColumn6;
-        private DataGridViewTextBoxColumn DataGridViewTextBoxColumn7;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn Column3;
+        internal DataGridViewTextBoxColumn Column4;
+        internal DataGridViewTextBoxColumn DataGridViewTextBoxColumn8;
+        internal DataGridViewTextBoxColumn DataGridViewTextBoxColumn6;
+        internal DataGridViewTextBoxColumn DataGridViewTextBoxColumn7;
+        internal DataGridViewTextBoxColumn Column1;
+        internal DataGridViewTextBoxColumn Column2;
+        internal DataGridViewTextBoxColumn Column3;
         internal Panel pnlPackage;
         internal Label Label31;
         internal Label Label30;
         internal Button Button12;
         internal Button Button11;
-        private DataGridViewTextBoxColumn Column29;
-        private DataGridViewTextBoxColumn Column11;
-        private DataGridViewTextBoxColumn Column9;
-        private DataGridViewTextBoxColumn Column30;
+        internal DataGridViewTextBoxColumn Column29;
+        internal DataGridViewTextBoxColumn Column11;
+        internal DataGridViewTextBoxColumn Column9;
+        internal DataGridViewTextBoxColumn Column30;
         private DataGridViewTextBoxColumn Column34;
-        private DataGridViewTextBoxColumn Column35;
-        private DataGridViewTextBoxColumn Column10;
-        private DataGridViewTextBoxColumn Column12;
-        private DataGridViewTextBoxColumn Column13;
-        private DataGridViewTextBoxColumn Column28;
-        private DataGridViewTextBoxColumn Column33;
-        private DataGridViewTextBoxColumn Column32;
+        internal DataGridViewTextBoxColumn Column35;
+        internal DataGridViewTextBoxColumn Column10;
+        internal DataGridViewTextBoxColumn Column12;
+        internal DataGridViewTextBoxColumn Column13;
+        internal DataGridViewTextBoxColumn Column28;
+        internal DataGridViewTextBoxColumn Column33;
+        internal DataGridViewTextBoxColumn Column32;
         internal Label lblD2HNo;
-        private Label label13;
-        private Label label12;
+        internal Label label13;
+        internal Label label12;
         internal Label label28;
         private Label label29;
         internal Label label32;
@@ -2716,7 +2716,7 @@ namespace WinPos.Views
         internal Button Button2;
         internal Label lblTo;
         internal Label lblSenderName;
-        private TextBox txtConNo;
+        internal TextBox txtConNo;
         internal TextBox txtRecipientAddress;
         internal Label Label25;
         internal Label Label26;
@@ -2732,7 +2732,7 @@ namespace WinPos.Views
         internal GroupBox GroupBox1;
         internal TextBox txtRecipientTambon;
         internal Button Button1;
-        private Button btnNewLabel;
+        internal Button btnNewLabel;
         internal Button Button5;
         internal Label Label5;
         internal TextBox txtRecipientMobile;
@@ -2753,8 +2753,8 @@ namespace WinPos.Views
         internal Button bgProductRemark;
         internal Button bgProductCategoryRemark;
         internal Label label36;
-        private ComboBox cbbProductItem;
-        private ComboBox cbbProductCategory;
+        internal ComboBox cbbProductItem;
+        internal ComboBox cbbProductCategory;
         internal Label lblProductCategoryRemark;
         internal Button bgProductItem;
         internal Label lblProductRemark;
@@ -2767,18 +2767,18 @@ namespace WinPos.Views
         #region Initials
         bool connectWeighting = false;
 
-        D2HHeadState.State _D2HHeadState = D2HHeadState.State.empty;
+        internal D2HHeadState.State _D2HHeadState = D2HHeadState.State.empty;
 
         WeightScale WeightLib = new WeightScale();
 
-        private System.ComponentModel.IContainer components = null;
+        internal System.ComponentModel.IContainer components = null;
         #endregion
 
         #region Events
 
         #region Form
 
-        private void frmD2H_Load(object sender, EventArgs e)
+        internal void frmD2H_Load(object sender, EventArgs e)
         {
             InitialMasterData();
             ShowDynamic();
@@ -2852,7 +2852,7 @@ namespace WinPos.Views
             D2HService.InitialMasterData();
         }
 
-        void InitialMasterProductCategory()
+        internal void InitialMasterProductCategory()
         {
             try
             {
@@ -3022,28 +3022,28 @@ namespace WinPos.Views
         }
         #endregion
 
-        void DisableAll()
+        internal void DisableAll()
         {
             btnSearchD2H.Enabled = false;
             btnConfirm.Enabled = false;
             btnComplete.Enabled = false;
         }
 
-        void EnableAll()
+        internal void EnableAll()
         {
             txtScanConsignment.Enabled = true;
             btnSearchD2H.Enabled = true;
             EnableBtnComplete();
         }
 
-        void EnableBtnComplete()
+        internal void EnableBtnComplete()
         {
             btnComplete.Enabled = D2HDto.CurrentD2HDetail?.Any() ?? false;
             cbbProductCategory.Enabled = true;
         }
 
         #region MDE
-        void ShowMDEInfo(Models.CMS.ScanQRCodeDetails currentScan)
+        internal void ShowMDEInfo(Models.CMS.ScanQRCodeDetails currentScan)
         {
             try
             {
@@ -3102,7 +3102,7 @@ namespace WinPos.Views
         }
         #endregion
 
-        void ClearCountPackage()
+        internal void ClearCountPackage()
         {
             for (int i = 0; i < pnlPackage.Controls.Count; i++)
             {
@@ -3132,7 +3132,7 @@ namespace WinPos.Views
             dgvManageD2HDetail.Rows.Clear();
         }
 
-        void ClearDataPaymentGrid()
+        internal void ClearDataPaymentGrid()
         {
             dgvPaymentSender.DataSource = null;
             dgvPaymentSender.Rows.Clear();
@@ -3148,7 +3148,7 @@ namespace WinPos.Views
             dgvHistory.Rows.Clear();
         }
 
-        void ClearDataAllGrid()
+        internal void ClearDataAllGrid()
         {
             dgvSIPComplete.DataSource = null;
             dgvSIPComplete.Rows.Clear();
@@ -3157,7 +3157,7 @@ namespace WinPos.Views
             ClearDataHistoryGrid();
         }
 
-        void ResetUIForNextScan()
+        internal void ResetUIForNextScan()
         {
             // Reset states
             D2HDto.CurrentScanQR = new Models.D2HScanQR();

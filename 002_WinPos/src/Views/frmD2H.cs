@@ -22,7 +22,7 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        private void CreateNewD2HNo()
+        internal void CreateNewD2HNo()
         {
             frmD2HYesNo form = new frmD2HYesNo();
             form.lblFirstRow.Text = "ต้องการสร้างใบรับฝากใหม่ทันที";
@@ -54,7 +54,7 @@ namespace WinPos.Views
             }
         }
 
-        private void SetCount(string sizeId, int count)
+        internal void SetCount(string sizeId, int count)
         {
             // The label is found by name, lblCount plus the size ID. A size with no such label is
             // ignored.
@@ -67,7 +67,7 @@ namespace WinPos.Views
             else label.Text = (Convert.ToInt32(String.IsNullOrWhiteSpace(label.Text) ? "0" : label.Text) + count).ToString();
         }
 
-        private void ReCountPackageLabel()
+        internal void ReCountPackageLabel()
         {
             try
             {

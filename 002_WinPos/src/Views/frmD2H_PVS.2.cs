@@ -4,19 +4,13 @@ using Newtonsoft.Json;
 using QRCoder;
 using Spire.Pdf;
 using System.Windows.Forms;
-using WinPos.Controllers;
-using WinPos.Entity;
 using WinPos.Log;
-using WinPos.Logic;
-using WinPos.Logic.DataAccess;
-using WinPos.PrintLabel;
 using WinPos.Properties;
 using WinPos.Services;
-using WinPos.Views.Components;
 
 namespace WinPos.Views
 {
-    public partial class frmD2H_PVS : Form
+    public partial class frmD2H_PVS : frmD2H
     {
         /// <summary>
         /// Static, so these values are shared by every instance of this form and persist after it
@@ -26,9 +20,6 @@ namespace WinPos.Views
         public static string CodAccountGroup = string.Empty;
         public static string Percentage = string.Empty;
         private static bool firstConnected = true;
-        private static bool _isPrintedLabel = false;
-        private static string _productCode = string.Empty;
-        private static string _productDesc = string.Empty;
 
         private static readonly CutoffTimeService _cutoffTimeService = new CutoffTimeService();
         private static readonly System.Globalization.CultureInfo _enUS = new System.Globalization.CultureInfo("en-US");

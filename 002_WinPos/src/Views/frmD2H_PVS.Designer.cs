@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace WinPos.Views
 {
-    public partial class frmD2H_PVS : Form
+    public partial class frmD2H_PVS : frmD2H
     {
-        private void InitializeComponent()
+        protected override void InitializeComponent()
         {
             components = new Container();
             DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
@@ -2774,5 +2774,21 @@ namespace WinPos.Views
             GroupBox2.PerformLayout();
             ResumeLayout(false);
         }
+
+        private DataGridViewTextBoxColumn Column31;
+        private ComboBox cbbDimensionHistory;
+        private ComboBox cbbPackage;
+        private Label label38;
+        private Label label40;
+        private Label label41;
+        private Label label42;
+        private Label label43;
+        private Label label44;
+        private Label label45;
+        private Label label46;
+        private Panel pnlPackages;
+        private TextBox txtHeight;
+        private TextBox txtLength;
+        private TextBox txtWidth;
     }
 }

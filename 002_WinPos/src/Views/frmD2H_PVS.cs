@@ -12,38 +12,19 @@ using WinPos.Services.D2H;
 
 using WinPos.Log;
 using WinPos.Const.D2H;
-using WinPos.Extensions.PVS;
+using WinPos.Extensions.D2H;
 using System.Collections.Generic;
 using WinPos.Const;
 using WinPos.Services;
-using WinPos.Models.LMS;
-using WinPos.Extensions.D2HPrint;
-using WinPos.Models.Request;
 using static QRCoder.PayloadGenerator;
-using static WinPos.Extensions.PVS.PVSExtention;
-using WinPos.Http;
-using WinPos.Const.LicensePlate;
-using WinPos.Helpers;
-using WinPos.Models.Extensions;
-using WinPos.Common.D2HTiktok;
-using WinPos.Common.MDEbyAPI;
-using WinPos.Models.Shop;
+using static WinPos.Extensions.D2H.D2HExtention;
 
 namespace WinPos.Views
 {
-    public partial class frmD2H_PVS : Form
+    public partial class frmD2H_PVS : frmD2H
     {
         #region Cons or Var
 
-        /// <summary>
-        /// These fields are static and shared by every instance of this form, and they keep their
-        /// values after the form closes.
-        /// </summary>
-        private static bool _isPrintedLabel = false;
-
-        private static string _productCode;
-        private static string _productDesc;
-        static readonly ILogService _log = new LogService(LogType.FILE);
         #endregion
 
         #region Common
@@ -103,7 +84,7 @@ namespace WinPos.Views
             {
                 // SIPComplete is replaced as a whole from CurrentD2HDetail rather than appended
                 // to.
-                var newSip = D2HPvsDetailService.ConvertToSIPCompleteList(D2HDto.CurrentD2HDetail);
+                var newSip = D2HDetailService.ConvertToSIPCompleteList(D2HDto.CurrentD2HDetail);
                 D2HDto.SIPComplete = newSip;
 
                 var currentSip = newSip.OrderByDescending(x => x.SIPDate).Select(x => new
@@ -265,6 +246,7 @@ namespace WinPos.Views
             // MDE info is shown before verification, so the fields are filled even when the scan
             // fails.
             this.ShowMDEInfo(D2HDto.CurrentScanResponse.CMSAPI);
+            BindDimensionHistories(D2HDto.CurrentScanResponse.CMSAPI.SenderMobile);
             if (D2HCheckVerifyResponse(D2HDto.CurrentScanResponse.CMSAPI))
             {
                 this.EnableAll();
@@ -426,7 +408,7 @@ namespace WinPos.Views
                     {
                         // The state must be set to found before the text is assigned, because the
                         // TextChanged handler only loads a batch while the state is found.
-                        this._d2hHeadState = D2HHeadState.State.found;
+                        this._D2HHeadState = D2HHeadState.State.found;
                         this.txtD2HNo.Text = hasSearchD2HNo;
                         var convertShipmentList = new List<D2HItem>();
                         var d2hShipment = D2HShipmentService.GetD2HShipmentAPI(hasSearchD2HNo);
@@ -492,7 +474,7 @@ namespace WinPos.Views
                 this.btnConfirm.Enabled = false;
                 // The state is set to empty before the text is cleared, so the TextChanged handler
                 // raised by the next line does not try to load a batch.
-                _d2hHeadState = D2HHeadState.State.empty;
+                _D2HHeadState = D2HHeadState.State.empty;
                 this.txtD2HNo.Text = string.Empty;
                 this.ResetUIForNextScan();
             }
@@ -577,7 +559,7 @@ namespace WinPos.Views
                     {
                         // The detail is added before ScanComplete and SetCount, so TOTAL already
                         // includes this parcel.
-                        var newD2HDetail = PVSExtention.ConvertToD2HDetail(saveModeling, currentD2HDetailId);
+                        var newD2HDetail = D2HExtention.ConvertToD2HDetail(saveModeling, currentD2HDetailId);
                         //update increment value
                         D2HDto.CurrentD2HDetail.Add(newD2HDetail);
                         this.lblTotalBoxes.Text = $"TOTAL : {D2HDto.CurrentD2HDetail.Count}";
@@ -690,12 +672,12 @@ namespace WinPos.Views
                 // Only a verified number with state found loads data. Typed text and a number
                 // created while scanning leave the grid as it is.
                 if (!string.IsNullOrWhiteSpace(txtD2HNo.Text) && D2HCheckVerifyD2HNo(txtD2HNo.Text) &&
-                    _d2hHeadState == D2HHeadState.State.found)
+                    _D2HHeadState == D2HHeadState.State.found)
                 {
                     this.Cursor = Cursors.WaitCursor;
                     this.ResetUIForNextScan();
 
-                    D2HDto.CurrentD2HDetail = D2HPvsDetailService.GetD2HDetailByD2HNo(txtD2HNo.Text);
+                    D2HDto.CurrentD2HDetail = D2HDetailService.GetD2HDetailByD2HNo(txtD2HNo.Text);
 
                     if (D2HDto.CurrentD2HDetail.Any())
                     {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Const.D2H;
 using WinPos.Extensions;
-using WinPos.Extensions.PVS;
+using WinPos.Extensions.D2H;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Services.D2H;
@@ -16,8 +16,6 @@ namespace WinPos.Views
 {
     public partial class frmD2H_PVS
     {
-        private static readonly CultureInfo _enUS = new CultureInfo("en-US");
-        private static readonly ILogService _log = LogService.CreateLogger(typeof(frmD2H_PVS));
 
         void btnComplete_Click(object sender, EventArgs e)
         {
@@ -75,7 +73,7 @@ namespace WinPos.Views
                                 // throws.
                                 cbbPackage.SelectedIndex = 0;
                                 cbbDimensionHistory.SelectedIndex = 0;
-                                _d2hHeadState = D2HHeadState.State.empty;
+                                _D2HHeadState = D2HHeadState.State.empty;
                                 txtD2HNo.Text = string.Empty;
 
                                 ResetUIForNextScan();
@@ -149,7 +147,7 @@ namespace WinPos.Views
                 string mobileNo = txtSearchPaymentSenderMobile.Text;
                 string name = txtSearchPaymentSenderName.Text;
 
-                var results = D2HPvsPaymentService.SearchD2HPaymentSenderList(dateString, mobileNo, name);
+                var results = D2HPaymentService.SearchD2HPaymentSenderList(dateString, mobileNo, name);
                 dgvPaymentSender.AutoGenerateColumns = false;
                 dgvPaymentSender.DataSource = results.ToDataTable();
             }
@@ -187,9 +185,9 @@ namespace WinPos.Views
                 // N2 follows the current culture, e.g. 1234.5 shows as "1,234.50".
                 lblPaymentTotal.Text = totalAmount.ToString("N2");
                 dgvPaymentPackage.AutoGenerateColumns = false;
-                dgvPaymentPackage.DataSource = D2HPvsPaymentService.SearchD2HPaymentPackageList(createDate, mobileNo);
+                dgvPaymentPackage.DataSource = D2HPaymentService.SearchD2HPaymentPackageList(createDate, mobileNo);
 
-                var vasResults = D2HPvsPaymentService.SearchD2HPaymentVASList(createDate, mobileNo);
+                var vasResults = D2HPaymentService.SearchD2HPaymentVASList(createDate, mobileNo);
                 dgvPaymentVAS.AutoGenerateColumns = false;
                 dgvPaymentVAS.DataSource = vasResults;
             }
