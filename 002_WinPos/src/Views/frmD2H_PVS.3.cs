@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using WinPos.Common;
 using WinPos.Extensions;
+using WinPos.Models;
 using WinPos.Services.Base;
 
 namespace WinPos.Views
@@ -18,6 +20,8 @@ namespace WinPos.Views
 
         public frmD2H_PVS()
         {
+            // This screen takes W x L x H instead of the size labels: their panel stays off screen.
+            pnlPackage = new Panel();
             BindChoices(cbbPackage, PackageService.GetStandardBoxSize());
             BindDimensionHistories(null);
             SetWatermark();
@@ -70,7 +74,11 @@ namespace WinPos.Views
             foreach (var box in new[] { txtWidth, txtLength, txtHeight }) box.ForeColor = Color.Black;
         }
 
-        private void cbbPackage_SelectedIndexChanged(object sender, EventArgs e) => SetDimension(cbbPackage);
+        private void cbbPackage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            D2HDto.SelectedPackage = Master.oMasterData.RateSurcharge?.FirstOrDefault(x => x.sizeId == cbbPackage.SelectedValue?.ToString()) ?? new MasterRateSurcharge();
+            SetDimension(cbbPackage);
+        }
 
         private void cbbDimensionHistory_SelectedIndexChanged(object sender, EventArgs e) => SetDimension(cbbDimensionHistory);
 
