@@ -3,8 +3,7 @@ using System;
 namespace WinPos.Services
 {
     /// <summary>
-    /// The counter's cutoff for today: the cutoff history the library keeps, else the branch
-    /// profile's cutoff time.
+    /// Today's cutoff time of the branch, as the library's CutoffTimeService fetches and caches it.
     /// </summary>
     public class CutoffTimeService
     {
