@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using WinPos.Common;
 using WinPos.Extensions;
+using WinPos.Extensions.D2H;
 using WinPos.Models;
 using WinPos.Models.CMS;
 using WinPos.Services.D2H;
@@ -157,6 +158,30 @@ namespace WinPos.Tests
 
             Master.oMasterData.masterBlockSize = new List<MasterBlockSize> { new MasterBlockSize { postalCode = "58000", packageId = "BOX", isActive = true }, new MasterBlockSize { postalCode = "50000", packageId = "BOX", isActive = false } };
             Assert.Equal(new[] { true, false, false }, new[] { "58000", "50000", "10110" }.Select(x => "BOX".BlockByPostalCode(x)));
+        }
+
+        [Fact]
+        public void AScannedQrIsReadByItsPartsAndTheResponseCheckRecordsTheFirstFailingRule()
+        {
+            Assert.True("C0004 2 3 R1".ValidateCurrentScanQR());
+            Assert.Equal(("C0004", 2, 3, false), (D2HDto.CurrentScanQR.ConsignmentNo, D2HDto.CurrentScanQR.PackageNo, D2HDto.CurrentScanQR.TotalPackage, D2HDto.CurrentScanQR.OldLabel));
+            Assert.True("C0004".ValidateCurrentScanQR());
+            Assert.True(D2HDto.CurrentScanQR.OldLabel);
+
+            Master.oMasterData.masterPostalCodeCapacities = new List<MasterPostalCodeCapacities> { new MasterPostalCodeCapacities { postalCode = "50000", isFull = true } };
+            int? FailCase(string qr, int postalCodeId, string postalCode, string codAccount = null, decimal cod = 0, string mobile = "0891112222")
+            {
+                ScanQRCodeDetails scanned = Scanned("C0004", postalCodeId, postalCode);
+                qr.ValidateCurrentScanQR();
+                (scanned.CODAccountID, scanned.CODAmount, scanned.SenderMobile) = (codAccount, cod.ToString(), mobile);
+                return scanned.D2HCheckVerifyResponse() ? (int?)null : D2HDto.CurrentScanQR.FailCase;
+            }
+            Assert.Equal(6, FailCase("C0004 1 1 R1", 1011001, "10110", cod: 100));
+            Assert.Equal(4, FailCase("C0004 1 1 R1", 9999999, "99999"));
+            Assert.Equal(7, FailCase("C0004 1 1 R1", 5000001, "50000"));
+            Assert.Equal(1, FailCase("C0004", 1011001, "10110"));
+            Assert.Equal(5, FailCase("C0004 1 1 R1", 1011001, "10110", mobile: "0791112222"));
+            Assert.Null(FailCase("C0004 1 1 R1", 1011001, "10110"));
         }
     }
 }

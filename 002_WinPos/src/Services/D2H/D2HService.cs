@@ -11,6 +11,7 @@ using System.Net.Http;
 using System.Reflection;
 using WinPos.Common;
 using WinPos.Extensions;
+using WinPos.Extensions.D2H;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Models.CMS;
@@ -76,6 +77,17 @@ namespace WinPos.Services.D2H
             D2HDto.D2HCostTypes = PosWeb<D2HCostTypeResponse>(HttpMethod.Get, "D2H/CostType")?.D2HCostTypes ?? new List<D2HCostTypeModel>();
             D2HDto.D2HPriceZones = PosWeb<D2HPriceZoneResponse>(HttpMethod.Get, "D2H/PriceZone")?.D2HPriceZones ?? new List<D2HPriceZoneModel>();
             D2HDto.D2HCODTypes = PosWeb<D2HCodTypeResponse>(HttpMethod.Get, "D2H/CodType")?.D2HCodTypes ?? new List<D2HCodTypeModel>();
+        }
+
+        /// <summary>
+        /// The members of the slip's senders, cached for the scans that follow.
+        /// </summary>
+        public static void D2HSetAllMemberCommon(List<D2HDetail> d2hDetails)
+        {
+            foreach (var detail in d2hDetails)
+            {
+                detail.SenderMobile.GetD2HScannedMember(detail.SenderName, detail.CODAccountID);
+            }
         }
 
         /// <summary>
