@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
+using DropoffOnCounter.Models;
 using WinPos.Function;
 using WinPos.Models;
 using WinPos.Models.Shipment;
@@ -21,17 +24,28 @@ namespace WinPos.Services
                 consignment = shipment.GetDataByConsignment(consignmentNo, Master.oUser.UserID);
             }
             var detail = consignment.consignmentDetail;
-            int parcel = 0;
+            Print(consignment.packageDetail.Select((package, i) => $"{consignmentNo}\n{i + 1}/{consignment.packageDetail.Count}  {package.packageType}  {package.weight:0.000} Kg\n{detail.serviceCode}  {detail.routeCode}  {detail.linehualRoute}\n{detail.recipientName}\n{detail.recipientPostalCode}").ToList());
+        }
+
+        /// <summary>
+        /// Prints labels made on screen (not yet saved), one page each, laid out as PrintLP's.
+        /// </summary>
+        public static void PrintLicensePlates(List<StandardLP> licensePlates)
+        {
+            Print(licensePlates.Select(lp => $"{lp.ConsignmentNo}\n{lp.PackageNo}/{lp.QTY}  {lp.DimWtPackageDesc}\n{lp.ServiceCode}  {lp.RouteCode}  {lp.LHRoute}\n{lp.RecipientName}\n{lp.PostalCode}").ToList());
+        }
+
+        private static void Print(List<string> pages)
+        {
+            int page = 0;
             using (PrintDocument document = new PrintDocument())
             using (Font font = new Font("Tahoma", 12))
             {
                 document.PrinterSettings.PrinterName = Master.oPrinter.Barcode;
                 document.PrintPage += (s, e) =>
                 {
-                    var package = consignment.packageDetail[parcel++];
-                    e.Graphics.DrawString($"{consignmentNo}\n{parcel}/{consignment.packageDetail.Count}  {package.packageType}  {package.weight:0.000} Kg\n{detail.serviceCode}  {detail.routeCode}  {detail.linehualRoute}\n{detail.recipientName}\n{detail.recipientPostalCode}",
-                        font, Brushes.Black, e.MarginBounds.Location);
-                    e.HasMorePages = parcel < consignment.packageDetail.Count;
+                    e.Graphics.DrawString(pages[page++], font, Brushes.Black, e.MarginBounds.Location);
+                    e.HasMorePages = page < pages.Count;
                 };
                 document.Print();
             }

@@ -21,6 +21,7 @@ using WinPos.Models.PricePortal;
 using WinPos.Services;
 using WinPos.Services.D2H;
 using WinPos.Services.PricePortal;
+using StandardLP = DropoffOnCounter.Models.StandardLP;
 
 namespace WinPos.Views
 {

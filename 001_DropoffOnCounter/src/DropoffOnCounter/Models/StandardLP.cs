@@ -48,5 +48,6 @@ namespace DropoffOnCounter.Models
         public string SenderPostalCode { get; set; }
         public string waybillType { get; set; }
         public string exchangeRemark { get; set; }
+        public int ProductItemId { get; set; }
     }
 }
