@@ -25,16 +25,13 @@ namespace WinPos.Tests
         private static readonly string[] Statuses = { "", "Created", "Pending", "Completed", "Paid", "Deleted" };
         private static readonly string[] CostCodes = { "", "TRANS", "RAS", "FUEL", "COD" };
         private readonly Backend.Server _server = new Backend.Server();
+        // The program's shared state these tests replace, given back afterwards for the other tests.
+        private readonly (MasterData, Profile, string) _master = (Master.oMasterData, Master.oProfile, Master.oUser.UserID);
 
         public D2hTests()
         {
             _server.Start();
             AddD2HPaths(_server.Router, _server.Store);
-            // Under Mono the stand-in's first query string (HttpUtility) starts System.Web, which puts its own
-            // configuration system (no appSettings) in place of App.config's: put a client one back.
-            new WebClient().DownloadString(_server.BaseUrl + "/posweb/D2H/Header?d2h_no=-");
-            var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            configSystem.SetValue(null, Activator.CreateInstance(configSystem.FieldType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             string json = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(_server.BaseUrl + "/serverless/MasterData/GetMasterData/TH0001");
             Master.oMasterData = JObject.Parse(json).ToObject<MasterData>();
             // The D2H records carry numeric postal code ids (recipient_postalcode_id is an int).
@@ -46,7 +43,11 @@ namespace WinPos.Tests
             D2HService.InitialMasterData();
         }
 
-        public void Dispose() => _server.Stop();
+        public void Dispose()
+        {
+            _server.Stop();
+            (Master.oMasterData, Master.oProfile, Master.oUser.UserID) = _master;
+        }
 
         private static void AddD2HPaths(Backend.Router r, Backend.Store store)
         {

@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using WinPos.Const;
 using WinPos.Services;
 using static QRCoder.PayloadGenerator;
-using static WinPos.Extensions.D2H.D2HExtention;
 
 namespace WinPos.Views
 {
@@ -247,7 +246,7 @@ namespace WinPos.Views
             // fails.
             this.ShowMDEInfo(D2HDto.CurrentScanResponse.CMSAPI);
             BindDimensionHistories(D2HDto.CurrentScanResponse.CMSAPI.SenderMobile);
-            if (D2HCheckVerifyResponse(D2HDto.CurrentScanResponse.CMSAPI))
+            if (D2HExtention.D2HCheckVerifyResponse(D2HDto.CurrentScanResponse.CMSAPI))
             {
                 this.EnableAll();
                 // RePrintIconFruit is called here only to set up the new-label button. Its result
@@ -281,7 +280,7 @@ namespace WinPos.Views
                     this.DisableAll();
                     this.ClearAllValidation();
 
-                    if (D2HCheckVerifyScanning(conNo))
+                    if (D2HExtention.D2HCheckVerifyScanning(conNo))
                     {
                         // A consignment that already has a shipment stops the scan here.
                         var isCreatedBill = D2HShipmentService.CheckCreatedShipmentAPI(conNo.ToArrayToString(0).ToUpper(), isNotify: true);
@@ -304,7 +303,7 @@ namespace WinPos.Views
                             ScanQRValue = conNo,
                         };
 
-                        var newResponse = D2HScanQRRequest(request);
+                        var newResponse = D2HExtention.D2HScanQRRequest(request);
 
                         if (newResponse != null)
                         {
@@ -524,7 +523,7 @@ namespace WinPos.Views
                 // the scale reading or to "0.000".
                 var getWeight = decimal.Parse(lblWeightValue.Text);
                 
-                if (D2HCheckVerifySubmitting(scanData, getWeight))
+                if (D2HExtention.D2HCheckVerifySubmitting(scanData, getWeight))
                 {
                     //validate
                     if (!ValidateProductCategories()) return;
@@ -671,7 +670,7 @@ namespace WinPos.Views
             {
                 // Only a verified number with state found loads data. Typed text and a number
                 // created while scanning leave the grid as it is.
-                if (!string.IsNullOrWhiteSpace(txtD2HNo.Text) && D2HCheckVerifyD2HNo(txtD2HNo.Text) &&
+                if (!string.IsNullOrWhiteSpace(txtD2HNo.Text) && D2HExtention.D2HCheckVerifyD2HNo(txtD2HNo.Text) &&
                     _D2HHeadState == D2HHeadState.State.found)
                 {
                     this.Cursor = Cursors.WaitCursor;

@@ -17,9 +17,10 @@ namespace WinPos.Views
         private readonly TextBox txtKeyword = new TextBox { Location = new Point(12, 12), Size = new Size(300, 23) };
         private readonly DataGridView dgvAccount = new DataGridView { Location = new Point(12, 44), Size = new Size(660, 260), ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
 
+        public readonly Button btnSearchMember = new Button { Text = "Search", Location = new Point(318, 11), Size = new Size(75, 25) };
+
         public frmMember()
         {
-            Button btnSearchMember = new Button { Text = "Search", Location = new Point(318, 11), Size = new Size(75, 25) };
             btnSearchMember.Click += (s, e) => dgvAccount.DataSource = CODExtension.GetNewCODAccount(txtKeyword.Text.Trim(), string.Empty);
             dgvAccount.CellDoubleClick += (s, e) =>
             {
