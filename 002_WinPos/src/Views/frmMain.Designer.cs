@@ -21,6 +21,7 @@ namespace WinPos.Views
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -32,7 +33,8 @@ namespace WinPos.Views
             this.mnuQR,
             this.mnuDropoff,
             this.mnuLicensePlate,
-            this.mnuCoupon});
+            this.mnuCoupon,
+            this.mnuEODExport});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -65,6 +67,12 @@ namespace WinPos.Views
             this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
             this.mnuCoupon.Text = "Coupon";
             this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
+            // mnuEODExport
+            // 
+            this.mnuEODExport.Name = "mnuEODExport";
+            this.mnuEODExport.Size = new System.Drawing.Size(80, 20);
+            this.mnuEODExport.Text = "Export MDE";
+            this.mnuEODExport.Click += new System.EventHandler(this.mnuEODExport_Click);
             // 
             // PictureBox1
             // 
@@ -100,6 +108,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
+        private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }
