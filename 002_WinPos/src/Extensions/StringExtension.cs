@@ -101,5 +101,13 @@ namespace WinPos.Extensions
         {
             return AddressPrefix.Aggregate(value, (text, prefix) => text?.Replace(prefix, string.Empty));
         }
+
+        /// <summary>
+        /// The part of a space-separated QR value at that index ("C0001 1 2 ..." gives "C0001" at 0).
+        /// </summary>
+        public static string ToArrayToString(this string text, int index)
+        {
+            return text.Split(' ')[index];
+        }
     }
 }
