@@ -54,6 +54,31 @@ namespace WinPos.Tests
             }
         }
 
+        [Fact]
+        public void PdfIsPrintedOnTheReceiptPrinterOnPaperWiderThanItsFirstPage()
+        {
+            // The SCL slip is a 210 x 210 point page: PDF.Print (through the Spire.Pdf replacement)
+            // prints it to the receipt printer on a custom paper of (210 + 50) x 210 hundredths of an
+            // inch, which is 187 x 151 points.
+            new PDF().PrintSCLQrCode("PDF", "SCL0002", "13/12/2026 10:00");
+            Master.oPrinter.Receipt = "PDF";
+            string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
+            DateTime start = DateTime.Now.AddSeconds(-1);
+
+            PDF.Print(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0002.pdf");
+
+            string info = "";
+            for (int i = 0; i < 100 && !info.Contains("Page size"); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+                FileInfo printed = new DirectoryInfo(folder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start).OrderBy(f => f.LastWriteTime).FirstOrDefault();
+                if (printed != null)
+                    info = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + printed.FullName + "\"") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
+            }
+            Assert.Matches(@"Pages:\s+1\n", info);
+            Assert.Matches(@"Page size:\s+187(\.\d+)? x 151", info);
+        }
+
         private static string PdfText(string file)
         {
             Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
