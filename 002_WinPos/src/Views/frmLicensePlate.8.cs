@@ -664,7 +664,7 @@ namespace WinPos.Views
         /// Column names are the keys the grid binds to. All values are stored as strings, so
         /// numeric columns need to be parsed on read.
         /// </summary>
-        private DataTable CreateTableDgvLP()
+        internal static DataTable CreateTableDgvLP()
         {
             DataTable dt = new DataTable();
             try

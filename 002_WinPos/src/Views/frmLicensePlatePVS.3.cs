@@ -105,7 +105,7 @@ namespace WinPos.Views
                 if (isUseCoupon || isUseDiscount)
                 {
                     vShipment.PromotionCode = _promotionCode;
-                    vShipment.PromotionDiscountAmount = (decimal)ParseStringToFormatNumberDouble(txtDiscount.Text);
+                    vShipment.PromotionDiscountAmount = (decimal)txtDiscount.Text.ParseStringToFormatNumberDouble();
                     vShipment.PromotionProfile = _promotionProfile;
                     vShipment.PromotionPurpose = _promotionPurpose;
                     vShipment.PromotionName = _promotionName;

@@ -13,6 +13,7 @@ using WinPos.Const;
 using WinPos.Log;
 using WinPos.Models;
 using WinPos.Models.Feature;
+using WinPos.Models.Shipment;
 using static WinPos.Models.Master;
 using WinPos.Models.Package;
 using WinPos.Services.SF;
@@ -318,11 +319,11 @@ namespace WinPos.Views
                     var code = oShip.VAS.item[j].Code.ToUpper();
                     if (code != "CODP")
                     {
-                        double vat = double.Parse(oShip.VAS.item[j].VatAmount.ToString("N2"));
+                        double vasVat = double.Parse(oShip.VAS.item[j].VatAmount.ToString("N2"));
                         oShip.vasSurcharge = double.Parse((oShip.vasSurcharge + oShip.VAS.item[j].Amount).ToString("N2"));
-                        oShip.totalVatAmount = double.Parse((oShip.totalVatAmount + vat).ToString("N2"));
+                        oShip.totalVatAmount = double.Parse((oShip.totalVatAmount + vasVat).ToString("N2"));
 
-                        if (code == "INSUR") surINSURVat += vat;
+                        if (code == "INSUR") surINSURVat += vasVat;
                     }
 
                 }

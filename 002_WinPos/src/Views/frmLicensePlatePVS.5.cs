@@ -11,28 +11,10 @@ using OfficeOpenXml;
 
 using WinPos.Models;
 using static WinPos.Models.Master;
-using WinPos.Models.API;
-using WinPos.Models.Customers;
-using WinPos.Models.User;
-using WinPos.Models.CashOn;
 using WinPos.Views;
-using WinPos.Models.Staff;
-using WinPos.Utilities;
-using WinPos.ASMX;
 using WinPos.Extensions;
-using WinPos.DALLogicLayer;
-using WinPos.Repository;
-using WinPos.JSONObjects;
-using WinPos.Models.WebBrowser;
-using WinPos.DialogForm;
 using WeightLibrary;
-using WinPos.Models.API.TLK;
-using WinPos.Models.API.TMS;
 using WinPos.Properties;
-using WinPos.Models.Sap;
-using WinPos.Models.Pickup;
-using WinPos.Models.Invoice;
-using WinPos.Models.Bank;
 
 namespace WinPos.Views
 {

@@ -7,17 +7,11 @@ using System.Linq;
 using System.Web.Services;
 using System.Windows.Forms;
 using WinPos.Common;
-using WinPos.Common.AlleviateFullDisk;
 using WinPos.Extensions;
 using WinPos.Function;
-using WinPos.Function.AlleviateFullDisk;
-using WinPos.Function.BarCode;
-using WinPos.Function.DutyTaxData;
 using WinPos.Models;
-using WinPos.Models.EzShip;
 using WinPos.Models.Feature;
-using WinPos.Models.Promotion;
-using WinPos.Static;
+using WinPos.Models.Shipment;
 
 namespace WinPos.Views
 {
@@ -95,7 +89,7 @@ namespace WinPos.Views
                             .Where(x => x.postalCodeId.Equals(vResult.consignmentDetail.recipientPostalCodeId))
                             .Select(x => x.serviceCode).FirstOrDefault();
 
-                        this._baseServiceCode = Master.oMasterData.PostalCode
+                        _baseServiceCode = Master.oMasterData.PostalCode
                             .Where(x => x.postalCodeId.Equals(vResult.consignmentDetail.recipientPostalCodeId))
                             .Select(x => x.serviceCode).FirstOrDefault();
 
@@ -104,8 +98,8 @@ namespace WinPos.Views
                         //Keep stage value
                         this._serviceCode = vasGp;
                         this._serviceCodeTag = vasGp;
-                        this._tierMember = vResult.tier;
-                        this._isAddService = vResult.isAddService;
+                        _tierMember = vResult.tier;
+                        _isAddService = vResult.isAddService;
 
                         var recipientPostalCode = vResult.consignmentDetail.recipientPostalCode;
                         var productCode = vResult.consignmentDetail.productCode;
@@ -180,7 +174,7 @@ namespace WinPos.Views
                                 // AM is shown as "ND" in the text, while the Tag keeps "AM" so the
                                 // real service is not lost. A master AM code counts only when
                                 // _isAddService is set.
-                                if ("AM".Equals(vasGp) || (this._isAddService && "AM".Equals(vasMst)))
+                                if ("AM".Equals(vasGp) || (_isAddService && "AM".Equals(vasMst)))
                                 {
                                     this.txtServiceCode.Text = "ND";
                                     this.txtServiceCode.Tag = "AM";
@@ -188,7 +182,7 @@ namespace WinPos.Views
                                     this.chAM.Enabled = true;
                                 }
                                 else if ("SD".Equals(vasGp) || vasGp.StartsWith("SD") ||
-                                        "SD".Equals(vasMst) || (vasMst.StartsWith("SD") && this._isAddService))
+                                        "SD".Equals(vasMst) || (vasMst.StartsWith("SD") && _isAddService))
                                 {
                                     var vServiceCode = "SD";
 
@@ -235,7 +229,7 @@ namespace WinPos.Views
                             }
                             else
                             {
-                                if (vasGp.Equals("AM") || (this._isAddService && "AM".Equals(vasMst)))
+                                if (vasGp.Equals("AM") || (_isAddService && "AM".Equals(vasMst)))
                                 {
                                     vasGp = "ND";
                                     this.txtServiceCode.Text = "ND";
@@ -247,7 +241,7 @@ namespace WinPos.Views
                                     this._serviceCodeTag = "AM";
                                 }
                                 else if ("SD".Equals(vasGp) || vasGp.StartsWith("SD") ||
-                                        "SD".Equals(vasMst) || (vasMst.StartsWith("SD") && this._isAddService))
+                                        "SD".Equals(vasMst) || (vasMst.StartsWith("SD") && _isAddService))
                                 {
                                     var vServiceCode = "SD";
 
@@ -533,7 +527,7 @@ namespace WinPos.Views
                         // so the paid-by-recipient option can be set before pricing.
                         if (vResult.packageDetail != null)
                         {
-                            this.checkFirstAddPkg = false;
+                            checkFirstAddPkg = false;
                             this.isUsePromotion = true;
                             var soPaidByRecipientPrice = 0.0;
 

@@ -77,5 +77,8 @@ namespace WinPos.Models.Shipment
         public int? GoodsQty { get; set; }
         public string GoodsUnit { get; set; }
         public string GoodsColor { get; set; }
+        public int Breadth { get; set; }
+        public int Length { get; set; }
+        public int Height { get; set; }
     }
 }
