@@ -78,8 +78,13 @@ namespace WinPos.Views
             cboGoodsUnit.Text = unit;
             txtGoodsColor.Text = color;
             txtGoodsProductPrice.Text = productPrice;
-            txtGoodsProductName.Text = string.IsNullOrWhiteSpace(productName) ? txtGoodsProductName.Text : productName;
-            txtGoodsTypeDetail.Text = string.IsNullOrWhiteSpace(typeDetail) ? txtGoodsTypeDetail.Text : typeDetail;
+            foreach (var (textBox, text) in new[] { (txtGoodsProductName, productName), (txtGoodsTypeDetail, typeDetail) })
+            {
+                if (string.IsNullOrWhiteSpace(text)) continue;
+                textBox.Text = text;
+                textBox.Tag = false;
+                textBox.ForeColor = System.Drawing.SystemColors.WindowText;
+            }
         }
 
         /// <summary>

@@ -644,6 +644,7 @@ namespace WinPos.Views
             // 
             this.txtGoodsTypeDetail.Location = new System.Drawing.Point(200, 19);
             this.txtGoodsTypeDetail.Name = "txtGoodsTypeDetail";
+            this.txtGoodsTypeDetail.Tag = false;
             this.txtGoodsTypeDetail.Size = new System.Drawing.Size(130, 23);
             // 
             // label34

@@ -20,6 +20,7 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlatePVS = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -30,7 +31,8 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuLicensePlate});
+            this.mnuLicensePlate,
+            this.mnuLicensePlatePVS});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -56,6 +58,13 @@ namespace WinPos.Views
             this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
+            // 
+            // mnuLicensePlatePVS
+            // 
+            this.mnuLicensePlatePVS.Name = "mnuLicensePlatePVS";
+            this.mnuLicensePlatePVS.Size = new System.Drawing.Size(120, 20);
+            this.mnuLicensePlatePVS.Text = "License Plate PVS";
+            this.mnuLicensePlatePVS.Click += new System.EventHandler(this.mnuLicensePlatePVS_Click);
             // 
             // PictureBox1
             // 
@@ -89,6 +98,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

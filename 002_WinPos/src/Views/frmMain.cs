@@ -77,5 +77,16 @@ namespace WinPos.Views
                 frm.ShowDialog(this);
             }
         }
+
+        /// <summary>
+        /// Opens the PVS license-plate screen on a consignment number keyed in.
+        /// </summary>
+        private void mnuLicensePlatePVS_Click(object sender, EventArgs e)
+        {
+            using (frmLicensePlatePVS frm = new frmLicensePlatePVS { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate PVS") })
+            {
+                frm.ShowDialog(this);
+            }
+        }
     }
 }
