@@ -21,6 +21,7 @@ namespace WinPos.Views
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlatePVS = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -32,7 +33,8 @@ namespace WinPos.Views
             this.mnuQR,
             this.mnuDropoff,
             this.mnuLicensePlate,
-            this.mnuLicensePlatePVS});
+            this.mnuLicensePlatePVS,
+            this.mnuCoupon});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -66,6 +68,13 @@ namespace WinPos.Views
             this.mnuLicensePlatePVS.Text = "License Plate PVS";
             this.mnuLicensePlatePVS.Click += new System.EventHandler(this.mnuLicensePlatePVS_Click);
             // 
+            // mnuCoupon
+            // 
+            this.mnuCoupon.Name = "mnuCoupon";
+            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
+            this.mnuCoupon.Text = "Coupon";
+            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -87,6 +96,7 @@ namespace WinPos.Views
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WinPos";
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).EndInit();
@@ -99,6 +109,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;
+        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -12,6 +12,22 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            using (frmPST frm = new frmPST())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) Close();
+            }
+        }
+
+        private void mnuCoupon_Click(object sender, EventArgs e)
+        {
+            using (frmCoupon frm = new frmCoupon())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
