@@ -96,5 +96,21 @@ namespace WinPos.Tests
                 Assert.Equal(150 + double.Parse(Find<TextBox>(frm, "txtSurCOD").Text), double.Parse(Find<Label>(frm, "lblGrandTotal").Text));
             }
         }
+
+        [Fact]
+        public void TruckloadTakesThePopupsTypeAndIsSavedAsThatShipmentType()
+        {
+            string consignmentNo = Book();
+            using (frmLicensePlatePVS frm = Open(consignmentNo))
+            {
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find<Button>(frm, "btnPopupTruckLoad"), new object[] { EventArgs.Empty });
+                DataGridViewRow row = Find<DataGridView>(frm, "dgvLicensePlate").Rows[0];
+                Assert.Equal(("FULLTRUCKLOAD", "FULLTRUCKLOAD"), (row.Cells["Size"].Value, row.Cells["PriceSchemeId"].Value));
+
+                Find<Button>(frm, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("FULLTRUCKLOAD", (string)JObject.Parse(new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/Shipment/GetDataByConsignment/TH0001?consignmentNo=" + consignmentNo))["consignmentDetail"]["shipmentType"]);
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace WinPos.Views
             NumericUpDown numSurcharge = new NumericUpDown { DecimalPlaces = 2, Maximum = 1000000, Location = new Point(100, 42), Size = new Size(200, 23) };
             TextBox txtRemark = new TextBox { Location = new Point(100, 72), Size = new Size(200, 23) };
             Button btnOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(225, 105), Size = new Size(75, 25) };
-            btnOK.Click += (s, e) => { type = cboType.Text; surchage = numSurcharge.Value; remark = txtRemark.Text; };
+            FormClosing += (s, e) => { type = cboType.Text; surchage = numSurcharge.Value; remark = txtRemark.Text; };
             Text = "Truckload";
             ClientSize = new Size(314, 140);
             FormBorderStyle = FormBorderStyle.FixedDialog;
