@@ -62,7 +62,7 @@ namespace WinPos.Tests
             Find<TextBox>(frm, "txtHeight").Text = height;
             Find<Button>(frm, "btnAdd").PerformClick();
             DataGridView grid = Find<DataGridView>(frm, "dgvLicensePlate");
-            return grid.Rows[grid.Rows.Count - 1];
+            return grid.Rows.Cast<DataGridViewRow>().LastOrDefault();
         }
 
         [Fact]
@@ -94,6 +94,16 @@ namespace WinPos.Tests
                 Assert.Equal(("L", "150.00"), (row.Cells["Size"].Value, row.Cells["Surcharge"].Value));
                 Assert.NotEqual("0.00", Find<TextBox>(frm, "txtSurCOD").Text);
                 Assert.Equal(150 + double.Parse(Find<TextBox>(frm, "txtSurCOD").Text), double.Parse(Find<Label>(frm, "lblGrandTotal").Text));
+            }
+        }
+
+        [Fact]
+        public void ParcelLargerThanTheLargestSizeIsNotKept()
+        {
+            using (frmLicensePlatePVS frm = Open(Book()))
+            {
+                AddParcel(frm, "1", "60", "60", "60");
+                Assert.Equal((0, "0"), (Find<DataGridView>(frm, "dgvLicensePlate").Rows.Count, Find<Label>(frm, "lblQty").Text));
             }
         }
 

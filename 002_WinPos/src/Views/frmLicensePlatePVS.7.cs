@@ -43,7 +43,6 @@ namespace WinPos.Views
         private void frmLicensePlatePVS_Load(object sender, EventArgs e)
         {
             ClearTextDetail();
-            _rateSurchargeStandard = Master.oMasterData.RateSurcharge.ToList();
             txtConsignmentNo.Text = Tag?.ToString();
             txtConsignmentNo.ReadOnly = !string.IsNullOrWhiteSpace(txtConsignmentNo.Text);
             if (txtConsignmentNo.ReadOnly)
@@ -54,7 +53,14 @@ namespace WinPos.Views
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            AddPackagingToDataGridView();
+            try
+            {
+                AddPackagingToDataGridView();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -173,7 +179,7 @@ namespace WinPos.Views
 
         /// <summary>
         /// Adds a parcel of the scale weight and the keyed dimensions (a truckload, at its
-        /// surcharge), then prices the grid.
+        /// surcharge), then prices the grid; a parcel that cannot be priced is taken off again.
         /// </summary>
         private void AddPackagingToDataGridView()
         {
@@ -181,13 +187,24 @@ namespace WinPos.Views
             double weight = ParseUtil.ParseStringToFormatNumberDouble(txtWeightValue.Text);
             bool truckload = _shipmentType.IsTruckloadProject();
             DataGridViewAddRows(_shipmentType, weight, _shipmentType, (double)_surchageFromTruckLoad, 0, !truckload && chPackaging.Checked, 0, 0, string.Empty, width + length + height, DateTime.Now, false, truckload ? _shipmentType : "SFPRICE", width, length, height);
+            try
+            {
+                CalculatePrice();
+            }
+            catch
+            {
+                // A parcel PVS cannot price does not stay in the grid.
+                dgvLicensePlate.Rows.RemoveAt(dgvLicensePlate.Rows.Count - 1);
+                lblQty.Text = dgvLicensePlate.Rows.Count.ToString();
+                throw;
+            }
             checkFirstAddPkg = false;
-            CalculatePrice();
         }
 
         /// <summary>
         /// Prices each "SFPRICE" row through PVS (size, freight, PBR, RAS, AFC, chargeable weight,
-        /// packaging), then totals the grid with the pickup, insurance and COD fees.
+        /// packaging), then totals the grid with the pickup, insurance and COD fees (COD with its
+        /// VAT, as the save books it).
         /// </summary>
         private void CalculatePrice()
         {
@@ -219,8 +236,9 @@ namespace WinPos.Views
             txtSurPUP.Text = Strings.FormatNumber(pickup, 2);
             var service = dgvLicensePlate.Rows.Count > 0 ? GetPriceCODandInsuranceFromPVS() : null;
             txtSurINSUR.Text = Strings.FormatNumber(service?.ECS ?? 0M, 2);
-            txtSurCOD.Text = Strings.FormatNumber(service?.COD ?? 0M, 2);
-            lblGrandTotal.Text = Strings.FormatNumber(grandTotal + pickup + (double)((service?.ECS ?? 0M) + (service?.COD ?? 0M)), 2);
+            double codVat = 0, cod = CODExtension.CODSurchargeByPVS((double)(service?.COD ?? 0M), ref codVat) + codVat;
+            txtSurCOD.Text = Strings.FormatNumber(cod, 2);
+            lblGrandTotal.Text = Strings.FormatNumber(grandTotal + pickup + (double)(service?.ECS ?? 0M) + cod, 2);
         }
 
         private static string PackageTypeOf(DataGridViewRow row) => row.Cells["Size"].Value.ToString().GetPackageTypeBySizeDesc();
