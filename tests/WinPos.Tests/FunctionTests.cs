@@ -54,15 +54,6 @@ namespace WinPos.Tests
             }
         }
 
-        // Under MONO_IOMAP (.ci/test) the code's D:\POS\... paths become D:/POS/... when a file is
-        // written, but not when a folder is made: make the folder the file lands in.
-        private static string ExportFile(string windowsPath)
-        {
-            string file = windowsPath.Replace('\\', '/');
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            return file;
-        }
-
         private static string PdfText(string file)
         {
             Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
@@ -90,7 +81,7 @@ namespace WinPos.Tests
         [Fact]
         public void ReceiptPdfIsWrittenWithTheReceiptsText()
         {
-            string file = ExportFile(@"D:\POS\ExportReceipt\R0001-1.pdf");
+            string file = @"D:\POS\ExportReceipt\R0001-1.pdf";
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
             new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
@@ -104,7 +95,7 @@ namespace WinPos.Tests
         [Fact]
         public void TaxInvoicePdfIsWrittenWithTheInvoicesText()
         {
-            string file = ExportFile(@"D:\POS\ExportTaxInvoice\T0001.pdf");
+            string file = @"D:\POS\ExportTaxInvoice\T0001.pdf";
             PDF.TaxInvoiceNo = "T0001";
             PDF.ReceiptStatus = "";
             PDF.TaxInvoice(false, false,
@@ -147,7 +138,7 @@ namespace WinPos.Tests
         [Fact]
         public void SclQrSlipIsWrittenWithItsNumber()
         {
-            string file = ExportFile(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf");
+            string file = @"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf";
             new PDF().PrintSCLQrCode("PDF", "SCL0001", "13/12/2026 10:00");
 
             string text = PdfText(file);
@@ -227,9 +218,9 @@ namespace WinPos.Tests
 
             string branch = Master.oProfile.branchId;
             Assert.Equal(1, rows);
-            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, branch + "-MDE-" + date + ".xls"))))
+            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(folder + "\\" + branch + "-MDE-" + date + ".xls")))
                 Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
-            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(Path.Combine(folder, "SWB_" + branch.ToUpper() + "_" + date + ".txt")));
+            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(folder + "\\" + "SWB_" + branch.ToUpper() + "_" + date + ".txt"));
         }
 
         [Fact]

@@ -104,6 +104,19 @@ namespace WinPos.Extensions
             return price;
         }
 
+        public static bool VerifyPackageWeight(this decimal weight)
+        {
+            return weight > 0;
+        }
+
+        /// <summary>
+        /// Whether the master data blocks this package size to this postal code.
+        /// </summary>
+        public static bool BlockByPostalCode(this string packageType, string postalCode)
+        {
+            return Master.oMasterData.masterBlockSize?.Any(x => x.isActive && x.packageId == packageType && x.postalCode == postalCode) ?? false;
+        }
+
         /// <summary>
         /// A parcel's freight: the sender's member price for the charged size in the destination's
         /// price zone when there is one, else the size's zone price, less the size's discount.

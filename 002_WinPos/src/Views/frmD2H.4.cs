@@ -12,25 +12,16 @@ using System.Windows.Forms;
 using static WeightLibrary.WeightScale;
 using WinPos.Common;
 using WinPos.Const;
-using WinPos.Const.AssessorialRating;
 using WinPos.Const.D2H;
-using WinPos.Const.Package;
 using WinPos.Extensions;
-using WinPos.Extensions.BlackLabel;
 using WinPos.Extensions.D2H;
 using WinPos.Models;
 using WinPos.Models.CMS;
-using WinPos.Models.CutoffTime;
-using WinPos.Models.CVRP;
 using WinPos.Models.PricePortal;
-using WinPos.Repositories.CutoffTime;
 using WinPos.Services;
 using WinPos.Services.D2H;
-using WinPos.Services.LogFile;
 using WinPos.Services.PricePortal;
-using WinPos.Services.WCF.D2HWcfService;
-using WinPos.Views.D2H;
-using WinPos.Views.D2H.NordComponent;
+using StandardLP = DropoffOnCounter.Models.StandardLP;
 
 namespace WinPos.Views
 {
@@ -67,7 +58,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnManageSearch_Click(object sender, EventArgs e)
+        internal void btnManageSearch_Click(object sender, EventArgs e)
         {
             ClearDataManageGrid();
             ManagementSearch();
@@ -110,7 +101,7 @@ namespace WinPos.Views
             }
         }
 
-        private void dgvManageD2HHead_RowEnter(object sender, DataGridViewCellEventArgs e)
+        internal void dgvManageD2HHead_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -156,7 +147,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnReceived_Click(object sender, EventArgs e)
+        internal void btnReceived_Click(object sender, EventArgs e)
         {
             try
             {
@@ -202,7 +193,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnExcel_Click(object sender, EventArgs e)
+        internal void btnExcel_Click(object sender, EventArgs e)
         {
             if (dgvManageD2HHead.SelectedRows.Count > 0)
             {
@@ -213,7 +204,7 @@ namespace WinPos.Views
 
                 // Exports the D2HDto.D2HReports list, not the rows shown in the grid; a head row
                 // only needs to be selected.
-                if (!D2HService.ExportD2HToExcelReport(D2HDto.D2HReports, d2hDateFrom, d2hDateTo))
+                if (!D2HPvsService.ExportD2HToExcelReport(D2HDto.D2HReports, d2hDateFrom, d2hDateTo))
                 {
                     var msg = "ไม่สามารถพิมพ์ Excel ได้ในขณะนี้|กรุณาลองใหม่อีกครั้ง";
                     var title = "Print Excel D2H No. Error";
@@ -221,7 +212,7 @@ namespace WinPos.Views
                 }
             }
         }
-        private void btnCancelPackage_Click(object sender, EventArgs e)
+        internal void btnCancelPackage_Click(object sender, EventArgs e)
         {
             try
             {
@@ -290,7 +281,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnCancelD2H_Click(object sender, EventArgs e)
+        internal void btnCancelD2H_Click(object sender, EventArgs e)
         {
             try
             {
@@ -365,7 +356,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnPrintLP_Click(object sender, EventArgs e)
+        internal void btnPrintLP_Click(object sender, EventArgs e)
         {
             if (dgvManageD2HDetail.SelectedRows.Count > 0)
             {
@@ -376,7 +367,7 @@ namespace WinPos.Views
             }
         }
 
-        private void TimerWeightScale_Tick(object sender, EventArgs e)
+        internal void TimerWeightScale_Tick(object sender, EventArgs e)
         {
             try
             {
@@ -465,7 +456,7 @@ namespace WinPos.Views
             }
         }
 
-        private void tbD2H_SelectedIndexChanged(object sender, EventArgs e)
+        internal void tbD2H_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -497,7 +488,7 @@ namespace WinPos.Views
             }
         }
 
-        private void lblRecipientPostalCode_DoubleClick(object sender, EventArgs e)
+        internal void lblRecipientPostalCode_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -552,7 +543,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnNewLabel_Click(object sender, EventArgs e)
+        internal void btnNewLabel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -734,7 +725,7 @@ namespace WinPos.Views
             }
         }
 
-        private void lblCODAccount_DoubleClick(object sender, EventArgs e)
+        internal void lblCODAccount_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -779,14 +770,14 @@ namespace WinPos.Views
                 _log.Error(Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod()) + " Exception: " + error);
             }
         }
-        private void dtHisFrom_ValueChanged(object sender, EventArgs e)
+        internal void dtHisFrom_ValueChanged(object sender, EventArgs e)
         {
             // The two pickers bound each other, so the start date cannot be set after the end
             // date.
             dtHisTo.MinDate = dtHisFrom.Value;
         }
 
-        private void dtHisTo_ValueChanged(object sender, EventArgs e)
+        internal void dtHisTo_ValueChanged(object sender, EventArgs e)
         {
             dtHisFrom.MaxDate = dtHisTo.Value;
         }
@@ -820,7 +811,7 @@ namespace WinPos.Views
                 {
                     if (isExcel)
                     {
-                        if (!D2HService.ExportD2HToExcelReport(items, dtHisFrom.Value.ToString("yyyyMMdd", _enUS), dtHisTo.Value.ToString("yyyyMMdd", _enUS)))
+                        if (!D2HPvsService.ExportD2HToExcelReport(items, dtHisFrom.Value.ToString("yyyyMMdd", _enUS), dtHisTo.Value.ToString("yyyyMMdd", _enUS)))
                         {
                             MessageBox.Show("ไม่สามารถพิมพ์ Excel ได้ในขณะนี้ กรุณาลองใหม่อีกครั้ง", "Print Excel Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
@@ -870,7 +861,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnHistorySearch_Click(object sender, EventArgs e)
+        internal void btnHistorySearch_Click(object sender, EventArgs e)
         {
             try
             {
@@ -886,7 +877,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnHistoryExcel_Click(object sender, EventArgs e)
+        internal void btnHistoryExcel_Click(object sender, EventArgs e)
         {
             try
             {

@@ -1,4 +1,4 @@
-using Newtonsoft.Json;
+using System.Net.Http;
 using WinPos.Common;
 using WinPos.Models;
 
@@ -6,15 +6,22 @@ namespace WinPos.Services.SF
 {
     public static class SFService
     {
+        private static readonly Config _config = new Config();
+
         /// <summary>
-        /// Prices a parcel through the POS price service (PVS): POST {POSPrice}/price/pvs.
+        /// The PVS price of a parcel from [POSPrice]; null when it cannot be reached.
         /// </summary>
         public static POSGetPricePVSResponse GetPricePVS(POSGetPricePVSRequest request)
         {
-            using (WebAPIUtil webAPI = new WebAPIUtil())
+            using (var requestAPI = new RequestAPI(false))
             {
-                string res = webAPI.WebApiHelper(new Config().getAddressPosPrice().TrimEnd('/') + "/price/pvs", JsonConvert.SerializeObject(request));
-                return JsonConvert.DeserializeObject<POSGetPricePVSResponse>(res);
+                return requestAPI.Send<POSGetPricePVSResponse>(new ApiRequestModel
+                {
+                    Method = HttpMethod.Post,
+                    BaseUrl = _config.getAddressPosPrice(),
+                    Endpoint = "/price/pvs",
+                    Data = request
+                });
             }
         }
     }
