@@ -56,7 +56,6 @@ namespace WinPos.Tests
             Master.isLockSize = false;
             Master.sizeId = string.Empty;
             Master.memberPriceMobileModel = new MemberPriceMobileModel();
-            Master.oShipmentMDE = new List<ShipmentMDE>();
 
             // Answers each message box and dialog the screen opens with `reply`, keeping its text.
             answer.Tick += (s, e) =>
