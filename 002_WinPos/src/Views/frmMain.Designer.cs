@@ -20,6 +20,7 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlatePVS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
@@ -34,6 +35,7 @@ namespace WinPos.Views
             this.mnuQR,
             this.mnuDropoff,
             this.mnuLicensePlate,
+            this.mnuLicensePlatePVS,
             this.mnuCoupon,
             this.mnuEODExport,
             this.mnuEasyShip});
@@ -62,6 +64,13 @@ namespace WinPos.Views
             this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
+            // 
+            // mnuLicensePlatePVS
+            // 
+            this.mnuLicensePlatePVS.Name = "mnuLicensePlatePVS";
+            this.mnuLicensePlatePVS.Size = new System.Drawing.Size(120, 20);
+            this.mnuLicensePlatePVS.Text = "License Plate PVS";
+            this.mnuLicensePlatePVS.Click += new System.EventHandler(this.mnuLicensePlatePVS_Click);
             // 
             // mnuCoupon
             // 
@@ -116,6 +125,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
