@@ -27,6 +27,16 @@ namespace WinPos.Extensions
         }
 
         /// <summary>
+        /// 0 a known postal code id, 1 one the master data lacks, 2 one whose postal code is full today.
+        /// </summary>
+        public static int VerifyPostalCodeID(this string postalCodeId)
+        {
+            var info = postalCodeId.GetPostalCodeInfo();
+            if (info == null) return 1;
+            return Master.oMasterData.masterPostalCodeCapacities?.Any(x => x.postalCode == info.postalCode && x.isFull) ?? false ? 2 : 0;
+        }
+
+        /// <summary>
         /// The zone id that member prices and rate surcharges are keyed by for a postal code's price
         /// zone: the master data gives the zone id itself as the price zone (e.g. "1"), whatever
         /// the service.

@@ -94,6 +94,23 @@ namespace WinPos.Extensions
         }
 
         /// <summary>
+        /// An address part without its prefixes (ConstantCenter.AddressPrefix: "ต.", "อำเภอ", "จังหวัด" ...)
+        /// and spaces, as the master data's postal codes name it.
+        /// </summary>
+        public static string ToReplacePrefix(this string value)
+        {
+            return AddressPrefix.Aggregate(value, (text, prefix) => text?.Replace(prefix, string.Empty));
+        }
+
+        /// <summary>
+        /// The part of a space-separated QR value at that index ("C0001 1 2 ..." gives "C0001" at 0).
+        /// </summary>
+        public static string ToArrayToString(this string text, int index)
+        {
+            return text.Split(' ')[index];
+        }
+
+        /// <summary>
         /// A Thai mobile number: ten digits starting with 0, e.g. "0812345678".
         /// </summary>
         public static bool IsPhoneNumber(this string text)

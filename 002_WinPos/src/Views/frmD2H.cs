@@ -22,15 +22,7 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        /// <summary>
-        /// These fields are static, so they are shared by every instance of this form.
-        /// </summary>
-        private static bool _isPrintedLabel = false;
-        private static string _productCode;
-        private static string _productDesc;
-        private static readonly ILogService _log = LogService.GetInstance;
-
-        private void CreateNewD2HNo()
+        internal void CreateNewD2HNo()
         {
             frmD2HYesNo form = new frmD2HYesNo();
             form.lblFirstRow.Text = "ต้องการสร้างใบรับฝากใหม่ทันที";
@@ -62,7 +54,7 @@ namespace WinPos.Views
             }
         }
 
-        private void SetCount(string sizeId, int count)
+        internal void SetCount(string sizeId, int count)
         {
             // The label is found by name, lblCount plus the size ID. A size with no such label is
             // ignored.
@@ -75,7 +67,7 @@ namespace WinPos.Views
             else label.Text = (Convert.ToInt32(String.IsNullOrWhiteSpace(label.Text) ? "0" : label.Text) + count).ToString();
         }
 
-        private void ReCountPackageLabel()
+        internal void ReCountPackageLabel()
         {
             try
             {

@@ -20,8 +20,10 @@ namespace WinPos.Views
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLicensePlatePVS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -33,8 +35,10 @@ namespace WinPos.Views
             this.mnuQR,
             this.mnuDropoff,
             this.mnuLicensePlate,
+            this.mnuLicensePlatePVS,
             this.mnuCoupon,
-            this.mnuEODExport});
+            this.mnuEODExport,
+            this.mnuEasyShip});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -61,6 +65,13 @@ namespace WinPos.Views
             this.mnuLicensePlate.Text = "License Plate";
             this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
             // 
+            // mnuLicensePlatePVS
+            // 
+            this.mnuLicensePlatePVS.Name = "mnuLicensePlatePVS";
+            this.mnuLicensePlatePVS.Size = new System.Drawing.Size(120, 20);
+            this.mnuLicensePlatePVS.Text = "License Plate PVS";
+            this.mnuLicensePlatePVS.Click += new System.EventHandler(this.mnuLicensePlatePVS_Click);
+            // 
             // mnuCoupon
             // 
             this.mnuCoupon.Name = "mnuCoupon";
@@ -73,6 +84,13 @@ namespace WinPos.Views
             this.mnuEODExport.Size = new System.Drawing.Size(80, 20);
             this.mnuEODExport.Text = "Export MDE";
             this.mnuEODExport.Click += new System.EventHandler(this.mnuEODExport_Click);
+            // 
+            // mnuEasyShip
+            // 
+            this.mnuEasyShip.Name = "mnuEasyShip";
+            this.mnuEasyShip.Size = new System.Drawing.Size(65, 20);
+            this.mnuEasyShip.Text = "EasyShip";
+            this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
             // 
             // PictureBox1
             // 
@@ -107,8 +125,10 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
+        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
+        private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -28,6 +28,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuEasyShip_Click(object sender, EventArgs e)
+        {
+            using (frmCMS frm = new frmCMS())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuQR_Click(object sender, EventArgs e)
         {
             using (frmQR frm = new frmQR())
@@ -97,6 +105,17 @@ namespace WinPos.Views
         private void mnuLicensePlate_Click(object sender, EventArgs e)
         {
             using (frmLicensePlate frm = new frmLicensePlate { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate") })
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Opens the PVS license-plate screen on a consignment number keyed in.
+        /// </summary>
+        private void mnuLicensePlatePVS_Click(object sender, EventArgs e)
+        {
+            using (frmLicensePlatePVS frm = new frmLicensePlatePVS { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate PVS") })
             {
                 frm.ShowDialog(this);
             }

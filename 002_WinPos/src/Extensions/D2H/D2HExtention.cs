@@ -11,7 +11,6 @@ using WinPos.Services.D2H;
 using WinPos.Services.Base;
 using static WinPos.Models.Master;
 using WinPos.Const;
-using WinPos.Services.POS;
 
 namespace WinPos.Extensions.D2H
 {
@@ -510,6 +509,10 @@ namespace WinPos.Extensions.D2H
                 ServiceCode = scanned.D2HTransitInfo?.ServiceCode,
                 DimWtPackageID = scanned.D2HPackage.DimPackageID,
                 Weight = scanned.D2HPackage.Weight,
+                Width = scanned.D2HPackage.Width,
+                Length = scanned.D2HPackage.Length,
+                Height = scanned.D2HPackage.Height,
+                ChargeableWeight = scanned.D2HPackage.ChargeableWeight,
                 SenderEmail = D2HDto.CurrentScanResponse.CMSAPI?.SenderEmail,
                 SenderName = scanned.D2HMde.SenderName,
                 SenderMobile = scanned.D2HMde.SenderMobileNo,
