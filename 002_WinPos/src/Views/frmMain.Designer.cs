@@ -24,6 +24,7 @@ namespace WinPos.Views
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMDE = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -38,7 +39,8 @@ namespace WinPos.Views
             this.mnuLicensePlatePVS,
             this.mnuCoupon,
             this.mnuEODExport,
-            this.mnuEasyShip});
+            this.mnuEasyShip,
+            this.mnuMDE});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -92,6 +94,13 @@ namespace WinPos.Views
             this.mnuEasyShip.Text = "EasyShip";
             this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
             // 
+            // mnuMDE
+            // 
+            this.mnuMDE.Name = "mnuMDE";
+            this.mnuMDE.Size = new System.Drawing.Size(45, 20);
+            this.mnuMDE.Text = "MDE";
+            this.mnuMDE.Click += new System.EventHandler(this.mnuMDE_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -129,6 +138,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
+        private System.Windows.Forms.ToolStripMenuItem mnuMDE;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

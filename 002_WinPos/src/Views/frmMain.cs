@@ -44,6 +44,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuMDE_Click(object sender, EventArgs e)
+        {
+            using (frmMDE frm = new frmMDE())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuEODExport_Click(object sender, EventArgs e)
         {
             using (frmEODExport frm = new frmEODExport())

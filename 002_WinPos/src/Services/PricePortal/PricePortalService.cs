@@ -36,5 +36,28 @@ namespace WinPos.Services.PricePortal
                 return false;
             }
         }
+
+        /// <summary>
+        /// Whether an individual sender is one the price portal prices specially (it has a record
+        /// for the number), which gives the black-label priority; false when it has none or
+        /// cannot be reached.
+        /// </summary>
+        public static bool CheckSpecialIndividualBlackLabel(string mobileNo)
+        {
+            try
+            {
+                return _requestAPI.Send<CheckMemberResponse>(new ApiRequestModel
+                {
+                    Method = HttpMethod.Get,
+                    BaseUrl = _config.getAddressPricePortal(),
+                    Endpoint = $"/member/{mobileNo}"
+                })?.Result != null;
+            }
+            catch (Exception ex)
+            {
+                _log.Error(Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod()) + " Exception: " + ex.Message);
+                return false;
+            }
+        }
     }
 }
