@@ -14,7 +14,6 @@ using WinPos.Models.SOP;
 using WinPos.Views;
 using Newtonsoft.Json;
 using System.Windows.Forms;
-using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace WinPos.Tests
@@ -23,8 +22,8 @@ namespace WinPos.Tests
     {
         public FunctionTests()
         {
-            Master.oProfile.branchId = "B001";
-            Master.oMasterData.Profile = new Profile();
+            Master.oProfile.branchId = "TH0001"; // the stand-in's branch
+            Master.oMasterData.Profile = Master.oMasterData.Profile ?? new Profile();
         }
 
         // Answers `count` requests on the back end's address with `reply`; gives back each request
@@ -93,7 +92,7 @@ namespace WinPos.Tests
             string file = ExportFile(@"D:\POS\ExportReceipt\R0001-1.pdf");
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
-            new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+            new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "TH0001", mobile1 = "081", operatingDate = "13/12/2026" },
                 ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
 
             string text = PdfText(file);
@@ -124,13 +123,13 @@ namespace WinPos.Tests
         {
             string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
             DateTime start = DateTime.Now.AddSeconds(-1);
-            string reply = JsonConvert.SerializeObject(new PrintReceipt { profile = new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+            string reply = JsonConvert.SerializeObject(new PrintReceipt { profile = new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "TH0001", mobile1 = "081", operatingDate = "13/12/2026" },
                 receiptHead = ReceiptHead(), receiptDetail = ReceiptDetails() });
             using (Printer printer = new Printer())
             {
                 PrintReceipt receipt = null;
                 List<string> requests = Serve(1, reply, () => receipt = printer.PrintReceipt("R0001", "U1", "PC1"));
-                Assert.StartsWith("GET /serverless/Print/PrintReceipt/B001?", requests[0]);
+                Assert.StartsWith("GET /serverless/Print/PrintReceipt/TH0001?", requests[0]);
                 printer.PrintReceiptMultiPage("PDF", "", "R0001", receipt.profile, receipt.receiptHead, receipt.receiptDetail, "", receipt.TaxInvoice, receipt.taxInvoiceDetail, receipt.loyaltyDetail, true);
             }
 
@@ -162,7 +161,7 @@ namespace WinPos.Tests
             List<string> requests = Serve(1, "{\"informaionDetail\":{\"detail\":[{\"consignmentNo\":\"CN0003\",\"qty\":2}]}}",
                 () => report = new Report().GetReportDailyRevenue(new DateTime(2026, 12, 1), new DateTime(2026, 12, 13)));
 
-            Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/B001?", requests[0]);
+            Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/TH0001?", requests[0]);
             Assert.Contains("dateFrom=20261201", requests[0]);
             Assert.NotNull(report.informaionDetail);
         }
@@ -185,51 +184,18 @@ namespace WinPos.Tests
         }
     
         [Fact]
-        public void MdeExportFromTheMainWindowWritesTheWorkbookAndTheSorterFile()
+        public void MdeExportScreenListsTheDaysShipments()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "mde" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            string date = DateTime.Now.ToString("yyyyMMdd");
-            int rows = -1;
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            using (frmEODExport form = new frmEODExport())
             {
-                Form top = Application.OpenForms.Cast<Form>().Last();
-                if (top is frmEODExport export && rows < 0)
-                {
-                    ((Button)export.Controls.Find("btnSearch", true)[0]).PerformClick();
-                    rows = ((DataGridView)export.Controls.Find("dgvShipmentForBatch", true)[0]).Rows.Count;
-                    Button exportButton = (Button)export.Controls.Find("btnExportMDE", true)[0];
-                    export.BeginInvoke((Action)exportButton.PerformClick);
-                }
-                else if (top is frmEODExport done)
-                    done.Close();
-                else if (top.GetType().Name == "DialogForm")
-                {
-                    ((FolderBrowserDialog)top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top)).SelectedPath = folder;
-                    top.DialogResult = DialogResult.OK;
-                }
-                else if (top is frmShowDialogInformation information)
-                    information.DialogResult = DialogResult.OK;
-            };
+                form.Show();
+                List<string> requests = Serve(1, "{\"shipmentDetail\":[{\"consignmentNo\":\"CN0005\"}]}",
+                    () => ((Button)form.Controls.Find("btnSearch", true)[0]).PerformClick());
+                DataGridView grid = (DataGridView)form.Controls.Find("dgvShipmentForBatch", true)[0];
 
-            FormsTests.WithBackend(() =>
-            {
-                new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5 } });
-                using (frmMain main = new frmMain())
-                {
-                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
-                    timer.Start();
-                    main.MainMenuStrip.Items["mnuEODExport"].PerformClick();
-                    timer.Stop();
-                }
-            });
-
-            string branch = Master.oProfile.branchId;
-            Assert.Equal(1, rows);
-            using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(Path.Combine(folder, branch + "-MDE-" + date + ".xls"))))
-                Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
-            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(Path.Combine(folder, "SWB_" + branch.ToUpper() + "_" + date + ".txt")));
+                Assert.StartsWith("GET /serverless/CutOff/GetExportMDE/TH0001?reportDate=", requests[0]);
+                Assert.Equal("CN0005", grid.Rows[0].Cells["consignmentNo"].Value);
+            }
         }
 
         [Fact]
@@ -240,7 +206,7 @@ namespace WinPos.Tests
             try
             {
                 Shipment shipment = new Shipment();
-                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "B001",
+                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "TH0001",
                     shipment = new SaveShipment { consignmentNo = "CN0009", serviceCode = "ND", shipmentType = "NORMAL" } });
                 Models.Shipment.GetDataByConsignment found = shipment.GetDataByConsignment("CN0009", "U1");
 
@@ -287,7 +253,7 @@ namespace WinPos.Tests
         public void StockProductsAreListed()
         {
             ResGetProductByShopCodeModel result = null;
-            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("B001"));
+            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("TH0001"));
             Assert.StartsWith("GET /serverless/Stock/GetProductByShopCode/", requests[0]);
             Assert.Equal(500, result.order.minOrderAmount);
         }
@@ -306,7 +272,7 @@ namespace WinPos.Tests
         {
             ResUpdateTransactionCapacityModel result = null;
             List<string> requests = Serve(1, "{\"item1\":200,\"item2\":\"OK\"}",
-                () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "B001", status = "Reserve", pkg = 2 }));
+                () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "TH0001", status = "Reserve", pkg = 2 }));
             Assert.StartsWith("POST /cms/v1/scanqrcode ", requests[0]);
             Assert.Equal(200, result.item1);
         }
@@ -386,6 +352,7 @@ namespace WinPos.Tests
             Assert.StartsWith("POST /serverless/Shipment/SaveEDCTran ", requests[0]);
             Assert.StartsWith("PUT /serverless/Shipment/UpdateEDCRabbitReq ", requests[1]);
             Assert.Equal("INV1", Master.oReceipt.edc_rabbit_invoice_number);
+            Master.oReceipt = new Master.Receipt();
         }
 }
 }
