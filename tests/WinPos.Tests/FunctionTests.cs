@@ -42,6 +42,7 @@ namespace WinPos.Tests
                         HttpListenerContext context = listener.GetContext();
                         requests.Add(context.Request.HttpMethod + " " + context.Request.RawUrl + " " + new StreamReader(context.Request.InputStream).ReadToEnd());
                         byte[] body = Encoding.UTF8.GetBytes(reply);
+                        context.Response.KeepAlive = false; // no pooled connection left to a closed listener
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
