@@ -56,7 +56,7 @@ namespace WinPos.Common
         /// <summary>
         /// GET {url}/{node}/{operation}/{branchId}?k=v&amp;..., the reply read into T.
         /// </summary>
-        public T GetWebAPI<T>(string url, string node, string operation, string appId, string appKey, string branchId, Hashtable ht, bool isAccessToken = false, bool isRemoteParams = false)
+        public T GetWebAPI<T>(string url, string node, string operation, string appId, string appKey, string branchId, Hashtable ht, bool isAccessToken = false, bool isRemoteParams = false, bool ReqType = false)
         {
             return JsonHelper.JsonDeserialize<T>(Send("GET", BuildUrl(url, node, operation, branchId, ht), null, appId, appKey));
         }
