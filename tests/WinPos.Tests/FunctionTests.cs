@@ -260,6 +260,23 @@ namespace WinPos.Tests
         }
 
         [Fact]
+        public void PickUpManifestIsExportedWithTheBatchsShipments()
+        {
+            // The report goes through the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF.
+            string reply = "{\"batchNo\":\"BATCH02\",\"batchDate\":\"2026-12-13T10:00:00\",\"reportType\":[{\"reportType\":\"P\",\"reportNo\":\"1\"}],"
+                + "\"shipmentDetail\":[{\"reportType\":\"P\",\"consignmentNo\":\"CN0007\",\"routeCode\":\"R1\",\"linehualRoute\":\"L1\",\"qty\":2,\"shipmentDate\":\"2026-12-13T09:00:00\",\"shipDate\":\"2026-12-13T09:00:00\",\"scannedTime\":\"2026-12-13T09:30:00\"}]}";
+            Timer close = new Timer { Interval = 200 };
+            close.Tick += (s, e) => Application.OpenForms.OfType<frmPreviewPrint>().FirstOrDefault()?.Close();
+            close.Start();
+            List<string> requests = Serve(1, reply, () => new Printer().PrintPickUpManifest("BATCH02"));
+            close.Stop();
+
+            Assert.StartsWith("GET /serverless/CutOff/GetPrintPickUpManifest/TH0001?", requests[0]);
+            string text = PdfText(Directory.GetCurrentDirectory() + "\\ExportPDF/PICKEDUP-BATCH02-TH0001.pdf");
+            Assert.Contains("CN0007", text);
+        }
+
+        [Fact]
         public void ShipmentSavedIsFoundAgain()
         {
             Backend.Server server = new Backend.Server();

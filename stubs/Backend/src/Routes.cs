@@ -26,6 +26,7 @@ namespace Backend
             LibraryHandlers.Register(router, store);
             MemberHandlers.Register(router, store);
             ServiceHandlers.Register(router, store);
+            ReceiptHandlers.Register(router, store);
             return router;
         }
     }

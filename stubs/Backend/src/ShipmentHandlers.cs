@@ -17,7 +17,7 @@ namespace Backend
             const string S = Routes.Serverless + "/Shipment";
 
             // Function.Shipment.CreateShipment (frmMDE.4): CreateShipmentRq -> CreateShipmentRs{status,consignmentNo,isAddService,recipient,bsa}.
-            // bsa (service, route, zone) comes from the recipient's postal code in the seed.
+            // bsa (service, route, zone, batch type, DC) comes from the recipient's postal code in the seed.
             r.Add("POST " + S + "/CreateShipment", c =>
             {
                 var rq = (JObject)c.Json;
@@ -53,6 +53,8 @@ namespace Backend
                         LinehualRoute = (string)postal["linehualRoute"],
                         ZoneId = (string)postal["pricezone"],
                         EsaSurcharge = (bool)postal["esaSurcharged"] ? "Y" : "N",
+                        BatchType = (string)postal["batchType"],
+                        DcCode = (string)postal["dcCode"],
                     },
                 });
             });
