@@ -35,5 +35,15 @@ namespace WinPos.Extensions
             if (info == null) return 1;
             return Master.oMasterData.masterPostalCodeCapacities?.Any(x => x.postalCode == info.postalCode && x.isFull) ?? false ? 2 : 0;
         }
+
+        /// <summary>
+        /// The zone id that member prices and rate surcharges are keyed by for a postal code's price
+        /// zone: the master data gives the zone id itself as the price zone (e.g. "1"), whatever
+        /// the service.
+        /// </summary>
+        public static string GetZoneType(this string priceZone, string serviceCode = null)
+        {
+            return priceZone;
+        }
     }
 }

@@ -95,5 +95,13 @@ namespace WinPos.Extensions
             choices["9999"] = "อื่นๆ";
             return choices;
         }
+
+        /// <summary>
+        /// The type a new MDE shipment is saved with: the type the screen holds, else Shop.
+        /// </summary>
+        public static string GetShipmentType(string remark, string shipmentType, string consignmentNo)
+        {
+            return string.IsNullOrWhiteSpace(shipmentType) ? ConstantCenter.ShipmentType.Shop : shipmentType;
+        }
     }
 }

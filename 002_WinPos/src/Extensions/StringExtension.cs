@@ -109,5 +109,13 @@ namespace WinPos.Extensions
         {
             return text.Split(' ')[index];
         }
+
+        /// <summary>
+        /// A Thai mobile number: ten digits starting with 0, e.g. "0812345678".
+        /// </summary>
+        public static bool IsPhoneNumber(this string text)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(text ?? string.Empty, "^0[0-9]{9}$");
+        }
     }
 }

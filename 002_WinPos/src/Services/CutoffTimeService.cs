@@ -3,7 +3,8 @@ using System;
 namespace WinPos.Services
 {
     /// <summary>
-    /// Today's cutoff time of the branch, as the library's CutoffTimeService fetches and caches it.
+    /// The counter's cutoff for today: the cutoff history the library keeps, else the branch
+    /// profile's cutoff time.
     /// </summary>
     public class CutoffTimeService
     {
