@@ -59,5 +59,28 @@ namespace WinPos.Services.Payment
                 Surcharge = i.Surcharge
             })).ToList();
         }
+
+        /// <summary>
+        /// Saves the receipt (Shipment.SaveReceiptV2) and tells the cashier when it fails, as frmMDE does:
+        /// 202 means the branch's quota is full, anything but 200 a failure.
+        /// </summary>
+        public static bool SavePayment(SaveReceiptV2Rq request)
+        {
+            using (Function.Shipment service = new Function.Shipment())
+            {
+                var savereceipt = service.SaveReceiptV2(request);
+                if ("202".Equals(savereceipt?.status?.statusCode))
+                {
+                    MessageBox.Show("ขณะนี้จำนวนโควต้าการรับ-ส่งพัสดุของสาขาคุณได้จำนวนเต็มแล้ว", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                if (!"200".Equals(savereceipt?.status?.statusCode))
+                {
+                    MessageBox.Show("บันทึกข้อมูลไม่สำเร็จ  \r\n รายละเอียด  : " + savereceipt?.status?.statusDesc, "บันทึกข้อมูลไม่สำเร็จ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return false;
+                }
+                return true;
+            }
+        }
     }
 }

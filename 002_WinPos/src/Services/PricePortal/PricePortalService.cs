@@ -36,5 +36,28 @@ namespace WinPos.Services.PricePortal
                 return false;
             }
         }
+
+        /// <summary>
+        /// Whether the price portal holds this individual sender's number as a member (a special
+        /// individual, whose parcels get the black label); false when it does not or cannot be reached.
+        /// </summary>
+        public static bool CheckSpecialIndividualBlackLabel(string mobileNo)
+        {
+            try
+            {
+                var res = _requestAPI.Send<CheckMemberResponse>(new ApiRequestModel
+                {
+                    Method = HttpMethod.Get,
+                    BaseUrl = _config.getAddressPricePortal(),
+                    Endpoint = $"/member/{mobileNo}"
+                });
+                return res?.Result != null;
+            }
+            catch (Exception ex)
+            {
+                _log.Error(Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod()) + " Exception: " + ex.Message);
+                return false;
+            }
+        }
     }
 }
