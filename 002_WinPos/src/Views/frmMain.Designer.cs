@@ -23,6 +23,7 @@ namespace WinPos.Views
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -36,7 +37,8 @@ namespace WinPos.Views
             this.mnuLicensePlate,
             this.mnuCoupon,
             this.mnuEODExport,
-            this.mnuEasyShip});
+            this.mnuEasyShip,
+            this.mnuD2H});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -83,6 +85,13 @@ namespace WinPos.Views
             this.mnuEasyShip.Text = "EasyShip";
             this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
             // 
+            // mnuD2H
+            // 
+            this.mnuD2H.Name = "mnuD2H";
+            this.mnuD2H.Size = new System.Drawing.Size(45, 20);
+            this.mnuD2H.Text = "D2H";
+            this.mnuD2H.Click += new System.EventHandler(this.mnuD2H_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -119,6 +128,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
+        private System.Windows.Forms.ToolStripMenuItem mnuD2H;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

@@ -44,6 +44,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuD2H_Click(object sender, EventArgs e)
+        {
+            using (frmD2H frm = new frmD2H())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuEODExport_Click(object sender, EventArgs e)
         {
             using (frmEODExport frm = new frmEODExport())

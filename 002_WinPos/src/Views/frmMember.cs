@@ -9,7 +9,7 @@ namespace WinPos.Views
     /// <summary>
     /// Finds the COD accounts of a keyword (a mobile number or an account id, keywordSearch to
     /// start with); the account picked goes back in frmLicensePlate.accountCode, CodAccountGroup
-    /// and Percentage.
+    /// and Percentage (frmD2H's when the Tag is "D2H").
     /// </summary>
     public class frmMember : Form
     {
@@ -26,9 +26,18 @@ namespace WinPos.Views
             {
                 if (e.RowIndex < 0) return;
                 DataRow account = ((DataRowView)dgvAccount.Rows[e.RowIndex].DataBoundItem).Row;
-                frmLicensePlate.accountCode = ParseUtil.ParseObjectToString(account["MemberNo"]);
-                frmLicensePlate.CodAccountGroup = ParseUtil.ParseObjectToString(account["CustomerGroup"]);
-                frmLicensePlate.Percentage = ParseUtil.ParseObjectToString(account["Surcharge"]);
+                if ("D2H".Equals(Tag))
+                {
+                    frmD2H.accountCode = ParseUtil.ParseObjectToString(account["MemberNo"]);
+                    frmD2H.CodAccountGroup = ParseUtil.ParseObjectToString(account["CustomerGroup"]);
+                    frmD2H.Percentage = ParseUtil.ParseObjectToString(account["Surcharge"]);
+                }
+                else
+                {
+                    frmLicensePlate.accountCode = ParseUtil.ParseObjectToString(account["MemberNo"]);
+                    frmLicensePlate.CodAccountGroup = ParseUtil.ParseObjectToString(account["CustomerGroup"]);
+                    frmLicensePlate.Percentage = ParseUtil.ParseObjectToString(account["Surcharge"]);
+                }
                 DialogResult = DialogResult.OK;
             };
             Load += (s, e) =>
