@@ -24,6 +24,7 @@ namespace WinPos.Views
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuD2HPVS = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -38,7 +39,8 @@ namespace WinPos.Views
             this.mnuCoupon,
             this.mnuEODExport,
             this.mnuEasyShip,
-            this.mnuD2H});
+            this.mnuD2H,
+            this.mnuD2HPVS});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -92,6 +94,13 @@ namespace WinPos.Views
             this.mnuD2H.Text = "D2H";
             this.mnuD2H.Click += new System.EventHandler(this.mnuD2H_Click);
             // 
+            // mnuD2HPVS
+            // 
+            this.mnuD2HPVS.Name = "mnuD2HPVS";
+            this.mnuD2HPVS.Size = new System.Drawing.Size(65, 20);
+            this.mnuD2HPVS.Text = "D2H PVS";
+            this.mnuD2HPVS.Click += new System.EventHandler(this.mnuD2HPVS_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -129,6 +138,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
         private System.Windows.Forms.ToolStripMenuItem mnuD2H;
+        private System.Windows.Forms.ToolStripMenuItem mnuD2HPVS;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

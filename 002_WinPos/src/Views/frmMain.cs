@@ -52,6 +52,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuD2HPVS_Click(object sender, EventArgs e)
+        {
+            using (frmD2H_PVS frm = new frmD2H_PVS())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuEODExport_Click(object sender, EventArgs e)
         {
             using (frmEODExport frm = new frmEODExport())
