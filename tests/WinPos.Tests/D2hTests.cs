@@ -15,14 +15,11 @@ namespace WinPos.Tests
 {
     /// <summary>
     /// The door-to-home jobs against the in-process back-end stand-in (port 18080, as App.config
-    /// and config.ini point). The stand-in does not serve the D2H slip paths yet, so this class adds
-    /// them to its router: slips, scans (kept as the "d2h" records its D2H/Payment search reads),
-    /// details and the D2H masters.
+    /// and config.ini point), which serves the D2H slip paths (stubs/Backend D2HHandlers).
     /// </summary>
     [Collection("back end")]
     public class D2hTests : IDisposable
     {
-        private static readonly string[] Statuses = { "", "Created", "Pending", "Completed", "Paid", "Deleted" };
         private static readonly string[] CostCodes = { "", "TRANS", "RAS", "FUEL", "COD" };
         private readonly Backend.Server _server = new Backend.Server();
         // The program's shared state these tests replace, given back afterwards for the other tests.
@@ -31,7 +28,6 @@ namespace WinPos.Tests
         public D2hTests()
         {
             _server.Start();
-            AddD2HPaths(_server.Router, _server.Store);
             string json = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(_server.BaseUrl + "/serverless/MasterData/GetMasterData/TH0001");
             Master.oMasterData = JObject.Parse(json).ToObject<MasterData>();
             // The D2H records carry numeric postal code ids (recipient_postalcode_id is an int).
@@ -47,41 +43,6 @@ namespace WinPos.Tests
         {
             _server.Stop();
             (Master.oMasterData, Master.oProfile, Master.oUser.UserID) = _master;
-        }
-
-        private static void AddD2HPaths(Backend.Router r, Backend.Store store)
-        {
-            const string P = "/posweb/D2H";
-            Func<object, JObject> ok = result => new JObject { ["response_code"] = 200, ["response_description"] = "Success", ["result"] = JToken.FromObject(result) };
-            Func<JObject, JObject> heads = head => head == null ? new JObject { ["response_code"] = 404 } : ok(new { d2h_header = new[] { head } });
-            r.Add("GET " + P + "/CostType", c => ok(new { d2h_cost_type = Enumerable.Range(1, 4).Select(i => new { id = i, code = CostCodes[i] }) }));
-            r.Add("GET " + P + "/PriceZone", c => ok(new { d2h_price_zone = Enumerable.Range(1, 5).Select(i => new { id = 10 + i, code = i.ToString() }) }));
-            r.Add("GET " + P + "/CodType", c => ok(new { d2h_status = new[] { new { id = 1, code = "COD" }, new { id = 2, code = "CODP" } } }));
-            r.Add("POST " + P + "/Header", c =>
-            {
-                string no = store.Next("D2H");
-                return heads(store.Save("d2hHead", no, new JObject { ["d2h_no"] = no, ["branch_id"] = c.Get("branch_id"), ["create_by"] = c.Get("user_id"), ["create_date"] = DateTime.Now, ["status"] = "Created" }));
-            });
-            r.Add("GET " + P + "/Header", c => heads(store.Find("d2hHead", c.Get("d2h_no"))));
-            r.Add("POST " + P + "/Header/Status", c =>
-            {
-                JObject head = store.Find("d2hHead", c.Get("d2h_no"));
-                if (head != null) head["status"] = Statuses[int.Parse(c.Get("d2h_status_id"))];
-                return heads(head);
-            });
-            r.Add("POST " + P + "/Scan", c =>
-            {
-                JObject rq = (JObject)c.Json, mde = (JObject)rq["d2h_mde"], item = (JObject)rq["d2h_scan_item"];
-                string no = (string)rq["d2h_no"];
-                JObject slip = store.Find("d2h", no) ?? store.Save("d2h", no, new JObject { ["branch_id"] = "TH0001", ["d2h_no"] = no, ["create_date"] = DateTime.Now, ["sender_name"] = mde["sender_name"], ["sender_mobile_no"] = mde["sender_mobile_no"], ["packages"] = new JArray(), ["details"] = new JArray() });
-                int id = ((JArray)slip["details"]).Count + 1;
-                foreach (JToken cost in rq["d2h_cost"])
-                    ((JArray)slip["packages"]).Add(new JObject { ["consignment_no"] = item["consignment_no"], ["package_seq_no"] = item["package_seq_no"], ["dim_package_id"] = rq["d2h_package"]["dim_package_id"], ["amount"] = cost["amount"], ["cost_type"] = CostCodes[(int)cost["cost_type_id"]] });
-                Func<string, decimal> amount = code => rq["d2h_cost"].Where(x => CostCodes[(int)x["cost_type_id"]] == code).Sum(x => (decimal)x["amount"]);
-                ((JArray)slip["details"]).Add(new JObject { ["ID"] = id, ["D2HNo"] = no, ["ConsignmentNo"] = item["consignment_no"], ["PackageNo"] = item["package_seq_no"], ["DimWtPackageID"] = rq["d2h_package"]["dim_package_id"], ["Weight"] = rq["d2h_package"]["weight"], ["SenderMobile"] = mde["sender_mobile_no"], ["TRANS"] = amount("TRANS"), ["RAS"] = amount("RAS"), ["FUEL"] = amount("FUEL") });
-                return ok(new { d2h_scan_item = new { id, consignment_no = item["consignment_no"] } });
-            });
-            r.Add("GET " + P + "/Detail", c => ok(store.Find("d2h", c.Get("d2h_no"))?["details"] ?? new JArray()));
         }
 
         /// <summary>The screen's state after a scanned QR passed the checks, as frmD2H leaves it.</summary>

@@ -26,6 +26,7 @@ namespace Backend
             LibraryHandlers.Register(router, store);
             MemberHandlers.Register(router, store);
             ServiceHandlers.Register(router, store);
+            D2HHandlers.Register(router, store);
             return router;
         }
     }

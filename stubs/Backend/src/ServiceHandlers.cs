@@ -151,7 +151,7 @@ namespace Backend
             });
 
             // D2HPaymentService.GetD2HPaymentAPI: {branch_id,user_id,create_date,sender_name,sender_mobile} -> BaseResponse<D2HPaymentResponse>{result{payment_search[D2HPaymentModel]}}:
-            // the package rows of the D2H slips kept as kind "d2h" (d2h_no, create_date, sender_*, packages[...]), which no path served here saves yet.
+            // the package rows of the D2H slips kept as kind "d2h" (d2h_no, create_date, sender_*, packages[...]), which D2H/Scan (D2HHandlers) saves.
             r.Add("GET " + P + "/D2H/Payment", c => CutoffHandlers.PosWeb(new
             {
                 payment_search = store.All("d2h").Where(d => (string)d["branch_id"] == c.Get("branch_id")
