@@ -139,5 +139,25 @@ namespace Backend
                 return CutoffHandlers.PosWeb(new { consignment_no = c.Get("ConsignmentNo"), dc_code = postal["routeCode"], dc_zone = postal["pricezone"], linehual_route = postal["linehualRoute"], service_code = c.Get("ServiceCode") ?? postal["serviceCode"] });
             });
         }
+
+        /// <summary>
+        /// CMSService.GetCMSAPI from the D2H scan ({scan_qr_value,d2h_no,user_id}, on the CMS scan path): the parcel of the QR's first
+        /// part (consignment no. or QR code) from data/easyship.json as cms_api, with the scan item, the MDE part and, for a COD parcel, the COD part.
+        /// </summary>
+        public static object Scan(Call c, Store store)
+        {
+            var qr = c.Get("scan_qr_value").Trim().Split(' ');
+            var o = ((JArray)store.Seed["easyship"]).OfType<JObject>().FirstOrDefault(x => (string)x["qrcode"] == qr[0] || (string)x["consignment_no"] == qr[0]);
+            if (o == null) return Reply.NotFound(c);
+            var postal = store.Seed.PostalCode((string)o["recipient_zipcode"]);
+            var (no, cod) = ((string)o["consignment_no"], decimal.Parse((string)o["cod_amount"] ?? "0"));
+            return new
+            {
+                cms_api = o,
+                d2h_scan_item = new { d2h_no = c.Get("d2h_no"), scan_qr_value = c.Get("scan_qr_value"), scan_qr_datetime = DateTime.Now, consignment_no = no, package_seq_no = qr.Length > 1 ? int.Parse(qr[1]) : 1, cod_account = o["cod_account_id"], cod_amount = cod, cms_order_number = o["order_number"] },
+                d2h_mde = new { consignment_no = no, sender_name = o["sender_name"], sender_mobile_no = o["sender_mobile"], recipient_name = o["recipient_name"], recipient_mobile_no = o["recipient_mobile"], recipient_address = o["recipient_address"], recipient_postalcode_id = postal == null ? (int?)null : int.Parse(((string)postal["postalCodeId"]).Replace("-", "")) },
+                d2h_cod = cod > 0 ? new { consignment_no = no, cod_account = o["cod_account_id"], cod_amount = cod } : null
+            };
+        }
     }
 }

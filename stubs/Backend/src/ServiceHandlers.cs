@@ -20,6 +20,7 @@ namespace Backend
             // for CMSService's D2HScanResponse. SCL.UpdateTransactionCapacity posts {branch,status,pkg} to v1 too -> ResUpdateTransactionCapacityModel{item1:200,item2}.
             Func<Call, object> scan = c =>
             {
+                if (c.Get("scan_qr_value") != null) return D2HHandlers.Scan(c, store);
                 if (c.Json is JObject cap && cap["pkg"] != null && cap["branch"] != null)
                 {
                     var key = (string)cap["branch"];
