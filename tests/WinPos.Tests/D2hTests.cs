@@ -3,12 +3,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
 using WinPos.Common;
 using WinPos.Extensions;
 using WinPos.Extensions.D2H;
 using WinPos.Models;
 using WinPos.Models.CMS;
 using WinPos.Services.D2H;
+using WinPos.Views;
 using Xunit;
 
 namespace WinPos.Tests
@@ -58,6 +61,28 @@ namespace WinPos.Tests
                 D2HCODScan = codAmount > 0 ? new D2HCodScan { ConsignmentNo = consignmentNo, CODAccount = "COD0001", CODAmount = codAmount } : null
             };
             return cms;
+        }
+
+        [Fact]
+        public void AQrScannedOnTheScreenOpensANewSlipAndShowsItsParcelReadyToConfirm()
+        {
+            using (var answer = new Timer { Interval = 50 })
+            using (var frm = new frmD2H())
+            {
+                // Answers "create a new slip now?" with OK.
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                frm.Show();
+                Application.DoEvents();
+                Control scan = frm.Controls.Find("txtScanConsignment", true).Single();
+                scan.Text = "EZP100000002 1 1";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scan, new object[] { new KeyPressEventArgs('\r') });
+
+                string Text(string name) => frm.Controls.Find(name, true).Single().Text;
+                Assert.Equal("Created", D2HHeadService.GetD2HHeadByD2HNo(Text("txtD2HNo")).Status);
+                Assert.Equal(("EZP100000002", "0891112222", "10110"), (Text("txtConNo"), Text("txtSenderMobile"), Text("lblRecipientPostalCode")));
+                Assert.True(frm.Controls.Find("btnConfirm", true).Single().Enabled);
+            }
         }
 
         [Fact]
