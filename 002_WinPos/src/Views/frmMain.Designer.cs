@@ -26,6 +26,7 @@ namespace WinPos.Views
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuD2HPVS = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMDE = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -42,7 +43,8 @@ namespace WinPos.Views
             this.mnuEODExport,
             this.mnuEasyShip,
             this.mnuD2H,
-            this.mnuD2HPVS});
+            this.mnuD2HPVS,
+            this.mnuMDE});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -110,6 +112,13 @@ namespace WinPos.Views
             this.mnuD2HPVS.Text = "D2H PVS";
             this.mnuD2HPVS.Click += new System.EventHandler(this.mnuD2HPVS_Click);
             // 
+            // mnuMDE
+            // 
+            this.mnuMDE.Name = "mnuMDE";
+            this.mnuMDE.Size = new System.Drawing.Size(45, 20);
+            this.mnuMDE.Text = "MDE";
+            this.mnuMDE.Click += new System.EventHandler(this.mnuMDE_Click);
+            // 
             // PictureBox1
             // 
             this.PictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox1.Image")));
@@ -149,6 +158,7 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
         private System.Windows.Forms.ToolStripMenuItem mnuD2H;
         private System.Windows.Forms.ToolStripMenuItem mnuD2HPVS;
+        private System.Windows.Forms.ToolStripMenuItem mnuMDE;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }
 }

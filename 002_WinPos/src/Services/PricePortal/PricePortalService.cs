@@ -38,20 +38,20 @@ namespace WinPos.Services.PricePortal
         }
 
         /// <summary>
-        /// Whether the price portal holds this individual sender's number as a member (a special
-        /// individual, whose parcels get the black label); false when it does not or cannot be reached.
+        /// Whether an individual sender is one the price portal prices specially (it has a record
+        /// for the number), which gives the black-label priority; false when it has none or
+        /// cannot be reached.
         /// </summary>
         public static bool CheckSpecialIndividualBlackLabel(string mobileNo)
         {
             try
             {
-                var res = _requestAPI.Send<CheckMemberResponse>(new ApiRequestModel
+                return _requestAPI.Send<CheckMemberResponse>(new ApiRequestModel
                 {
                     Method = HttpMethod.Get,
                     BaseUrl = _config.getAddressPricePortal(),
                     Endpoint = $"/member/{mobileNo}"
-                });
-                return res?.Result != null;
+                })?.Result != null;
             }
             catch (Exception ex)
             {
