@@ -64,7 +64,7 @@ namespace WinPos.Tests
         }
 
         [Fact]
-        public void AQrScannedOnTheScreenOpensANewSlipAndShowsItsParcelReadyToConfirm()
+        public void AQrScannedOnTheScreenOpensANewSlipAndItsParcelConfirmedIsPricedAndSavedOnIt()
         {
             using (var answer = new Timer { Interval = 50 })
             using (var frm = new frmD2H())
@@ -82,6 +82,16 @@ namespace WinPos.Tests
                 Assert.Equal("Created", D2HHeadService.GetD2HHeadByD2HNo(Text("txtD2HNo")).Status);
                 Assert.Equal(("EZP100000002", "0891112222", "10110"), (Text("txtConNo"), Text("txtSenderMobile"), Text("lblRecipientPostalCode")));
                 Assert.True(frm.Controls.Find("btnConfirm", true).Single().Enabled);
+
+                // Size M picked, 2.5 kg on the scale, goods of another kind named: confirmed, the parcel is priced and saved on the slip.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm.Controls.Find("lblSizeM", true).Single(), new object[] { EventArgs.Empty });
+                frm.Controls.Find("lblWeightValue", true).Single().Text = "2.5";
+                ((ComboBox)frm.Controls.Find("cbbProductCategory", true).Single()).SelectedValue = "9999";
+                frm.Controls.Find("txtProductCategoryRemark", true).Single().Text = "หนังสือ";
+                ((Button)frm.Controls.Find("btnConfirm", true).Single()).PerformClick();
+                D2HDetail saved = D2HDetailService.GetD2HDetailByD2HNo(Text("txtD2HNo")).Single();
+                Assert.Equal(("EZP100000002", (decimal)Master.oMasterData.RateSurcharge.First(x => x.sizeId == "M").priceZone1), (saved.ConsignmentNo, saved.TRANS));
+                Assert.Equal(1, ((DataGridView)frm.Controls.Find("dgvSIPComplete", true).Single()).Rows.Count);
             }
         }
 
