@@ -11,6 +11,7 @@ using WinPos.Extensions.D2H;
 using WinPos.Models;
 using WinPos.Models.CMS;
 using WinPos.Services.D2H;
+using WinPos.Services.Payment;
 using WinPos.Views;
 using Xunit;
 
@@ -115,6 +116,17 @@ namespace WinPos.Tests
 
             D2HPaymentSender sender = D2HPaymentService.SearchD2HPaymentSenderList(DateTime.Today.ToString("yyyy-MM-dd"), "0891112222", "").Single();
             Assert.Equal((1, (decimal)D2HDto.SelectedPackage.priceZone2), (sender.TotalBoxs, sender.TotalAmount));
+
+            // The shipment queue: the parcel converted and made a shipment leaves the queue.
+            D2HDto.SaveScanQueue.AddRange(D2HShipmentService.D2HConvertToShipmentAPI(new D2HConvertShipmentRequest { D2HConvertShipments = new List<D2HItem> { new D2HItem { ConsignmentNo = "C0001", PackageSeqNo = 1 } } }));
+            Assert.Equal("C0001", D2HDto.SaveScanQueue.Single().ConsignmentNo);
+            D2HService.CreateD2HToShipment();
+            Assert.Empty(D2HDto.SaveScanQueue);
+            Assert.True(D2HShipmentService.CheckCreatedShipmentAPI("C0001", false));
+
+            SaveReceiptV2Rq receipt = D2HPaymentService.GetConsignmentToPay(D2HDto.D2HPaymentSearch, true, null);
+            Assert.Equal(head.D2HNo, receipt.d2HReceipt.Single().D2HNo);
+            Assert.True(ReceiveService.SavePayment(receipt));
 
             Assert.True(D2HHeadService.D2HExcuteCompleted(head.D2HNo));
             Assert.Equal("Completed", D2HHeadService.GetD2HHeadByD2HNo(head.D2HNo).Status);

@@ -129,6 +129,9 @@ namespace Backend
                 var detail = details((string)model["d2h_no"]).FirstOrDefault(d => (string)d["ConsignmentNo"] == (string)model["consignment_no"] && (package == null || (int)d["PackageNo"] == package));
                 if (detail == null) return CutoffHandlers.PosWeb(null, 404, "Not found");
                 store.Save("d2hShipment", (string)detail["ConsignmentNo"] + "/" + detail["PackageNo"], (JObject)model);
+                // the shipment a receipt is then saved for
+                if (store.Find("shipment", (string)detail["ConsignmentNo"]) == null)
+                    store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["shipment"] = model["tb_shipment"] });
                 return CutoffHandlers.PosWeb(shipment(detail));
             });
             // D2HShipmentService.GetTransitInfoAPI: the recipient postal code's route and zone, as the drop-off paths give them.
