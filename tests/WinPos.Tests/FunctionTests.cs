@@ -14,7 +14,6 @@ using WinPos.Models.SOP;
 using WinPos.Views;
 using Newtonsoft.Json;
 using System.Windows.Forms;
-using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace WinPos.Tests
@@ -23,8 +22,8 @@ namespace WinPos.Tests
     {
         public FunctionTests()
         {
-            Master.oProfile.branchId = "B001";
-            Master.oMasterData.Profile = new Profile();
+            Master.oProfile.branchId = "TH0001"; // the stand-in's branch
+            Master.oMasterData.Profile = Master.oMasterData.Profile ?? new Profile();
         }
 
         // Answers `count` requests on the back end's address with `reply`; gives back each request
@@ -43,6 +42,7 @@ namespace WinPos.Tests
                         HttpListenerContext context = listener.GetContext();
                         requests.Add(context.Request.HttpMethod + " " + context.Request.RawUrl + " " + new StreamReader(context.Request.InputStream).ReadToEnd());
                         byte[] body = Encoding.UTF8.GetBytes(reply);
+                        context.Response.KeepAlive = false; // no pooled connection left to a closed listener
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
@@ -109,7 +109,7 @@ namespace WinPos.Tests
             string file = @"D:\POS\ExportReceipt\R0001-1.pdf";
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
-            new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+            new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "TH0001", mobile1 = "081", operatingDate = "13/12/2026" },
                 ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
 
             string text = PdfText(file);
@@ -140,13 +140,13 @@ namespace WinPos.Tests
         {
             string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
             DateTime start = DateTime.Now.AddSeconds(-1);
-            string reply = JsonConvert.SerializeObject(new PrintReceipt { profile = new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "B001", mobile1 = "081", operatingDate = "13/12/2026" },
+            string reply = JsonConvert.SerializeObject(new PrintReceipt { profile = new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "TH0001", mobile1 = "081", operatingDate = "13/12/2026" },
                 receiptHead = ReceiptHead(), receiptDetail = ReceiptDetails() });
             using (Printer printer = new Printer())
             {
                 PrintReceipt receipt = null;
                 List<string> requests = Serve(1, reply, () => receipt = printer.PrintReceipt("R0001", "U1", "PC1"));
-                Assert.StartsWith("GET /serverless/Print/PrintReceipt/B001?", requests[0]);
+                Assert.StartsWith("GET /serverless/Print/PrintReceipt/TH0001?", requests[0]);
                 printer.PrintReceiptMultiPage("PDF", "", "R0001", receipt.profile, receipt.receiptHead, receipt.receiptDetail, "", receipt.TaxInvoice, receipt.taxInvoiceDetail, receipt.loyaltyDetail, true);
             }
 
@@ -178,7 +178,7 @@ namespace WinPos.Tests
             List<string> requests = Serve(1, "{\"informaionDetail\":{\"detail\":[{\"consignmentNo\":\"CN0003\",\"qty\":2}]}}",
                 () => report = new Report().GetReportDailyRevenue(new DateTime(2026, 12, 1), new DateTime(2026, 12, 13)));
 
-            Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/B001?", requests[0]);
+            Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/TH0001?", requests[0]);
             Assert.Contains("dateFrom=20261201", requests[0]);
             Assert.NotNull(report.informaionDetail);
         }
@@ -249,6 +249,34 @@ namespace WinPos.Tests
         }
 
         [Fact]
+        public void ETaxListsTheDaysInvoicesAndRefusesToPostAnUnknownOne()
+        {
+            FormsTests.WithBackend(() =>
+            {
+                EOD eod = new EOD();
+                Assert.Equal("200", eod.GetTempToETax().status.statusCode);
+                Assert.Equal("404", eod.SendPosToETax(new ReqPostoETaxModel { branchId = Master.oProfile.branchId, tempNo = "T9999" }).statusCode);
+            });
+        }
+
+        [Fact]
+        public void PickUpManifestIsExportedWithTheBatchsShipments()
+        {
+            // The report goes through the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF.
+            string reply = "{\"batchNo\":\"BATCH02\",\"batchDate\":\"2026-12-13T10:00:00\",\"reportType\":[{\"reportType\":\"P\",\"reportNo\":\"1\"}],"
+                + "\"shipmentDetail\":[{\"reportType\":\"P\",\"consignmentNo\":\"CN0007\",\"routeCode\":\"R1\",\"linehualRoute\":\"L1\",\"qty\":2,\"shipmentDate\":\"2026-12-13T09:00:00\",\"shipDate\":\"2026-12-13T09:00:00\",\"scannedTime\":\"2026-12-13T09:30:00\"}]}";
+            Timer close = new Timer { Interval = 200 };
+            close.Tick += (s, e) => Application.OpenForms.OfType<frmPreviewPrint>().FirstOrDefault()?.Close();
+            close.Start();
+            List<string> requests = Serve(1, reply, () => new Printer().PrintPickUpManifest("BATCH02"));
+            close.Stop();
+
+            Assert.StartsWith("GET /serverless/CutOff/GetPrintPickUpManifest/TH0001?", requests[0]);
+            string text = PdfText(Directory.GetCurrentDirectory() + "\\ExportPDF/PICKEDUP-BATCH02-TH0001.pdf");
+            Assert.Contains("CN0007", text);
+        }
+
+        [Fact]
         public void ShipmentSavedIsFoundAgain()
         {
             Backend.Server server = new Backend.Server();
@@ -256,7 +284,7 @@ namespace WinPos.Tests
             try
             {
                 Shipment shipment = new Shipment();
-                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "B001",
+                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "TH0001",
                     shipment = new SaveShipment { consignmentNo = "CN0009", serviceCode = "ND", shipmentType = "NORMAL" } });
                 Models.Shipment.GetDataByConsignment found = shipment.GetDataByConsignment("CN0009", "U1");
 
@@ -303,7 +331,7 @@ namespace WinPos.Tests
         public void StockProductsAreListed()
         {
             ResGetProductByShopCodeModel result = null;
-            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("B001"));
+            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("TH0001"));
             Assert.StartsWith("GET /serverless/Stock/GetProductByShopCode/", requests[0]);
             Assert.Equal(500, result.order.minOrderAmount);
         }
@@ -322,7 +350,7 @@ namespace WinPos.Tests
         {
             ResUpdateTransactionCapacityModel result = null;
             List<string> requests = Serve(1, "{\"item1\":200,\"item2\":\"OK\"}",
-                () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "B001", status = "Reserve", pkg = 2 }));
+                () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "TH0001", status = "Reserve", pkg = 2 }));
             Assert.StartsWith("POST /cms/v1/scanqrcode ", requests[0]);
             Assert.Equal(200, result.item1);
         }
@@ -402,6 +430,7 @@ namespace WinPos.Tests
             Assert.StartsWith("POST /serverless/Shipment/SaveEDCTran ", requests[0]);
             Assert.StartsWith("PUT /serverless/Shipment/UpdateEDCRabbitReq ", requests[1]);
             Assert.Equal("INV1", Master.oReceipt.edc_rabbit_invoice_number);
+            Master.oReceipt = new Master.Receipt();
         }
 }
 }

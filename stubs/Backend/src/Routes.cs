@@ -27,6 +27,7 @@ namespace Backend
             MemberHandlers.Register(router, store);
             ServiceHandlers.Register(router, store);
             D2HHandlers.Register(router, store);
+            ReceiptHandlers.Register(router, store);
             return router;
         }
     }
