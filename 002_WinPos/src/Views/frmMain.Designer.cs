@@ -24,6 +24,8 @@ namespace WinPos.Views
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuD2HPVS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMDE = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
@@ -40,6 +42,8 @@ namespace WinPos.Views
             this.mnuCoupon,
             this.mnuEODExport,
             this.mnuEasyShip,
+            this.mnuD2H,
+            this.mnuD2HPVS,
             this.mnuMDE});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
@@ -94,6 +98,20 @@ namespace WinPos.Views
             this.mnuEasyShip.Text = "EasyShip";
             this.mnuEasyShip.Click += new System.EventHandler(this.mnuEasyShip_Click);
             // 
+            // mnuD2H
+            // 
+            this.mnuD2H.Name = "mnuD2H";
+            this.mnuD2H.Size = new System.Drawing.Size(45, 20);
+            this.mnuD2H.Text = "D2H";
+            this.mnuD2H.Click += new System.EventHandler(this.mnuD2H_Click);
+            // 
+            // mnuD2HPVS
+            // 
+            this.mnuD2HPVS.Name = "mnuD2HPVS";
+            this.mnuD2HPVS.Size = new System.Drawing.Size(65, 20);
+            this.mnuD2HPVS.Text = "D2H PVS";
+            this.mnuD2HPVS.Click += new System.EventHandler(this.mnuD2HPVS_Click);
+            // 
             // mnuMDE
             // 
             this.mnuMDE.Name = "mnuMDE";
@@ -138,6 +156,8 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
+        private System.Windows.Forms.ToolStripMenuItem mnuD2H;
+        private System.Windows.Forms.ToolStripMenuItem mnuD2HPVS;
         private System.Windows.Forms.ToolStripMenuItem mnuMDE;
         internal System.Windows.Forms.PictureBox PictureBox1;
     }

@@ -44,6 +44,22 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuD2H_Click(object sender, EventArgs e)
+        {
+            using (frmD2H frm = new frmD2H())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void mnuD2HPVS_Click(object sender, EventArgs e)
+        {
+            using (frmD2H_PVS frm = new frmD2H_PVS())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuMDE_Click(object sender, EventArgs e)
         {
             using (frmMDE frm = new frmMDE())
