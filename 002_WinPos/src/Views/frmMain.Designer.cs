@@ -19,8 +19,6 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuLicensePlate = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuLicensePlatePVS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,8 +35,6 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuLicensePlate,
-            this.mnuLicensePlatePVS,
             this.mnuCoupon,
             this.mnuEODExport,
             this.mnuEasyShip,
@@ -63,20 +59,6 @@ namespace WinPos.Views
             this.mnuDropoff.Size = new System.Drawing.Size(100, 20);
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
-            // 
-            // mnuLicensePlate
-            // 
-            this.mnuLicensePlate.Name = "mnuLicensePlate";
-            this.mnuLicensePlate.Size = new System.Drawing.Size(90, 20);
-            this.mnuLicensePlate.Text = "License Plate";
-            this.mnuLicensePlate.Click += new System.EventHandler(this.mnuLicensePlate_Click);
-            // 
-            // mnuLicensePlatePVS
-            // 
-            this.mnuLicensePlatePVS.Name = "mnuLicensePlatePVS";
-            this.mnuLicensePlatePVS.Size = new System.Drawing.Size(120, 20);
-            this.mnuLicensePlatePVS.Text = "License Plate PVS";
-            this.mnuLicensePlatePVS.Click += new System.EventHandler(this.mnuLicensePlatePVS_Click);
             // 
             // mnuCoupon
             // 
@@ -151,8 +133,6 @@ namespace WinPos.Views
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
-        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
-        private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;
         private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;

@@ -122,27 +122,5 @@ namespace WinPos.Views
                 frm.ShowDialog(this);
             }
         }
-
-        /// <summary>
-        /// Opens the license-plate screen on a consignment number keyed in.
-        /// </summary>
-        private void mnuLicensePlate_Click(object sender, EventArgs e)
-        {
-            using (frmLicensePlate frm = new frmLicensePlate { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate") })
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        /// <summary>
-        /// Opens the PVS license-plate screen on a consignment number keyed in.
-        /// </summary>
-        private void mnuLicensePlatePVS_Click(object sender, EventArgs e)
-        {
-            using (frmLicensePlatePVS frm = new frmLicensePlatePVS { Tag = Microsoft.VisualBasic.Interaction.InputBox("Consignment No", "License Plate PVS") })
-            {
-                frm.ShowDialog(this);
-            }
-        }
     }
 }
