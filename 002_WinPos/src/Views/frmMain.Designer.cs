@@ -27,6 +27,7 @@ namespace WinPos.Views
             this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuD2HPVS = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMDE = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPaymentList = new System.Windows.Forms.ToolStripMenuItem();
             this.PictureBox1 = new System.Windows.Forms.PictureBox();
             this.menuMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -44,7 +45,8 @@ namespace WinPos.Views
             this.mnuEasyShip,
             this.mnuD2H,
             this.mnuD2HPVS,
-            this.mnuMDE});
+            this.mnuMDE,
+            this.mnuPaymentList});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(800, 24);
@@ -56,6 +58,13 @@ namespace WinPos.Views
             this.mnuQR.Size = new System.Drawing.Size(40, 20);
             this.mnuQR.Text = "QR";
             this.mnuQR.Click += new System.EventHandler(this.mnuQR_Click);
+            // 
+            // mnuPaymentList
+            // 
+            this.mnuPaymentList.Name = "mnuPaymentList";
+            this.mnuPaymentList.Size = new System.Drawing.Size(40, 20);
+            this.mnuPaymentList.Text = "VAS";
+            this.mnuPaymentList.Click += new System.EventHandler(this.mnuPaymentList_Click);
             // 
             // mnuDropoff
             // 
@@ -150,6 +159,7 @@ namespace WinPos.Views
 
         private System.Windows.Forms.MenuStrip menuMain;
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
+        private System.Windows.Forms.ToolStripMenuItem mnuPaymentList;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlate;
         private System.Windows.Forms.ToolStripMenuItem mnuLicensePlatePVS;

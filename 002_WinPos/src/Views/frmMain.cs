@@ -44,6 +44,14 @@ namespace WinPos.Views
             }
         }
 
+        private void mnuPaymentList_Click(object sender, EventArgs e)
+        {
+            using (frmPaymentList frm = new frmPaymentList())
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void mnuD2H_Click(object sender, EventArgs e)
         {
             using (frmD2H frm = new frmD2H())
