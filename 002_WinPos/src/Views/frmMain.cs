@@ -20,69 +20,25 @@ namespace WinPos.Views
             }
         }
 
-        private void mnuCoupon_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Opens a screen of the menu modally over the main window.
+        /// </summary>
+        private void ShowScreen(Form screen)
         {
-            using (frmCoupon frm = new frmCoupon())
+            using (screen)
             {
-                frm.ShowDialog(this);
+                screen.ShowDialog(this);
             }
         }
 
-        private void mnuEasyShip_Click(object sender, EventArgs e)
-        {
-            using (frmCMS frm = new frmCMS())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuQR_Click(object sender, EventArgs e)
-        {
-            using (frmQR frm = new frmQR())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuPaymentList_Click(object sender, EventArgs e)
-        {
-            using (frmPaymentList frm = new frmPaymentList())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuD2H_Click(object sender, EventArgs e)
-        {
-            using (frmD2H frm = new frmD2H())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuD2HPVS_Click(object sender, EventArgs e)
-        {
-            using (frmD2H_PVS frm = new frmD2H_PVS())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuMDE_Click(object sender, EventArgs e)
-        {
-            using (frmMDE frm = new frmMDE())
-            {
-                frm.ShowDialog(this);
-            }
-        }
-
-        private void mnuEODExport_Click(object sender, EventArgs e)
-        {
-            using (frmEODExport frm = new frmEODExport())
-            {
-                frm.ShowDialog(this);
-            }
-        }
+        private void mnuCoupon_Click(object sender, EventArgs e) => ShowScreen(new frmCoupon());
+        private void mnuEasyShip_Click(object sender, EventArgs e) => ShowScreen(new frmCMS());
+        private void mnuQR_Click(object sender, EventArgs e) => ShowScreen(new frmQR());
+        private void mnuPaymentList_Click(object sender, EventArgs e) => ShowScreen(new frmPaymentList());
+        private void mnuD2H_Click(object sender, EventArgs e) => ShowScreen(new frmD2H());
+        private void mnuD2HPVS_Click(object sender, EventArgs e) => ShowScreen(new frmD2H_PVS());
+        private void mnuMDE_Click(object sender, EventArgs e) => ShowScreen(new frmMDE());
+        private void mnuEODExport_Click(object sender, EventArgs e) => ShowScreen(new frmEODExport());
 
         /// <summary>
         /// Sends what Printer.PrintPickUpManifest left in ScanCompleteDto: the SOP statuses it
@@ -125,10 +81,7 @@ namespace WinPos.Views
                 MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = ConfigurationManager.AppSettings["POSWebAPI:URL"], appId = config.getAppIDPosWeb(), appKey = config.getAppKeyPosWeb() };
                 MasterData.sPrinter = new MasterData.Printer { licensePlate = config.ReadPrinterConfig().Barcode, receipt = config.ReadPrinterConfig().Receipt };
             }
-            using (DropoffOnCounter.Views.frmDropoffGrab frm = new DropoffOnCounter.Views.frmDropoffGrab())
-            {
-                frm.ShowDialog(this);
-            }
+            ShowScreen(new DropoffOnCounter.Views.frmDropoffGrab());
         }
     }
 }
