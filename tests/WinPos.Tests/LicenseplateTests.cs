@@ -24,29 +24,15 @@ namespace WinPos.Tests
     public class LicenseplateTests : IDisposable
     {
         private const string Url = "http://127.0.0.1:18080/serverless";
-        private readonly Process backend;
+        private readonly Backend.Server backend = new Backend.Server();
         private readonly List<string> messages = new List<string>();
         private readonly Timer answer = new Timer { Interval = 50 };
         private DialogResult reply = DialogResult.OK;
 
         public LicenseplateTests()
         {
-            // The stand-in runs in its own process: in this one, its query parsing (System.Web)
-            // would swap Mono's configuration system and empty AppSettings.
-            string folder = Path.Combine(Path.GetTempPath(), "lp-backend-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(folder, "data"));
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string file in new[] { "Backend.exe", "Backend.exe.config", "Newtonsoft.Json.dll" })
-                File.Copy(Path.Combine(bin, file), Path.Combine(folder, file));
-            foreach (string file in Directory.GetFiles(Path.Combine(bin, "data")))
-                File.Copy(file, Path.Combine(folder, "data", Path.GetFileName(file)));
-            backend = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Backend.exe") + "\" 18080") { UseShellExecute = false, RedirectStandardOutput = true });
-            string masterData = null;
-            for (int i = 0; i < 100 && masterData == null; i++)
-            {
-                try { masterData = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/MasterData/GetMasterData/TH0001"); }
-                catch (WebException) { System.Threading.Thread.Sleep(100); }
-            }
+            backend.Start();
+            string masterData = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(Url + "/MasterData/GetMasterData/TH0001");
 
             Master.oMasterData = JsonConvert.DeserializeObject<MasterData>(masterData);
             Master.oProfile = Master.oMasterData.Profile;
@@ -78,8 +64,7 @@ namespace WinPos.Tests
         public void Dispose()
         {
             answer.Dispose();
-            backend.Kill();
-            backend.WaitForExit();
+            backend.Stop();
         }
 
         private static string Post(string path, object body)
