@@ -58,6 +58,7 @@ namespace Backend
                         totalPackage = (int)parcel["totalPackage"],
                         waybillType = "GRAB",
                         exchangeRemark = "",
+                        estDelDate = EstDelDate(seed, (string)postal?["serviceCode"]),
                     },
                     tb_ShipmentDropOffPackage = new JArray(),
                 });
