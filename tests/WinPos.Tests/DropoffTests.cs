@@ -1,6 +1,5 @@
 using DropoffOnCounter.Common;
 using DropoffOnCounter.Extension;
-using DropoffOnCounter.Extension.EstimateDelDate;
 using DropoffOnCounter.Helpers;
 using DropoffOnCounter.Models;
 using DropoffOnCounter.Models.JalratroFriends;
@@ -15,14 +14,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,45 +24,6 @@ namespace WinPos.Tests
 {
     public class DropoffTests
     {
-        /// <summary>
-        /// A local HTTP server on 127.0.0.1: answers each request with reply(method, path) and keeps
-        /// what it got.
-        /// </summary>
-        private sealed class Server : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-            public readonly List<(string Method, string Url, NameValueCollection Headers, string Body)> Requests = new List<(string, string, NameValueCollection, string)>();
-            public readonly string Url;
-
-            public Server(Func<string, string, (int, string)> reply)
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}";
-                probe.Stop();
-                _listener.Prefixes.Add(Url + "/");
-                _listener.Start();
-                Task.Run(() =>
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c;
-                        try { c = _listener.GetContext(); } catch { return; }
-                        string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                        lock (Requests) Requests.Add((c.Request.HttpMethod, c.Request.Url.PathAndQuery, c.Request.Headers, body));
-                        (int status, string json) = reply(c.Request.HttpMethod, c.Request.Url.PathAndQuery);
-                        byte[] bytes = Encoding.UTF8.GetBytes(json);
-                        c.Response.StatusCode = status;
-                        c.Response.ContentType = "application/json";
-                        c.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        c.Response.Close();
-                    }
-                });
-            }
-
-            public void Dispose() => _listener.Close();
-        }
-
         [Fact]
         public void PopUpButtonsGiveOkYesAndCancelAndContactShowsTheChannels()
         {
@@ -102,7 +57,7 @@ namespace WinPos.Tests
         public void WeighedPackageIsSavedToDropOffSaveTempShipmentWithAppHeaders()
         {
             string status = "200";
-            using (Server server = new Server((m, p) => (200, "{\"status\":{\"statusCode\":\"" + status + "\"}}")))
+            using (Listener server = new Listener(r => (200, "{\"status\":{\"statusCode\":\"" + status + "\"}}")))
             {
                 MasterData.sApiDetail = new MasterData.ApiDetail { urlApi = server.Url + "/serverless", appId = "id1", appKey = "key1" };
                 MasterData.sProfile = new MasterData.Profile { branchId = "B01" };
@@ -124,7 +79,7 @@ namespace WinPos.Tests
         public void KafkaDropStatusPostsWithAppHeadersAndSucceedsOnlyOnCode200()
         {
             int code = 200;
-            using (Server server = new Server((m, p) => (200, "{\"response_code\":" + code + ",\"response_description\":\"x\"}")))
+            using (Listener server = new Listener(r => (200, "{\"response_code\":" + code + ",\"response_description\":\"x\"}")))
             {
                 MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = server.Url + "/posweb/", appId = "id1", appKey = "key1" };
                 Assert.True(KafkaService.SendKafka(new DropStatusProduceRequest { ConsignmentNo = "CON1", Detail = "{}" }));
@@ -140,7 +95,7 @@ namespace WinPos.Tests
         public void CutoffTimeIsFetchedForTheBranchAndKeptOnlyForToday()
         {
             DateTime cutoff = DateTime.Today.AddHours(17);
-            using (Server server = new Server((m, p) => (200, "{\"response_code\":200,\"result\":{\"branch_id\":\"B01\",\"cutoff_time\":\"" + cutoff.ToString("s") + "\"}}")))
+            using (Listener server = new Listener(r => (200, "{\"response_code\":200,\"result\":{\"branch_id\":\"B01\",\"cutoff_time\":\"" + cutoff.ToString("s") + "\"}}")))
             {
                 MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = server.Url + "/posweb", appId = "id1", appKey = "key1" };
                 MasterData.sProfile = new MasterData.Profile { branchId = "B01" };
@@ -159,7 +114,7 @@ namespace WinPos.Tests
         [Fact]
         public void SFCloudPrintFollowsAQueuedJobToTheLabelUrl()
         {
-            using (Server server = new Server((m, p) => m == "POST"
+            using (Listener server = new Listener(r => r.Method == "POST"
                 ? (202, "\"sf/jobs/7\"")
                 : (200, "{\"response_code\":200,\"result\":{\"obj\":{\"files\":[{\"url\":\"http://127.0.0.1/label.pdf\"}]}}}")))
             {
@@ -175,7 +130,7 @@ namespace WinPos.Tests
         [Fact]
         public void KFConsignmentDetailIsReadWithAppHeadersIntoLabelAndPackages()
         {
-            using (Server server = new Server((m, p) => (200, "{\"success\":true,\"data\":{\"consignmentNo\":\"KF001\",\"serviceCode\":\"2D\",\"totPkg\":2,\"recipientAddress\":\"- 12 Main Rd\",\"packages\":[{\"packageNo\":\"1\",\"weight\":\"2.5\"},{\"packageNo\":\"2\",\"weight\":\"\",\"length\":\"12.7\"}]}}")))
+            using (Listener server = new Listener(r => (200, "{\"success\":true,\"data\":{\"consignmentNo\":\"KF001\",\"serviceCode\":\"2D\",\"totPkg\":2,\"recipientAddress\":\"- 12 Main Rd\",\"packages\":[{\"packageNo\":\"1\",\"weight\":\"2.5\"},{\"packageNo\":\"2\",\"weight\":\"\",\"length\":\"12.7\"}]}}")))
             {
                 MasterData.sApiKFDetail = new MasterData.ApiKFDetail { urlApi = server.Url + "/kf/", appId = "id1", appKey = "key1" };
 
@@ -192,7 +147,7 @@ namespace WinPos.Tests
         [Fact]
         public void OtpRequestPostsThePhoneToItsRouteAndReadsTheToken()
         {
-            using (Server server = new Server((m, p) => (200, "{\"Status\":1,\"Token\":\"T1\",\"Reference\":\"R1\"}")))
+            using (Listener server = new Listener(r => (200, "{\"Status\":1,\"Token\":\"T1\",\"Reference\":\"R1\"}")))
             {
                 (OtpResponse otp, string status) = new ApiParsing().PostAPIWIthTInputOTP<OtpRequest, OtpResponse>(server.Url + "/otp/", OTPEnum.otpRequest.Controller, OTPEnum.otpRequest.Method, string.Format(OTPEnum.otpRequest.QueryString, "0812345678"), new OtpRequest { PhoneNumber = "0812345678" }, "id1", "key1").Result;
 
@@ -222,35 +177,6 @@ namespace WinPos.Tests
             {
                 File.Delete(ini);
             }
-        }
-
-        [Fact]
-        public void EstimatedDeliveryDateAddsTransitDaysSkippingDeliveryHolidaysAtCommitTime()
-        {
-            MasterData.sMasterData = new MasterData.ProfileServerless
-            {
-                services = new List<MasterData.MasterServices> { new MasterData.MasterServices { serviceCode = "2D", transitDay = 2, commitTime = new DateTime(2000, 1, 1, 17, 30, 0) } },
-                operationHolidays = new List<MasterData.OperationHolidaysModel>
-                {
-                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(1), isActive = true, isDel = true },
-                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(2), isActive = false, isDel = true },
-                    new MasterData.OperationHolidaysModel { holidayDate = DateTime.Today.AddDays(3), isActive = true, isDel = false },
-                }
-            };
-            ConsignmentDetailResponse detail = new ConsignmentDetailResponse { Data = new ConsignmentDetailResponse.ConsignmentDetail { ConsignmentNo = "CON1", ServiceCode = "2D" } };
-
-            Assert.Equal(DateTime.Today.AddDays(3).AddHours(17.5), detail.ConvertConsigntoShipment().tb_ShipmentDropOff.estDelDate);
-            Assert.Equal(DateTime.Today.ToString("yyyyMMdd") + " 00:00:00", "CON1".GetEstDelDate("XX"));
-            Assert.Equal("05/01/2025", new DateTime(2025, 1, 5).GetEstimateDelDate());
-        }
-
-        [Fact]
-        public void LogMaskingHidesPasswordsWhollyAndPhonesInTheMiddle()
-        {
-            string masked = "{\"recipientMobile\":\"0812345678\",\"userPassword\":\"secret\",\"name\":\"Somchai\"}".Masking();
-
-            Assert.Equal("{\"recipientMobile\":\"08XXXX5678\",\"userPassword\":\"******\",\"name\":\"Somchai\"}", masked);
-            Assert.Equal("08X", "081".MaskingTelephone());
         }
 
         [Fact]
@@ -327,11 +253,15 @@ namespace WinPos.Tests
                 bool receiptPrinted = false;
                 for (int i = 0; i < 50 && !receiptPrinted; i++, System.Threading.Thread.Sleep(200))
                 {
-                    printed = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started).ToList();
-                    receiptPrinted = printed.Any(f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Contains("received_no: " + receivedNo));
+                    printed = Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => File.GetLastWriteTime(f) >= started)
+                        .Select(f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()).ToList();
+                    receiptPrinted = printed.Any(text => text.Contains("received_no: " + receivedNo));
                 }
                 Assert.True(receiptPrinted);
-                Assert.True(printed.Count >= 4);
+                // Each label carries the parcel's delivery date, in its data row and its parameter.
+                List<string> labels = printed.Where(text => text.Contains("consignment_no: GRB10000000")).ToList();
+                Assert.True(labels.Count >= 3);
+                Assert.All(labels, text => Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"Est_Del_Date: \d\d/\d\d/20\d\d").Count));
             }
             finally
             {

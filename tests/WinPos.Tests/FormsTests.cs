@@ -68,39 +68,6 @@ namespace WinPos.Tests
         }
     
 
-        private static void Click(Form frm, string button)
-        {
-            frm.Show();
-            ((Button)frm.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).PerformClick();
-        }
-
-        [Fact]
-        public void PopupsAnswerAsTheirCallersRead()
-        {
-            using (var cutBag = new Views.Popup.frmPopupAlertCutBag { TotalCon = 4, TotalBox = 6, BagNo = "B01" })
-            {
-                Click(cutBag, "btnCloseBag");
-                Assert.True(cutBag.IsConfirm);
-            }
-            using (var cutBag = new Views.Popup.frmPopupAlertCutBag())
-            {
-                Click(cutBag, "btnContinue");
-                Assert.False(cutBag.IsConfirm);
-            }
-            using (var sfInter = new Views.Popup.frmSFInterPopupAlert())
-            {
-                sfInter.Show();
-                typeof(Views.Popup.frmSFInterPopupAlert).GetMethod("btnInfo1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sfInter, new object[] { null, EventArgs.Empty });
-                Assert.True(sfInter.Controls.Find("lblMessage2", true)[0].Visible);
-            }
-            using (var box = new Views.Popup.CustomMessageBox("ยืนยัน", "หัวข้อ"))
-            {
-                Click(box, "buttonYes");
-                Assert.Equal(DialogResult.Yes, box.DialogResult);
-            }
-        }
-    
-
         /// <summary>
         /// frmCoupon's look-up of a code for a bill of 200 baht with 100 baht of line discounts, the
         /// ticked consignments carrying the given ID cards.

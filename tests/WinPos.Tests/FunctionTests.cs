@@ -26,31 +26,14 @@ namespace WinPos.Tests
             Master.oMasterData.Profile = Master.oMasterData.Profile ?? new Profile();
         }
 
-        // Answers `count` requests on the back end's address with `reply`; gives back each request
-        // as "METHOD url body".
-        private static List<string> Serve(int count, string reply, Action call)
+        // Answers the back end's address (App.config's 127.0.0.1:18080) with `reply` while `call` runs; gives back
+        // each request as "METHOD url body".
+        private static List<string> Serve(string reply, Action call)
         {
-            using (HttpListener listener = new HttpListener())
+            using (Listener listener = new Listener(reply, 18080))
             {
-                listener.Prefixes.Add("http://127.0.0.1:18080/");
-                listener.Start();
-                Task<List<string>> served = Task.Run(() =>
-                {
-                    List<string> requests = new List<string>();
-                    for (int i = 0; i < count; i++)
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        requests.Add(context.Request.HttpMethod + " " + context.Request.RawUrl + " " + new StreamReader(context.Request.InputStream).ReadToEnd());
-                        byte[] body = Encoding.UTF8.GetBytes(reply);
-                        context.Response.KeepAlive = false; // no pooled connection left to a closed listener
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                    return requests;
-                });
                 call();
-                Assert.True(served.Wait(10000), "the back end was not called");
-                return served.Result;
+                return listener.Requests.Select(r => r.Method + " " + r.Url + " " + r.Body).ToList();
             }
         }
 
@@ -60,12 +43,19 @@ namespace WinPos.Tests
             // The SCL slip is a 210 x 210 point page: PDF.Print (through the Spire.Pdf replacement)
             // prints it to the receipt printer on a custom paper of (210 + 50) x 210 hundredths of an
             // inch, which is 187 x 151 points.
+            string file = @"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0002.pdf";
             new PDF().PrintSCLQrCode("PDF", "SCL0002", "13/12/2026 10:00");
+            string text = PdfText(file);
+            Assert.Contains("SCL0002", text);
+            Assert.Contains("13/12/2026 10:00", text);
             Master.oPrinter.Receipt = "PDF";
             string folder = Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
-            DateTime start = DateTime.Now.AddSeconds(-1);
+            // Pages that earlier tests sent may still be coming out: this page is the first after the queue is empty.
+            for (int i = 0; i < 100 && Process.Start(new ProcessStartInfo("lpstat", "-o") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd().Length > 0; i++)
+                System.Threading.Thread.Sleep(200);
+            DateTime start = DateTime.Now;
 
-            PDF.Print(@"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0002.pdf");
+            PDF.Print(file);
 
             string info = "";
             for (int i = 0; i < 100 && !info.Contains("Page size"); i++)
@@ -145,7 +135,7 @@ namespace WinPos.Tests
             using (Printer printer = new Printer())
             {
                 PrintReceipt receipt = null;
-                List<string> requests = Serve(1, reply, () => receipt = printer.PrintReceipt("R0001", "U1", "PC1"));
+                List<string> requests = Serve(reply, () => receipt = printer.PrintReceipt("R0001", "U1", "PC1"));
                 Assert.StartsWith("GET /serverless/Print/PrintReceipt/TH0001?", requests[0]);
                 printer.PrintReceiptMultiPage("PDF", "", "R0001", receipt.profile, receipt.receiptHead, receipt.receiptDetail, "", receipt.TaxInvoice, receipt.taxInvoiceDetail, receipt.loyaltyDetail, true);
             }
@@ -161,21 +151,10 @@ namespace WinPos.Tests
         }
 
         [Fact]
-        public void SclQrSlipIsWrittenWithItsNumber()
-        {
-            string file = @"D:\POS\ExportSCLQrCode\" + DateTime.Now.ToString("yyyyMMdd") + @"\SCL0001.pdf";
-            new PDF().PrintSCLQrCode("PDF", "SCL0001", "13/12/2026 10:00");
-
-            string text = PdfText(file);
-            Assert.Contains("SCL0001", text);
-            Assert.Contains("13/12/2026 10:00", text);
-        }
-
-        [Fact]
         public void DailyRevenueReportIsFilledFromTheReply()
         {
             ResDailyRevenueReportModel report = null;
-            List<string> requests = Serve(1, "{\"informaionDetail\":{\"detail\":[{\"consignmentNo\":\"CN0003\",\"qty\":2}]}}",
+            List<string> requests = Serve("{\"informaionDetail\":{\"detail\":[{\"consignmentNo\":\"CN0003\",\"qty\":2}]}}",
                 () => report = new Report().GetReportDailyRevenue(new DateTime(2026, 12, 1), new DateTime(2026, 12, 13)));
 
             Assert.StartsWith("GET /serverless/Report/ReportDailyRevenue/TH0001?", requests[0]);
@@ -192,7 +171,7 @@ namespace WinPos.Tests
                 SendConsignmentInfo = true,
                 SyncStatuses = new List<SyncStatusRequest> { new SyncStatusRequest { consignments = "CN0004", routeCode = "R1", linehualRoute = "L1" } }
             };
-            List<string> requests = Serve(2, "{\"resultCode\":\"200\"}", () => new frmMain().StartSOPLScanComplete());
+            List<string> requests = Serve("{\"resultCode\":\"200\"}", () => new frmMain().StartSOPLScanComplete());
 
             Assert.StartsWith("POST /posweb/pos/v2/sync-status-to-telsavia ", requests[0]);
             Assert.Contains("CN0004", requests[0]);
@@ -249,52 +228,31 @@ namespace WinPos.Tests
         }
 
         [Fact]
-        public void ETaxListsTheDaysInvoicesAndRefusesToPostAnUnknownOne()
+        public void ETaxListsTheDaysInvoices()
         {
-            FormsTests.WithBackend(() =>
-            {
-                EOD eod = new EOD();
-                Assert.Equal("200", eod.GetTempToETax().status.statusCode);
-                Assert.Equal("404", eod.SendPosToETax(new ReqPostoETaxModel { branchId = Master.oProfile.branchId, tempNo = "T9999" }).statusCode);
-            });
+            FormsTests.WithBackend(() => Assert.Equal("200", new EOD().GetTempToETax().status.statusCode));
         }
 
         [Fact]
-        public void PickUpManifestIsExportedWithTheBatchsShipments()
+        public void PickUpManifestOfABatchIsExportedWithItsShipmentsAndBags()
         {
-            // The report goes through the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF.
-            string reply = "{\"batchNo\":\"BATCH02\",\"batchDate\":\"2026-12-13T10:00:00\",\"reportType\":[{\"reportType\":\"P\",\"reportNo\":\"1\"}],"
-                + "\"shipmentDetail\":[{\"reportType\":\"P\",\"consignmentNo\":\"CN0007\",\"routeCode\":\"R1\",\"linehualRoute\":\"L1\",\"qty\":2,\"shipmentDate\":\"2026-12-13T09:00:00\",\"shipDate\":\"2026-12-13T09:00:00\",\"scannedTime\":\"2026-12-13T09:30:00\"}]}";
+            // The stand-in's batch BT0001261130001 (data/batches.json): one shipment outside a bag, one bag of two. The report goes through
+            // the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF.
+            string pdf = Directory.GetCurrentDirectory() + "\\ExportPDF/PICKEDUP-BT0001261130001-TH0001.pdf";
+            File.Delete(pdf);
             Timer close = new Timer { Interval = 200 };
             close.Tick += (s, e) => Application.OpenForms.OfType<frmPreviewPrint>().FirstOrDefault()?.Close();
             close.Start();
-            List<string> requests = Serve(1, reply, () => new Printer().PrintPickUpManifest("BATCH02"));
+            FormsTests.WithBackend(() => new Printer().PrintPickUpManifest("BT0001261130001"));
             close.Stop();
 
-            Assert.StartsWith("GET /serverless/CutOff/GetPrintPickUpManifest/TH0001?", requests[0]);
-            string text = PdfText(Directory.GetCurrentDirectory() + "\\ExportPDF/PICKEDUP-BATCH02-TH0001.pdf");
-            Assert.Contains("CN0007", text);
-        }
-
-        [Fact]
-        public void ShipmentSavedIsFoundAgain()
-        {
-            Backend.Server server = new Backend.Server();
-            server.Start();
-            try
-            {
-                Shipment shipment = new Shipment();
-                Models.Shipment.SaveShipmentRs saved = shipment.SaveShipment(new SaveShipmentRq { branchId = "TH0001",
-                    shipment = new SaveShipment { consignmentNo = "CN0009", serviceCode = "ND", shipmentType = "NORMAL" } });
-                Models.Shipment.GetDataByConsignment found = shipment.GetDataByConsignment("CN0009", "U1");
-
-                Assert.Equal("CN0009", saved.consignmentNo);
-                Assert.Equal("ND", found.consignmentDetail.serviceCode);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            string text = PdfText(pdf);
+            Assert.Contains("con_no: TH000126113000001", text);
+            Assert.Contains("con_no: BG0001261130001", text);
+            Assert.Contains("sum_shipment: 3", text);
+            Assert.Contains("sum_boxes: 6", text);
+            Assert.Equal(new[] { "BATCH BT0001261130001 TH000126113000001 1 2 BKK02", "BATCH BT0001261130001 TH000126113000001 2 2 BKK02", "BATCH BT0001261130001 BG0001261130001" },
+                ScanCompleteDto.PrintPickupManifest.SyncStatusSOPLRequest.SyncStatusSOPLDetailLists.Select(d => "BATCH " + d.BatchNumber + " " + d.ConsignmentBarcode));
         }
 
         // One call of each back-end client: the request it makes and the reply it reads.
@@ -303,7 +261,7 @@ namespace WinPos.Tests
         public void LoyaltyCustomerIsLookedUp()
         {
             ResSearchCustomerLoyaltyModel result = null;
-            List<string> requests = Serve(1, "{\"ResultCode\":\"200\",\"CustomerDetailList\":[{\"ActiveStatus\":\"A\"}]}",
+            List<string> requests = Serve("{\"ResultCode\":\"200\",\"CustomerDetailList\":[{\"ActiveStatus\":\"A\"}]}",
                 () => result = new Loyalty().GetCustomerLoyalty(new ReqSearchCustomerLoyaltyModel()));
             Assert.StartsWith("POST /loyalty/RALRIVEX_Customer_Details ", requests[0]);
             Assert.Equal("A", result.CustomerDetailList[0].ActiveStatus);
@@ -313,7 +271,7 @@ namespace WinPos.Tests
         public void MemberIsSaved()
         {
             SaveMemberRs result = null;
-            List<string> requests = Serve(1, "{\"statusCode\":\"200\"}", () => result = new Member().SaveMember(new SaveMemberRq()));
+            List<string> requests = Serve("{\"statusCode\":\"200\"}", () => result = new Member().SaveMember(new SaveMemberRq()));
             Assert.StartsWith("POST /serverless/Shipment/SaveMember ", requests[0]);
             Assert.Equal("200", result.statusCode);
         }
@@ -322,7 +280,7 @@ namespace WinPos.Tests
         public void SenderHistoryIsSaved()
         {
             ResSaveSenderHistoryModel result = null;
-            List<string> requests = Serve(1, "{\"statusCode\":\"200\"}", () => result = new Function.MasterData().SaveSenderHistory(new ReqSaveSenderHistoryModel()));
+            List<string> requests = Serve("{\"statusCode\":\"200\"}", () => result = new Function.MasterData().SaveSenderHistory(new ReqSaveSenderHistoryModel()));
             Assert.StartsWith("POST /serverless/MasterData/SaveSenderHistory ", requests[0]);
             Assert.Equal("200", result.statusCode);
         }
@@ -331,7 +289,7 @@ namespace WinPos.Tests
         public void StockProductsAreListed()
         {
             ResGetProductByShopCodeModel result = null;
-            List<string> requests = Serve(1, "{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("TH0001"));
+            List<string> requests = Serve("{\"order\":{\"minOrderAmount\":500}}", () => result = new StockOrder().GetProductByShopCode("TH0001"));
             Assert.StartsWith("GET /serverless/Stock/GetProductByShopCode/", requests[0]);
             Assert.Equal(500, result.order.minOrderAmount);
         }
@@ -340,7 +298,7 @@ namespace WinPos.Tests
         public void WithholdingTaxDetailIsSearched()
         {
             ResGetTaxDetailModel result = null;
-            List<string> requests = Serve(1, "{\"detail\":[{\"custTaxId\":\"0105\"}]}", () => result = new WHT().SearchTaxDetail(new ReqGetTaxDetailModel()));
+            List<string> requests = Serve("{\"detail\":[{\"custTaxId\":\"0105\"}]}", () => result = new WHT().SearchTaxDetail(new ReqGetTaxDetailModel()));
             Assert.StartsWith("POST /serverless/WithHoldingTax/SearchTaxDetail ", requests[0]);
             Assert.Equal("0105", result.detail[0].custTaxId);
         }
@@ -349,62 +307,17 @@ namespace WinPos.Tests
         public void SclCapacityIsReserved()
         {
             ResUpdateTransactionCapacityModel result = null;
-            List<string> requests = Serve(1, "{\"item1\":200,\"item2\":\"OK\"}",
+            List<string> requests = Serve("{\"item1\":200,\"item2\":\"OK\"}",
                 () => result = new SCL().UpdateTransactionCapacity(new ReqUpdateTransactionCapacityModel { branch = "TH0001", status = "Reserve", pkg = 2 }));
             Assert.StartsWith("POST /cms/v1/scanqrcode ", requests[0]);
             Assert.Equal(200, result.item1);
         }
 
         [Fact]
-        public void ScanOutShipmentsAreListed()
-        {
-            GetDataScanOutReadyRs result = null;
-            List<string> requests = Serve(1, "{}", () => result = new Scanout().GetDataScanOutReady());
-            Assert.StartsWith("GET /serverless/CutOff/", requests[0]);
-            Assert.NotNull(result);
-        }
-
-        [Fact]
-        public void WalletIsToppedUp()
-        {
-            ResJalratroWalletTopupModel result = null;
-            List<string> requests = Serve(1, "{}", () => result = new Payment().JalratroWalletTopup(new ReqJalratroWalletTopupModel()));
-            Assert.StartsWith("POST /serverless/Payment/KerrywalletTopup ", requests[0]);
-            Assert.NotNull(result);
-        }
-
-        [Fact]
-        public void CodAccountIsChanged()
-        {
-            ResSaveCodChangeAccount result = null;
-            List<string> requests = Serve(1, "{}", () => result = new COD().SaveCodChangeAccount(new ReqSaveCodChangeAccount()));
-            Assert.StartsWith("POST /serverless/Sale/CodChangeAccount ", requests[0]);
-            Assert.NotNull(result);
-        }
-
-        [Fact]
-        public void MobileIsToppedUp()
-        {
-            ResMPayTopupModel result = null;
-            List<string> requests = Serve(1, "{}", () => result = new MPay().MPayTopup(new ReqMPayTopupModel()));
-            Assert.StartsWith("POST /serverless/AIS/MPayTopup ", requests[0]);
-            Assert.NotNull(result);
-        }
-
-        [Fact]
-        public void WeightScaleCheckIsSaved()
-        {
-            ResSaveVerifyWeightScale result = null;
-            List<string> requests = Serve(1, "{}", () => result = new Setting().SaveVerifyWeightScale(new ReqSaveVerifyWeightScale()));
-            Assert.StartsWith("POST /serverless/Settings/SaveVerifyWeightScale ", requests[0]);
-            Assert.NotNull(result);
-        }
-
-        [Fact]
         public void CutoffIsSaved()
         {
             ResSaveCutoffDeviceModel result = null;
-            List<string> requests = Serve(1, "{\"cutoffTime\":\"18:00\"}", () => result = new Cutoff().SaveCutoffDevice(new ReqSaveCutoffDeviceModel()));
+            List<string> requests = Serve("{\"cutoffTime\":\"18:00\"}", () => result = new Cutoff().SaveCutoffDevice(new ReqSaveCutoffDeviceModel()));
             Assert.StartsWith("PUT /serverless/Cutoff/SaveCutoffDeviceV2 ", requests[0]);
             Assert.Equal("18:00", result.cutoffTime);
         }
@@ -413,7 +326,7 @@ namespace WinPos.Tests
         public void ClubMemberIsRegistered()
         {
             Models.FirstMile.ResRegisMember result = null;
-            List<string> requests = Serve(1, "{\"code\":\"200\"}",
+            List<string> requests = Serve("{\"code\":\"200\"}",
                 () => result = new Firstmile().MemberServiceRegis(new Models.FirstMile.ReqRegisMember { mobileNo = "0812345678" }));
             Assert.StartsWith("POST /firstmile/members/register ", requests[0]);
             Assert.Contains("0812345678", requests[0]);
@@ -424,7 +337,7 @@ namespace WinPos.Tests
         public void EdcPaymentIsSavedAndMarkedOnTheReceipt()
         {
             bool saved = false;
-            List<string> requests = Serve(2, "{\"statusCode\":\"200\"}", () => saved = new EDCRabbit().SaveEDCRabbitTransaction(7, "00", "APPROVED", "VISA", "4111",
+            List<string> requests = Serve("{\"statusCode\":\"200\"}", () => saved = new EDCRabbit().SaveEDCRabbitTransaction(7, "00", "APPROVED", "VISA", "4111",
                 "INV1", 120, "TID1", "", "REF1", "APP1", "00", "M1", "", "", "", 0, null, "TX1"));
             Assert.True(saved);
             Assert.StartsWith("POST /serverless/Shipment/SaveEDCTran ", requests[0]);

@@ -10,6 +10,8 @@ namespace WinPos.Views
         public frmMain()
         {
             InitializeComponent();
+            // The program's fonts for PDFsharp, set at start-up before any report export uses PDFsharp (it refuses a change after).
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver ??= new Function.PdfFontResolver();
         }
 
         private void frmMain_Load(object sender, EventArgs e)

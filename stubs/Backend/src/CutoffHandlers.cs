@@ -15,6 +15,16 @@ namespace Backend
             var seed = store.Seed;
             const string S = Routes.Serverless;
 
+            // The batches the trucks took before (data/batches.json), with their bags and shipments, as scan-out keeps them.
+            foreach (var batch in ((JArray)seed["batches"]).OfType<JObject>())
+            {
+                foreach (var bag in ((JArray)batch["bags"]).OfType<JObject>()) { bag["batchNo"] = batch["batchNo"]; store.Save("bag", (string)bag["bagNo"], bag); }
+                foreach (var s in ((JArray)batch["shipments"]).OfType<JObject>()) { s["batchNo"] = batch["batchNo"]; store.Save("shipment", Con(s), s); }
+                batch.Remove("bags");
+                batch.Remove("shipments");
+                store.Save("batch", (string)batch["batchNo"], batch);
+            }
+
             // Shipments with a receipt, not cancelled, not yet in a batch or bag: what scan-out may take.
             Func<JObject[]> ready = () => store.All("shipment")
                 .Where(s => s["receiptNo"] != null && s["canceled"] == null && s["batchNo"] == null && s["bagNo"] == null).ToArray();
@@ -71,6 +81,41 @@ namespace Backend
                         batch_bag_no = bagNo, consignment_no = Con(s), mps_code = (int)Num(p, "packageNo"),
                         pkg_length = Num(p, "length"), pkg_breadth = Num(p, "breadth"), pkg_height = Num(p, "height"), pkg_wt = Num(p, "weight"), pkg_qty = 1,
                     })),
+                });
+            });
+
+            // Printer.PrintPickUpManifest (PresortService.GetPrintPickUpManifest): GetDataReportManifest{batch header, reportType[], shipmentDetail[],
+            // bagDetail[], bagConsignmentDetails[]} of a batch: its shipments outside bags, its bags with their totals, and the shipments in those bags.
+            r.Add("GET " + S + "/CutOff/GetPrintPickUpManifest/{branchId}", c =>
+            {
+                var batch = store.Find("batch", c.Get("batchNo"));
+                if (batch == null) return Json.Status(null, "404", "ไม่พบข้อมูล batch " + c.Get("batchNo"));
+                var batchNo = (string)batch["batchNo"];
+                var list = store.All("shipment").Where(s => (string)s["batchNo"] == batchNo).ToList();
+                var inBags = list.Where(s => s["bagNo"] != null).ToList();
+                return Json.Status(new
+                {
+                    batchNo, batchDate = (DateTime?)batch["batchDate"], truckId = (string)batch["truckId"], routeCode = (string)batch["routeCode"], driverId = (string)batch["driverId"],
+                    driverName = (string)batch["driverName"], batchType = (string)batch["batchType"], bookingNo = (string)batch["bookingNo"],
+                    reportType = new[] { new { reportType = "SHIPMENT", reportNo = 1 }, new { reportType = "BAG", reportNo = 2 } },
+                    shipmentDetail = list.Where(s => s["bagNo"] == null).Select((s, i) => new
+                    {
+                        reportType = "SHIPMENT", consignmentNo = Con(s), createdDate = Date(s).ToString("dd/MM/yyyy HH:mm"), shipmentDate = Date(s),
+                        recipientName = (string)s["create"]?["recipient"]?["recipientName"], recipientPostalCode = (string)s["create"]?["recipient"]?["recipientPostalCode"],
+                        senderName = (string)s["create"]?["sender"]?["senderName"], parcelWeight = Num(s["shipment"], "weight"), serviceCode = (string)s["shipment"]?["serviceCode"],
+                        qty = (int)Num(s["shipment"], "qty"), shipmentType = (string)s["shipment"]?["shipmentType"], shipmentSequence = i + 1, scannedTime = (DateTime?)s["scanOutDatetime"],
+                        parcelSize = (string)s["shipment"]?["sizeId"], routeCode = (string)s["shipment"]?["routeCode"], linehualRoute = (string)s["shipment"]?["linehualRoute"],
+                    }),
+                    bagDetail = store.All("bag").Where(b => (string)b["batchNo"] == batchNo).Select(b =>
+                    {
+                        var cons = inBags.Where(s => (string)s["bagNo"] == (string)b["bagNo"]).ToList();
+                        return new
+                        {
+                            reportType = "BAG", bagNo = (string)b["bagNo"], bagDate = ((DateTime?)b["bagDate"])?.ToString("dd/MM/yyyy"), totalShipment = cons.Count,
+                            totalWeight = cons.Sum(s => Num(s["shipment"], "weight")), totalBox = cons.Sum(s => (int)Num(s["shipment"], "qty")), scannedTime = (DateTime?)b["scanOutDatetime"],
+                        };
+                    }),
+                    bagConsignmentDetails = inBags.Select(s => new { consignmentNo = Con(s), routeCode = (string)s["shipment"]?["routeCode"], linehualRoute = (string)s["shipment"]?["linehualRoute"] }),
                 });
             });
 
