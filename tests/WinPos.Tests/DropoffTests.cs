@@ -130,7 +130,7 @@ namespace WinPos.Tests
         [Fact]
         public void KFConsignmentDetailIsReadWithAppHeadersIntoLabelAndPackages()
         {
-            using (Listener server = new Listener(r => (200, "{\"success\":true,\"data\":{\"consignmentNo\":\"KF001\",\"serviceCode\":\"2D\",\"totPkg\":2,\"recipientAddress\":\"- 12 Main Rd\",\"packages\":[{\"packageNo\":\"1\",\"weight\":\"2.5\"},{\"packageNo\":\"2\",\"weight\":\"\",\"length\":\"12.7\"}]}}")))
+            using (Listener server = new Listener("{\"success\":true,\"data\":{\"consignmentNo\":\"KF001\",\"serviceCode\":\"2D\",\"totPkg\":2,\"recipientAddress\":\"- 12 Main Rd\",\"packages\":[{\"packageNo\":\"1\",\"weight\":\"2.5\"},{\"packageNo\":\"2\",\"weight\":\"\",\"length\":\"12.7\"}]}}"))
             {
                 MasterData.sApiKFDetail = new MasterData.ApiKFDetail { urlApi = server.Url + "/kf/", appId = "id1", appKey = "key1" };
 
@@ -147,7 +147,7 @@ namespace WinPos.Tests
         [Fact]
         public void OtpRequestPostsThePhoneToItsRouteAndReadsTheToken()
         {
-            using (Listener server = new Listener(r => (200, "{\"Status\":1,\"Token\":\"T1\",\"Reference\":\"R1\"}")))
+            using (Listener server = new Listener("{\"Status\":1,\"Token\":\"T1\",\"Reference\":\"R1\"}"))
             {
                 (OtpResponse otp, string status) = new ApiParsing().PostAPIWIthTInputOTP<OtpRequest, OtpResponse>(server.Url + "/otp/", OTPEnum.otpRequest.Controller, OTPEnum.otpRequest.Method, string.Format(OTPEnum.otpRequest.QueryString, "0812345678"), new OtpRequest { PhoneNumber = "0812345678" }, "id1", "key1").Result;
 
