@@ -31,7 +31,7 @@ namespace WinPos.Tests
                 string consignmentNo = (string)JObject.Parse(client.UploadString(Url + "/Shipment/CreateShipment", JsonConvert.SerializeObject(new
                 {
                     sender = new { mobileNo = "0812223333", senderName = "ผู้ส่ง" },
-                    recipient = new { recipientName = "ผู้รับ ทดสอบ", recipientPostalCodeId = "10500-01", recipientPostalCode = "10500" },
+                    recipient = new { recipientName = "ผู้รับ ทดสอบ", recipientPostalCodeId = "1050001", recipientPostalCode = "10500" },
                     serviceCode = "ND",
                     shipmentType = "SHOP",
                 })))["consignmentNo"];

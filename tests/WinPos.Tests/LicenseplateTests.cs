@@ -87,7 +87,7 @@ namespace WinPos.Tests
             string consignmentNo = (string)JObject.Parse(Post("/Shipment/CreateShipment", new
             {
                 sender = new { mobileNo = senderMobile, senderName = "ผู้ส่ง" },
-                recipient = new { recipientName = "ผู้รับ ทดสอบ", recipientPostalCodeId = "10500-01", recipientPostalCode = "10500" },
+                recipient = new { recipientName = "ผู้รับ ทดสอบ", recipientPostalCodeId = "1050001", recipientPostalCode = "10500" },
                 serviceCode = "ND",
                 shipmentType = "SHOP",
             }))["consignmentNo"];
@@ -127,7 +127,7 @@ namespace WinPos.Tests
             using (frmLicensePlate frm = Open(consignmentNo))
             {
                 Assert.Equal("ผู้รับ ทดสอบ", Find<TextBox>(frm, "txtReceiverName").Text);
-                Assert.Equal("10500-01", Find<TextBox>(frm, "txtPostalCode").Tag);
+                Assert.Equal("1050001", Find<TextBox>(frm, "txtPostalCode").Tag);
                 Assert.True(Find<Label>(frm, "lblSizeS").Enabled);
 
                 AddParcel(frm, "M", "4.2");

@@ -37,6 +37,7 @@ namespace WinPos.Services
 
         private static void Print(List<string> pages)
         {
+            if (pages.Count == 0) return;
             int page = 0;
             using (PrintDocument document = new PrintDocument())
             using (Font font = new Font("Tahoma", 12))

@@ -681,7 +681,7 @@ namespace WinPos.Views
                             s.SenderMobile,
                             s.RecipientName,
                             s.CODAmount
-                        });
+                        }).ToList();
                     }
                     EnableBtnComplete();
                     D2HService.D2HSetAllMemberCommon(D2HDto.CurrentD2HDetail);

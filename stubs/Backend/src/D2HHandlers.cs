@@ -73,7 +73,7 @@ namespace Backend
                     foreach (var row in list.Where(d => removed.Contains((string)(d["ConsignmentNo"] ?? d["consignment_no"]))).ToList()) row.Remove();
                 return CutoffHandlers.PosWeb(new { deleted = slip != null, d2h_remove_item_list = c.Json["d2h_remove_item_list"], d2h_no = c.Get("d2h_no"), user_id = c.Get("user_id") });
             });
-            r.Add("GET " + P + "/Detail", c => CutoffHandlers.PosWeb(details(c.Get("d2h_no"))));
+            r.Add("GET " + P + "/Detail", c => CutoffHandlers.PosWeb(details(c.Get("d2h_no")).Select(d => new JObject((JObject)d) { ["CreatedShipment"] = store.Find("d2hShipment", (string)d["ConsignmentNo"] + "/" + d["PackageNo"]) != null })));
 
             // D2HManageService / D2HDetailService.GetD2HManageSearchItem: the branch's slips, one row a parcel, and a slip's parcels.
             r.Add("GET " + P + "/Manage", c => CutoffHandlers.PosWeb(store.All("d2hHead")
@@ -120,18 +120,20 @@ namespace Backend
                 {
                     d2h_no = d["D2HNo"], consignment_no = d["ConsignmentNo"],
                     tb_shipment = new { consignment_no = d["ConsignmentNo"], sender_name = d["SenderName"], sender_mobile1 = d["SenderMobile"], recipient_name = d["RecipientName"], recipient_mobile1 = d["RecipientMobile"], recipient_address = d["RecipientAddress"], recipient_postal_code_id = d["RecipientPostalCodeID"], parcel_size = d["DimWtPackageID"] },
-                    tb_package_detail = new[] { new { package_seq_no = d["PackageNo"] } }
+                    tb_package_detail = new[] { new { package_no = d["PackageNo"] } }
                 })));
             r.Add("POST " + P + "/Shipment/Create", c =>
             {
                 var model = c.Json["d2h_shipment"];
-                var package = (int?)model["tb_package_detail"]?.FirstOrDefault()?["package_seq_no"];
+                var package = (int?)model["tb_package_detail"]?.FirstOrDefault()?["package_no"];
                 var detail = details((string)model["d2h_no"]).FirstOrDefault(d => (string)d["ConsignmentNo"] == (string)model["consignment_no"] && (package == null || (int)d["PackageNo"] == package));
                 if (detail == null) return CutoffHandlers.PosWeb(null, 404, "Not found");
                 store.Save("d2hShipment", (string)detail["ConsignmentNo"] + "/" + detail["PackageNo"], (JObject)model);
-                // the shipment a receipt is then saved for
-                if (store.Find("shipment", (string)detail["ConsignmentNo"]) == null)
-                    store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["shipment"] = model["tb_shipment"] });
+                // the shipment a receipt is then saved for, with the slip's packages of the consignment (its stickers)
+                var record = store.Find("shipment", (string)detail["ConsignmentNo"])
+                    ?? store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["shipment"] = model["tb_shipment"] });
+                record["packageDetail"] = new JArray(details((string)detail["D2HNo"]).Where(d => (string)d["ConsignmentNo"] == (string)detail["ConsignmentNo"])
+                    .Select(d => new JObject { ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["Breadth"] = (int?)d["Width"] ?? 0, ["Length"] = (int?)d["Length"] ?? 0, ["Height"] = (int?)d["Height"] ?? 0 }));
                 return CutoffHandlers.PosWeb(shipment(detail));
             });
             // D2HShipmentService.GetTransitInfoAPI: the recipient postal code's route and zone, as the drop-off paths give them.
@@ -158,7 +160,7 @@ namespace Backend
             {
                 cms_api = o,
                 d2h_scan_item = new { d2h_no = c.Get("d2h_no"), scan_qr_value = c.Get("scan_qr_value"), scan_qr_datetime = DateTime.Now, consignment_no = no, package_seq_no = qr.Length > 1 ? int.Parse(qr[1]) : 1, cod_account = o["cod_account_id"], cod_amount = cod, cms_order_number = o["order_number"] },
-                d2h_mde = new { consignment_no = no, sender_name = o["sender_name"], sender_mobile_no = o["sender_mobile"], recipient_name = o["recipient_name"], recipient_mobile_no = o["recipient_mobile"], recipient_address = o["recipient_address"], recipient_postalcode_id = postal == null ? (int?)null : int.Parse(((string)postal["postalCodeId"]).Replace("-", "")) },
+                d2h_mde = new { consignment_no = no, sender_name = o["sender_name"], sender_mobile_no = o["sender_mobile"], recipient_name = o["recipient_name"], recipient_mobile_no = o["recipient_mobile"], recipient_address = o["recipient_address"], recipient_postalcode_id = postal == null ? (int?)null : (int)postal["postalCodeId"] },
                 d2h_cod = cod > 0 ? new { consignment_no = no, cod_account = o["cod_account_id"], cod_amount = cod } : null
             };
         }

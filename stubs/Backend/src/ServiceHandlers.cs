@@ -152,10 +152,10 @@ namespace Backend
             });
 
             // D2HPaymentService.GetD2HPaymentAPI: {branch_id,user_id,create_date,sender_name,sender_mobile} -> BaseResponse<D2HPaymentResponse>{result{payment_search[D2HPaymentModel]}}:
-            // the package rows of the D2H slips kept as kind "d2h" (d2h_no, create_date, sender_*, packages[...]), which D2H/Scan (D2HHandlers) saves.
+            // the package rows of the D2H slips kept as kind "d2h" (d2h_no, create_date, sender_*, packages[...]), which D2H/Scan (D2HHandlers) saves; slips already Paid are left out.
             r.Add("GET " + P + "/D2H/Payment", c => CutoffHandlers.PosWeb(new
             {
-                payment_search = store.All("d2h").Where(d => (string)d["branch_id"] == c.Get("branch_id")
+                payment_search = store.All("d2h").Where(d => (string)d["branch_id"] == c.Get("branch_id") && (string)store.Find("d2hHead", (string)d["d2h_no"])?["status"] != "Paid"
                         && (string.IsNullOrEmpty(c.Get("create_date")) || ReportHandlers.InRange((DateTime)d["create_date"], c.Get("create_date"), c.Get("create_date")))
                         && (string.IsNullOrEmpty(c.Get("sender_mobile")) || (string)d["sender_mobile_no"] == c.Get("sender_mobile"))
                         && (string.IsNullOrEmpty(c.Get("sender_name")) || ((string)d["sender_name"] ?? "").Contains(c.Get("sender_name"))))

@@ -77,7 +77,7 @@ namespace WinPos.Extensions.D2H
                 return false;
             }
 
-            if (D2HDto.CurrentD2HHead.D2HNo != d2hNo)
+            if (D2HDto.CurrentD2HHead?.D2HNo != d2hNo)
             {
                 D2HDto.CurrentD2HHead = d2hHead;
             }

@@ -62,13 +62,14 @@ namespace WinPos.Services.Payment
 
         /// <summary>
         /// Saves the receipt (Shipment.SaveReceiptV2) and tells the cashier when it fails, as frmMDE does:
-        /// 202 means the branch's quota is full, anything but 200 a failure.
+        /// 202 means the branch's quota is full, anything but 200 a failure; then prints it as frmMDE does.
         /// </summary>
         public static bool SavePayment(SaveReceiptV2Rq request)
         {
+            SaveReceiptRs savereceipt;
             using (Function.Shipment service = new Function.Shipment())
             {
-                var savereceipt = service.SaveReceiptV2(request);
+                savereceipt = service.SaveReceiptV2(request);
                 if ("202".Equals(savereceipt?.status?.statusCode))
                 {
                     MessageBox.Show("ขณะนี้จำนวนโควต้าการรับ-ส่งพัสดุของสาขาคุณได้จำนวนเต็มแล้ว", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -79,8 +80,16 @@ namespace WinPos.Services.Payment
                     MessageBox.Show("บันทึกข้อมูลไม่สำเร็จ  \r\n รายละเอียด  : " + savereceipt?.status?.statusDesc, "บันทึกข้อมูลไม่สำเร็จ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return false;
                 }
-                return true;
             }
+            using (Function.Printer oPrinter = new Function.Printer())
+            {
+                var receiptprint = oPrinter.PrintReceipt(savereceipt.receiptNo, Master.oUser.UserID, Master.oUser.HostName);
+                if (receiptprint != null)
+                {
+                    oPrinter.PrintReceiptMultiPage(Master.oPrinter.Receipt, Master.oPrinter.receipt_logo, savereceipt.receiptNo, receiptprint.profile, receiptprint.receiptHead, receiptprint.receiptDetail, string.Empty, receiptprint.TaxInvoice, receiptprint.taxInvoiceDetail, receiptprint.loyaltyDetail, true);
+                }
+            }
+            return true;
         }
     }
 }
