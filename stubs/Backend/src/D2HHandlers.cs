@@ -132,8 +132,10 @@ namespace Backend
                 // the shipment a receipt is then saved for, with the slip's packages of the consignment (its stickers)
                 var record = store.Find("shipment", (string)detail["ConsignmentNo"])
                     ?? store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["shipment"] = model["tb_shipment"] });
-                record["packageDetail"] = new JArray(details((string)detail["D2HNo"]).Where(d => (string)d["ConsignmentNo"] == (string)detail["ConsignmentNo"])
-                    .Select(d => new JObject { ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["Breadth"] = (int?)d["Width"] ?? 0, ["Length"] = (int?)d["Length"] ?? 0, ["Height"] = (int?)d["Height"] ?? 0 }));
+                var packages = details((string)detail["D2HNo"]).Where(d => (string)d["ConsignmentNo"] == (string)detail["ConsignmentNo"]).ToList();
+                record["packageDetail"] = new JArray(packages.Select(d => new JObject { ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["Breadth"] = (int?)d["Width"] ?? 0, ["Length"] = (int?)d["Length"] ?? 0, ["Height"] = (int?)d["Height"] ?? 0 }));
+                // the receipt's transport line: the consignment's parcels and their charges
+                (record["shipment"]["consignmentNo"], record["shipment"]["qty"], record["shipment"]["surcharge"]) = (detail["ConsignmentNo"], packages.Count, packages.Sum(d => (decimal)d["TRANS"] + (decimal)d["RAS"] + (decimal)d["FUEL"]));
                 return CutoffHandlers.PosWeb(shipment(detail));
             });
             // D2HShipmentService.GetTransitInfoAPI: the recipient postal code's route and zone, as the drop-off paths give them.

@@ -303,7 +303,7 @@ namespace Backend
 
         /// <summary>The consignments of a receipt.</summary>
         public static IEnumerable<string> Cons(JObject receipt) => receipt["consignmentDetails"] is JArray list
-            ? list.Select(x => (string)x["consignmentNo"])
+            ? list.Select(x => (string)x["consignmentNo"]).Distinct()
             : ((string)receipt["consignmentNo"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim());
 
         /// <summary>The amount received of a payment type (receivedType CASH, CREDIT, QR ...).</summary>
