@@ -2967,7 +2967,7 @@ namespace WinPos.Views
             }
         }
 
-        void RetrievePackageMaster()
+        internal void RetrievePackageMaster()
         {
             try
             {
@@ -2976,6 +2976,8 @@ namespace WinPos.Views
 
                 if (lstMasterPackage != null && lstMasterPackage.Any())
                 {
+                    // The standard boxes (the PVS screen's list), one a displayed size; their dimensions are not in the master data.
+                    Common.ShopCommon.MasterPackageItem = lstMasterPackage.Select(x => new MasterPackage { PackageId = x.packageType, PackageDesc = x.sizeDesc, RateId = x.sizeId }).ToList();
                     foreach (var item in lstMasterPackage.OrderBy(x => x.sequence).ToList())
                     {
                         var sizeId = item.sizeId;
@@ -2984,6 +2986,8 @@ namespace WinPos.Views
                         var sizeDimMax = item.dimMax.ToString();
 
                         var lblSizeX = (Label)this.Controls.Find("lblSize" + sizeId, true).FirstOrDefault();
+                        // The PVS screen takes W x L x H and has no size labels.
+                        if (lblSizeX == null) continue;
                         var lblCountX = (Label)this.Controls.Find("lblKg" + sizeId, true).FirstOrDefault();
                         var lblSizeCount = (Label)this.Controls.Find("lblCount" + sizeId, true).FirstOrDefault();
 

@@ -22,6 +22,7 @@ namespace WinPos.Views
         {
             // This screen takes W x L x H instead of the size labels: their panel stays off screen.
             pnlPackage = new Panel();
+            RetrievePackageMaster();
             BindChoices(cbbPackage, PackageService.GetStandardBoxSize());
             BindDimensionHistories(null);
             SetWatermark();

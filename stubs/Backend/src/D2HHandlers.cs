@@ -138,6 +138,10 @@ namespace Backend
                 (record["shipment"]["consignmentNo"], record["shipment"]["qty"], record["shipment"]["surcharge"]) = (detail["ConsignmentNo"], packages.Count, packages.Sum(d => (decimal)d["TRANS"] + (decimal)d["RAS"] + (decimal)d["FUEL"]));
                 return CutoffHandlers.PosWeb(shipment(detail));
             });
+            // PackageService.GetDimensionHistories (the PVS screen's used sizes): {branch_id,telephone} -> the sender's sizes kept with the slips, each once.
+            r.Add("POST " + Routes.PosWeb + "/dimension-history", c => CutoffHandlers.PosWeb(store.All("d2h").Where(s => (string)s["branch_id"] == c.Get("branch_id"))
+                .SelectMany(s => (JArray)s["details"]).Where(d => (string)d["SenderMobile"] == c.Get("telephone") && (int?)d["Width"] > 0)
+                .Select(d => new { length = (int?)d["Length"], width = (int?)d["Width"], height = (int?)d["Height"] }).Distinct()));
             // D2HShipmentService.GetTransitInfoAPI: the recipient postal code's route and zone, as the drop-off paths give them.
             r.Add("POST " + P + "/TransitInfo", c =>
             {

@@ -387,7 +387,7 @@ namespace WinPos.Services.D2H
                     item.SenderMobile,
                     item.RecipientName,
                     item.RecipientAddress,
-                    item.RecipientPostalcodeId.ToString(),
+                    item.RecipientPostalcodeId.GetPostalCodeInfo()?.postalCode,
                     item.RecipientMobile,
                     item.ServiceCode,
                     Master.oProfile.branchId

@@ -121,6 +121,7 @@ namespace WinPos.Services.D2H
                     PackageID = package.packageType,
                     DimPackageID = package.packageType,
                     Weight = (double)weight,
+                    ChargeableWeight = (double)weight,
                     PriceSchemeId = "RATE"
                 },
                 D2HTransitInfo = new D2HTransitInfo
