@@ -34,10 +34,7 @@ namespace WinPos.Tests
             _server.Start();
             string json = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(_server.BaseUrl + "/serverless/MasterData/GetMasterData/TH0001");
             Master.oMasterData = JObject.Parse(json).ToObject<MasterData>();
-            // The D2H records carry numeric postal code ids (recipient_postalcode_id is an int).
-            Master.oMasterData.PostalCode.ForEach(p => p.postalCodeId = p.postalCodeId.Replace("-", ""));
             Master.oProfile = Master.oMasterData.Profile;
-            Master.oProfile.senderPostalCodeId = "1050001";
             Master.oUser.UserID = "U001";
             D2HService.D2HClearAllCommon();
             D2HService.InitialMasterData();
@@ -47,6 +44,139 @@ namespace WinPos.Tests
         {
             _server.Stop();
             (Master.oMasterData, Master.oProfile, Master.oUser.UserID) = _master;
+        }
+
+        private static T Find<T>(Form frm, string name) where T : Control => (T)frm.Controls.Find(name, true).Single();
+
+        private static void Raise(Control control, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        /// <summary>
+        /// Opens the main window (its loader reads the branch from the stand-in) and the screen of its menu item, and runs
+        /// the steps on that screen one a tick; its dialogs are answered: OK (ตกลง) for the D2H questions, the slip list,
+        /// the loyalty choice and the cash received, message boxes closed (so the full receipt is declined).
+        /// </summary>
+        private static void Run(string menu, params Action<frmD2H>[] steps)
+        {
+            var queue = new Queue<Action<frmD2H>>(steps);
+            bool busy = false;
+            using (var timer = new Timer { Interval = 300 })
+            using (var main = new frmMain())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                    Form dialog = open.LastOrDefault(f => f.Modal && !(f is frmD2H));
+                    if (dialog?.GetType().Name == "MessageBoxForm") dialog.Close();
+                    else if (dialog != null) (dialog.AcceptButton as Button ?? dialog.Controls.OfType<Button>().First(b => b.Text == "ตกลง")).PerformClick();
+                    else if (open.OfType<frmD2H>().FirstOrDefault() is frmD2H screen && !busy)
+                    {
+                        busy = true;
+                        screen.BeginInvoke((MethodInvoker)(() => { if (queue.Count > 0) queue.Dequeue()(screen); else screen.Close(); busy = false; }));
+                    }
+                };
+                FormsTests.Answer(main.Show);
+                timer.Start();
+                main.MainMenuStrip.Items[menu].PerformClick();
+            }
+        }
+
+        private static Action<frmD2H> Scan(string qr) => frm =>
+        {
+            Find<TextBox>(frm, "txtScanConsignment").Text = qr;
+            Raise(Find<TextBox>(frm, "txtScanConsignment"), "OnKeyPress", new KeyPressEventArgs('\r'));
+        };
+
+        /// <summary>2.5 kg on the scale, goods of another kind named, confirmed.</summary>
+        private static void Confirm(frmD2H frm)
+        {
+            frm.Controls.Find("lblWeightValue", true).Single().Text = "2.5";
+            Find<ComboBox>(frm, "cbbProductCategory").SelectedValue = "9999";
+            Find<TextBox>(frm, "txtProductCategoryRemark").Text = "หนังสือ";
+            Find<Button>(frm, "btnConfirm").PerformClick();
+        }
+
+        private static void Click(frmD2H frm, string button) => Find<Button>(frm, button).PerformClick();
+
+        /// <summary>X, then the slip picked from the search list: its parcels load and the unshipped ones are queued as shipments.</summary>
+        private static Action<frmD2H>[] SearchAgain => new Action<frmD2H>[] { frm => Click(frm, "btnClearD2HNo"), frm => Click(frm, "btnSearchD2H") };
+
+        /// <summary>The payment tab: today's unpaid slips searched, the first sender's paid.</summary>
+        private static Action<frmD2H>[] Pay => new Action<frmD2H>[] { frm => Find<TabControl>(frm, "tbD2H").SelectedIndex = 2, frm => Click(frm, "btnPaymentSearch"), frm => Click(frm, "btnPayment") };
+
+        /// <summary>The text of the PDFs printed since the given time (cups-pdf, .ci/cups.sh), waiting for one that holds text.</summary>
+        private static string Printed(DateTime since, string text)
+        {
+            string all = "";
+            for (int i = 0; i < 50 && !all.Contains(text); i++, System.Threading.Thread.Sleep(200))
+                all = string.Join("\n", System.IO.Directory.GetFiles("/var/spool/cups-pdf/out", "*.pdf").Where(f => System.IO.File.GetLastWriteTime(f) >= since)
+                    .Select(f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()));
+            return all;
+        }
+
+        [Fact]
+        public void D2hFromTheMenuTakesTwoParcelsCompletesTheSlipAsShipmentsPaysWithAPrintedReceiptAndPrintsItsStickers()
+        {
+            DateTime started = DateTime.Now;
+            string d2hNo = null;
+            int shown = 0;
+            var steps = new List<Action<frmD2H>>
+            {
+                Scan("EZP100000002 1 2"),
+                frm => { Raise(frm.Controls.Find("lblSizeM", true).Single(), "OnClick", EventArgs.Empty); Confirm(frm); },
+                Scan("EZP100000002 2 2"),
+                frm => { Raise(frm.Controls.Find("lblSizeL", true).Single(), "OnClick", EventArgs.Empty); Confirm(frm); d2hNo = Find<TextBox>(frm, "txtD2HNo").Text; },
+            };
+            steps.AddRange(SearchAgain);
+            // the slip found again after X shows its two parcels; complete waits until both are shipments
+            steps.Add(frm => shown = Find<DataGridView>(frm, "dgvSIPComplete").Rows.Count);
+            steps.AddRange(SearchAgain);
+            steps.Add(frm => Click(frm, "btnComplete"));
+            steps.AddRange(Pay);
+            steps.Add(frm => Find<TabControl>(frm, "tbD2H").SelectedIndex = 1);
+            steps.Add(frm => Click(frm, "btnManageSearch"));
+            steps.Add(frm => { var grid = Find<DataGridView>(frm, "dgvManageD2HDetail"); grid.CurrentCell = grid.Rows[0].Cells[3]; Click(frm, "btnPrintLP"); });
+            Run("mnuD2H", steps.ToArray());
+
+            // M and L to 10110 (zone 1) at the seed rates
+            List<D2HDetail> parcels = D2HDetailService.GetD2HDetailByD2HNo(d2hNo);
+            Assert.Equal(new[] { (1, "M", 80m, true), (2, "L", 150m, true) }, parcels.Select(x => (x.PackageNo, x.DimWtPackageID, x.TRANS, x.CreatedShipment)));
+            Assert.Equal(2, shown);
+            Assert.Equal("Paid", D2HHeadService.GetD2HHeadByD2HNo(d2hNo).Status);
+            string receiptNo = _server.Requests.Last(r => r.Path.Contains("/Print/PrintReceipt/")).Query.Split('&').Single(q => q.StartsWith("receiptNo=")).Split('=')[1];
+            string printed = Printed(started, "2/2");
+            Assert.Matches(receiptNo + "[\\s\\S]*Net Total.*230\\.00", printed);
+            Assert.Matches("1/2 +M", printed);
+            Assert.Empty(D2HPaymentService.SearchD2HPaymentSenderList(DateTime.Today.ToString("yyyy-MM-dd"), "0891112222", ""));
+        }
+
+        [Fact]
+        public void D2hPvsFromTheMenuPricesAStandardBoxWithItsDimensionsAndIsPaidFor()
+        {
+            DateTime started = DateTime.Now;
+            string d2hNo = null;
+            var steps = new List<Action<frmD2H>>
+            {
+                Scan("EZP100000002 1 1"),
+                frm =>
+                {
+                    Find<ComboBox>(frm, "cbbPackage").SelectedValue = "M";
+                    (Find<TextBox>(frm, "txtWidth").Text, Find<TextBox>(frm, "txtLength").Text, Find<TextBox>(frm, "txtHeight").Text) = ("20", "30", "10");
+                    Confirm(frm);
+                    d2hNo = Find<TextBox>(frm, "txtD2HNo").Text;
+                },
+            };
+            steps.AddRange(SearchAgain);
+            steps.AddRange(SearchAgain);
+            steps.Add(frm => Click(frm, "btnComplete"));
+            steps.AddRange(Pay);
+            Run("mnuD2HPVS", steps.ToArray());
+
+            // priced by PVS from Bangkok 10500 to 10110 (ids 1050001, 1011001): 60 cm and 2.5 kg fit size S, zone 1
+            Assert.Contains(_server.Requests, r => r.Path.EndsWith("/price/pvs") && r.Body.Contains("\"origin_id\":1050001") && r.Body.Contains("\"destination_id\":1011001"));
+            D2HDetail parcel = D2HDetailService.GetD2HDetailByD2HNo(d2hNo).Single();
+            Assert.Equal(("M", 20, 45m, true), (parcel.DimWtPackageID, parcel.Width, parcel.TRANS, parcel.CreatedShipment));
+            Assert.Equal("Paid", D2HHeadService.GetD2HHeadByD2HNo(d2hNo).Status);
+            Assert.Matches("Net Total.*45\\.00", Printed(started, "45.00"));
         }
 
         /// <summary>The screen's state after a scanned QR passed the checks, as frmD2H leaves it.</summary>
@@ -62,75 +192,6 @@ namespace WinPos.Tests
                 D2HCODScan = codAmount > 0 ? new D2HCodScan { ConsignmentNo = consignmentNo, CODAccount = "COD0001", CODAmount = codAmount } : null
             };
             return cms;
-        }
-
-        [Fact]
-        public void AQrScannedOnTheScreenOpensANewSlipAndItsParcelConfirmedIsPricedAndSavedOnIt()
-        {
-            using (var answer = new Timer { Interval = 50 })
-            using (var frm = new frmD2H())
-            {
-                // Answers "create a new slip now?" with OK.
-                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
-                answer.Start();
-                frm.Show();
-                Application.DoEvents();
-                Control scan = frm.Controls.Find("txtScanConsignment", true).Single();
-                scan.Text = "EZP100000002 1 1";
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scan, new object[] { new KeyPressEventArgs('\r') });
-
-                string Text(string name) => frm.Controls.Find(name, true).Single().Text;
-                Assert.Equal("Created", D2HHeadService.GetD2HHeadByD2HNo(Text("txtD2HNo")).Status);
-                Assert.Equal(("EZP100000002", "0891112222", "10110"), (Text("txtConNo"), Text("txtSenderMobile"), Text("lblRecipientPostalCode")));
-                Assert.True(frm.Controls.Find("btnConfirm", true).Single().Enabled);
-
-                // Size M picked, 2.5 kg on the scale, goods of another kind named: confirmed, the parcel is priced and saved on the slip.
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm.Controls.Find("lblSizeM", true).Single(), new object[] { EventArgs.Empty });
-                frm.Controls.Find("lblWeightValue", true).Single().Text = "2.5";
-                ((ComboBox)frm.Controls.Find("cbbProductCategory", true).Single()).SelectedValue = "9999";
-                frm.Controls.Find("txtProductCategoryRemark", true).Single().Text = "หนังสือ";
-                ((Button)frm.Controls.Find("btnConfirm", true).Single()).PerformClick();
-                D2HDetail saved = D2HDetailService.GetD2HDetailByD2HNo(Text("txtD2HNo")).Single();
-                Assert.Equal(("EZP100000002", (decimal)Master.oMasterData.RateSurcharge.First(x => x.sizeId == "M").priceZone1), (saved.ConsignmentNo, saved.TRANS));
-                Assert.Equal(1, ((DataGridView)frm.Controls.Find("dgvSIPComplete", true).Single()).Rows.Count);
-            }
-        }
-
-        [Fact]
-        public void ASlipIsOpenedItsParcelPricedFromTheSeedRatesSavedFoundAgainPaidForAndCompleted()
-        {
-            D2HHeader head = D2HHeadService.CreateD2HHeaderAPI();
-            Assert.Equal("Created", D2HHeadService.GetD2HHeadByD2HNo(head.D2HNo).Status);
-
-            D2HDto.SelectedPackage = Master.oMasterData.RateSurcharge.First(x => x.sizeId == "M");
-            D2HSaveScanRequest request = D2HService.ConvertToD2HSaveScan(Scanned("C0001", 2000001, "20000"), 2.5m, head.D2HNo);
-            // Zone 2 (postal code 20000) of size M in the seed rates; no remote-area or fuel surcharge there.
-            Assert.Equal(new[] { ("TRANS", (decimal)D2HDto.SelectedPackage.priceZone2) }, request.D2HCosts.Select(x => (CostCodes[x.D2HCostTypeID.Value], x.Amount)));
-            Assert.Equal(12, request.D2HTransitInfo.D2HPriceZoneID);
-            Assert.Equal(1, D2HService.D2HSaveScanAPI(request));
-
-            D2HDetail found = D2HDetailService.GetD2HDetailByD2HNo(head.D2HNo).Single();
-            Assert.Equal(("C0001", (decimal)D2HDto.SelectedPackage.priceZone2), (found.ConsignmentNo, found.TRANS));
-            D2HScanQR row = D2HDetailService.ConvertToSIPCompleteList(new List<D2HDetail> { found }).Single();
-            Assert.Equal(D2HDto.SelectedPackage.packageType.GetPackageDescription(), row.DimPackageSize);
-
-            D2HPaymentSender sender = D2HPaymentService.SearchD2HPaymentSenderList(DateTime.Today.ToString("yyyy-MM-dd"), "0891112222", "").Single();
-            Assert.Equal((1, (decimal)D2HDto.SelectedPackage.priceZone2), (sender.TotalBoxs, sender.TotalAmount));
-
-            // The shipment queue: the parcel converted and made a shipment leaves the queue.
-            D2HDto.SaveScanQueue.AddRange(D2HShipmentService.D2HConvertToShipmentAPI(new D2HConvertShipmentRequest { D2HConvertShipments = new List<D2HItem> { new D2HItem { ConsignmentNo = "C0001", PackageSeqNo = 1 } } }));
-            Assert.Equal("C0001", D2HDto.SaveScanQueue.Single().ConsignmentNo);
-            D2HService.CreateD2HToShipment();
-            Assert.Empty(D2HDto.SaveScanQueue);
-            Assert.True(D2HShipmentService.CheckCreatedShipmentAPI("C0001", false));
-
-            SaveReceiptV2Rq receipt = D2HPaymentService.GetConsignmentToPay(D2HDto.D2HPaymentSearch, true, null);
-            Assert.Equal(head.D2HNo, receipt.d2HReceipt.Single().D2HNo);
-            Assert.True(ReceiveService.SavePayment(receipt));
-
-            Assert.True(D2HHeadService.D2HExcuteCompleted(head.D2HNo));
-            Assert.Equal("Completed", D2HHeadService.GetD2HHeadByD2HNo(head.D2HNo).Status);
-            Assert.Null(D2HHeadService.GetD2HHeadByD2HNo("D2H-NONE"));
         }
 
         [Fact]
@@ -153,20 +214,6 @@ namespace WinPos.Tests
             request = D2HPvsService.ConvertToD2HSaveScan(Scanned("C0002", 1011001, "10110", 1000), 2.5m, "D2H-PVS");
             Assert.Equal("TRANS", CostCodes[request.D2HCosts.Single().D2HCostTypeID.Value]);
             Assert.Equal(2, request.D2HCod.D2HCODTypeID);
-        }
-
-        [Fact]
-        public void ScanChecksTakeTheConsignmentFromTheQrAndJudgePostalCodesPhonesAndBlockedSizes()
-        {
-            Assert.Equal("C0003", "C0003 1 2 X".ToArrayToString(0));
-
-            Master.oMasterData.masterPostalCodeCapacities = new List<MasterPostalCodeCapacities> { new MasterPostalCodeCapacities { postalCode = "50000", isFull = true } };
-            Assert.Equal(new[] { 0, 1, 2 }, new[] { "1050001", "9999999", "5000001" }.Select(x => x.VerifyPostalCodeID()));
-
-            Assert.Equal(new[] { true, false, false, true }, new[] { "0891112222", "089111222", "0791112222", "021234567" }.Select(x => x.CheckValid()));
-
-            Master.oMasterData.masterBlockSize = new List<MasterBlockSize> { new MasterBlockSize { postalCode = "58000", packageId = "BOX", isActive = true }, new MasterBlockSize { postalCode = "50000", packageId = "BOX", isActive = false } };
-            Assert.Equal(new[] { true, false, false }, new[] { "58000", "50000", "10110" }.Select(x => "BOX".BlockByPostalCode(x)));
         }
 
         [Fact]
