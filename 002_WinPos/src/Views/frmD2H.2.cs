@@ -17,7 +17,7 @@ namespace WinPos.Views
 {
     public partial class frmD2H : Form
     {
-        private void btnComplete_Click(object sender, EventArgs e)
+        protected virtual void btnComplete_Click(object sender, EventArgs e)
         {
             try
             {
@@ -160,7 +160,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnPaymentSearch_Click(object sender, EventArgs e)
+        protected virtual void btnPaymentSearch_Click(object sender, EventArgs e)
         {
             // The grid is cleared first, so a failed search leaves it empty instead of showing
             // stale rows.
@@ -168,7 +168,7 @@ namespace WinPos.Views
             PaymentSearch();
         }
 
-        private void dgvPaymentSender_RowEnter(object sender, DataGridViewCellEventArgs e)
+        protected virtual void dgvPaymentSender_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
             {

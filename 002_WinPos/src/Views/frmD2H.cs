@@ -100,7 +100,7 @@ namespace WinPos.Views
             }
         }
 
-        private void lblWeightValue_DoubleClick(object sender, EventArgs e)
+        protected virtual void lblWeightValue_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -327,7 +327,7 @@ namespace WinPos.Views
         }
 
         // QR Scan Event
-        private void txtScanConsignment_KeyPress(object sender, KeyPressEventArgs e)
+        protected virtual void txtScanConsignment_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -443,7 +443,7 @@ namespace WinPos.Views
         }
 
         // get search head form
-        private void btnSearchD2H_Click(object sender, EventArgs e)
+        protected virtual void btnSearchD2H_Click(object sender, EventArgs e)
         {
             try
             {
@@ -501,7 +501,7 @@ namespace WinPos.Views
         }
 
         // clear all d2h info
-        private void btnClearD2HNo_Click(object sender, EventArgs e)
+        protected virtual void btnClearD2HNo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -537,7 +537,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected virtual void btnConfirm_Click(object sender, EventArgs e)
         {
             try
             {
@@ -654,7 +654,7 @@ namespace WinPos.Views
             return false;
         }
 
-        private void txtD2HNo_TextChanged(object sender, EventArgs e)
+        protected virtual void txtD2HNo_TextChanged(object sender, EventArgs e)
         {
             try
             {

@@ -20,8 +20,6 @@ namespace WinPos.Views
 
         public frmD2H_PVS()
         {
-            // This screen takes W x L x H instead of the size labels: their panel stays off screen.
-            pnlPackage = new Panel();
             RetrievePackageMaster();
             BindChoices(cbbPackage, PackageService.GetStandardBoxSize());
             BindDimensionHistories(null);

@@ -28,7 +28,7 @@ namespace WinPos.Views
 
         #region Common
 
-        private void lblWeightValue_DoubleClick(object sender, EventArgs e)
+        protected override void lblWeightValue_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -264,7 +264,7 @@ namespace WinPos.Views
             }
         }
 
-        private void txtScanConsignment_KeyPress(object sender, KeyPressEventArgs e)
+        protected override void txtScanConsignment_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
@@ -392,7 +392,7 @@ namespace WinPos.Views
 
         #region Event Button
 
-        private void btnSearchD2H_Click(object sender, EventArgs e)
+        protected override void btnSearchD2H_Click(object sender, EventArgs e)
         {
             try
             {
@@ -453,7 +453,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnClearD2HNo_Click(object sender, EventArgs e)
+        protected override void btnClearD2HNo_Click(object sender, EventArgs e)
         {
             try
             {
@@ -494,7 +494,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             try
             {
@@ -664,7 +664,7 @@ namespace WinPos.Views
         #endregion
 
         #region Event Changed
-        private void txtD2HNo_TextChanged(object sender, EventArgs e)
+        protected override void txtD2HNo_TextChanged(object sender, EventArgs e)
         {
             try
             {

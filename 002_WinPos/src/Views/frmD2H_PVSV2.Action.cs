@@ -17,7 +17,7 @@ namespace WinPos.Views
     public partial class frmD2H_PVS
     {
 
-        void btnComplete_Click(object sender, EventArgs e)
+        protected override void btnComplete_Click(object sender, EventArgs e)
         {
             try
             {
@@ -159,7 +159,7 @@ namespace WinPos.Views
             }
         }
 
-        private void btnPaymentSearch_Click(object sender, EventArgs e)
+        protected override void btnPaymentSearch_Click(object sender, EventArgs e)
         {
             // The grid is cleared first, so a failed search leaves it empty rather than showing
             // old results.
@@ -171,7 +171,7 @@ namespace WinPos.Views
         /// This runs on every row entry, including when a new DataSource is bound, and each time it
         /// makes two service calls.
         /// </summary>
-        private void dgvPaymentSender_RowEnter(object sender, DataGridViewCellEventArgs e)
+        protected override void dgvPaymentSender_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
