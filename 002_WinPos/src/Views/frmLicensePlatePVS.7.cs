@@ -51,6 +51,18 @@ namespace WinPos.Views
             onTime = cutoffTime == null;
         }
 
+        private void txtWeightValue_DoubleClick(object sender, EventArgs e)
+        {
+            var frm = new frmWeightTest();
+            frm.ShowDialog();
+            if (frm.DialogResult == DialogResult.OK)
+            {
+                txtWeightValue.Text = Master.oWeightScale.Weigh.ToString();
+                // The weight was entered by hand and did not come from the scale.
+                Master.oWeightScale.manualWeight = true;
+            }
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             try

@@ -217,6 +217,7 @@ namespace WinPos.Views
             this.txtWeightValue.Name = "txtWeightValue";
             this.txtWeightValue.Size = new System.Drawing.Size(200, 50);
             this.txtWeightValue.Text = "0.000";
+            this.txtWeightValue.DoubleClick += new System.EventHandler(this.txtWeightValue_DoubleClick);
             // 
             // txtWeightEzShipValue
             // 

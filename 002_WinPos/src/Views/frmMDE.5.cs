@@ -74,6 +74,38 @@ namespace WinPos.Views
             lblAmount.Tag = rows.Sum(r => r.totalVat).ToString("N2");
         }
 
+        private void txtRecipientPostalCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                FindRecipientPostalCode();
+        }
+
+        private void txtRecipientPostalCode_Leave(object sender, EventArgs e) => FindRecipientPostalCode();
+
+        /// <summary>
+        /// The postal code typed, found in the master data (or picked in frmPostalCode when it is not one
+        /// row): lblPostalCode the code, the Tag its id, the text "district, amphur, province".
+        /// </summary>
+        private void FindRecipientPostalCode()
+        {
+            var code = txtRecipientPostalCode.Text.Trim();
+            if (code.Length == 0 || code.Contains(","))
+                return;
+            var rows = Master.oMasterData.PostalCode?.Where(x => x.postalCode == code).ToList() ?? new List<MasterPostalCode>();
+            if (rows.Count != 1)
+            {
+                using (var search = new frmPostalCode())
+                    search.ShowDialog();
+                rows = new List<MasterPostalCode> { Master.oPostalCode };
+            }
+            var postal = rows[0];
+            if (string.IsNullOrEmpty(postal.postalCodeId))
+                return;
+            lblPostalCode.Text = postal.postalCode;
+            txtRecipientPostalCode.Tag = postal.postalCodeId;
+            txtRecipientPostalCode.Text = string.Join(", ", postal.district, postal.amphur, postal.province);
+        }
+
         private void ClearSubmit()
         {
             foreach (var txt in new[] { txtConsignmentNo, txtRecipientName, txtRecipientMobile1, txtRecipientTelephone, txtRecipientAddress1,

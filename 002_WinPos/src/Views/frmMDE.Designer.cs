@@ -345,6 +345,8 @@ namespace WinPos.Views
             this.txtRecipientPostalCode.Name = "txtRecipientPostalCode";
             this.txtRecipientPostalCode.Size = new System.Drawing.Size(180, 20);
             this.txtRecipientPostalCode.TabIndex = 31;
+            this.txtRecipientPostalCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRecipientPostalCode_KeyDown);
+            this.txtRecipientPostalCode.Leave += new System.EventHandler(this.txtRecipientPostalCode_Leave);
             // 
             // lblRemarkCap
             // 

@@ -878,7 +878,7 @@ namespace WinPos.Views
 					{
 						DropReceiptService.PrintDropReceipt(dropReceiptList, string.Empty, false, "");
 						DropReceiptService.PrintDropReceipt(dropReceiptList, "Copy", false, "");
-						new frmMain().SendEDIConsignmentInfo();
+						new frmMain().SendEDIConsignmentInfo(dropReceiptList.FirstOrDefault()?.DropReceiptNo);
 
 						if (shipmentType.IsMspShipment())
 						{

@@ -59,11 +59,11 @@ namespace WinPos.Views
         }
 
         /// <summary>
-        /// Sends the consignment info of the last receipt printed.
+        /// Sends the consignment info of a receipt (the drop receipt just printed).
         /// </summary>
-        public void SendEDIConsignmentInfo()
+        public void SendEDIConsignmentInfo(string receiptNo)
         {
-            Services.Base.ShipmentService.SendEDIConsignmentInfo(Function.Printer.ReceiptNo);
+            Services.Base.ShipmentService.SendEDIConsignmentInfo(receiptNo);
         }
 
         /// <summary>

@@ -29,6 +29,9 @@ namespace Backend
                 var existing = store.Find("shipment", consignmentNo);
                 rq["consignmentNo"] = consignmentNo;
                 rq["createdDate"] = DateTime.Now;
+                if (string.IsNullOrEmpty((string)rq["serviceCode"])) rq["serviceCode"] = postal["serviceCode"];
+                rq["routeCode"] = postal["routeCode"];
+                rq["linehualRoute"] = postal["linehualRoute"];
                 var record = existing ?? new JObject();   // a second call (add service) keeps what was saved
                 record["create"] = rq;
                 store.Save("shipment", consignmentNo, record);
@@ -60,7 +63,7 @@ namespace Backend
             });
 
             // Function.Shipment.SaveShipment (frmLicensePlate.8, frmLicensePlatePVS.4): SaveShipmentRq{branchId,shipment,packageDetail,shipmentVas}
-            // -> {status, consignmentNo}.
+            // -> SaveShipmentRs{status, consignmentNo, senderName, idCard, recipientName, recipientMobile, pkgAmount, totalVat, qty, codAmount, codAccountId, codAccountGroup}.
             r.Add("POST " + S + "/SaveShipment", c =>
             {
                 var rq = (JObject)c.Json;
@@ -74,7 +77,15 @@ namespace Backend
                 record["packageDetail"] = rq["packageDetail"] ?? new JArray();
                 record["shipmentVas"] = rq["shipmentVas"] ?? new JArray();
                 store.Save("shipment", consignmentNo, record);
-                return Json.Status(new { consignmentNo });
+                var create = record["create"] as JObject ?? new JObject();
+                return Json.Status(new
+                {
+                    consignmentNo, senderName = (string)create["sender"]?["senderName"], idCard = (string)create["realSender"]?["idCard"],
+                    recipientName = (string)create["recipient"]?["recipientName"], recipientMobile = (string)create["recipient"]?["mobileNo"],
+                    pkgAmount = (rq["shipmentVas"] as JArray ?? new JArray()).Where(v => ((string)v["vasId"] ?? "").StartsWith("BOX")).Sum(v => (decimal?)v["amount"] ?? 0),
+                    totalVat = (decimal?)shipment["totalVat"] ?? 0, qty = (int?)shipment["qty"] ?? 0, codAmount = (decimal?)shipment["codAmount"] ?? 0,
+                    codAccountId = (string)shipment["codAccountId"], codAccountGroup = (string)shipment["codAccountGroup"],
+                });
             });
 
             // Function.Shipment.GetDataByConsignment (frmLicensePlate.4, frmLicensePlatePVS, frmCMS, MemberExtension):
@@ -113,7 +124,7 @@ namespace Backend
                 };
                 foreach (var name in new[] { "routeCode", "linehualRoute", "declareValue", "sealNo", "surcharge", "PromotionCode", "PromotionProfile",
                     "PromotionDiscountAmount", "PromotionPurpose", "PromotionName", "PromotionExpirationLabel", "PromotionNote", "PromotionPackageType" })
-                    detail[name] = shipment[name];
+                    detail[name] = shipment[name] ?? create[name];
                 var member = Member(seed, (string)sender["mobileNo"]);
                 return Json.Status(new { tier = (string)member?["tier"] ?? "", consignmentDetail = detail, packageDetail = record["packageDetail"] ?? new JArray() });
             });
