@@ -50,9 +50,12 @@ namespace WinPos.Views
             CalculateTotalAmount();
         }
 
-        private void DataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        /// <summary>
+        /// A click on a row's tick commits it at once (CellValueChanged then sums the ticked rows).
+        /// </summary>
+        private void DataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DataGridView1.IsCurrentCellDirty)
+            if (e.ColumnIndex == 0)
                 DataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
@@ -67,7 +70,6 @@ namespace WinPos.Views
         /// </summary>
         private void CalculateTotalAmount()
         {
-            DataGridView1.EndEdit();
             var rows = DataGridView1.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[0].Value))
                 .Select(r => (ShipmentMDE)r.DataBoundItem).ToList();
             lblAmount.Text = rows.Sum(r => r.amount).ToString("N2");

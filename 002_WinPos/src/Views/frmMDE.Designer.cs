@@ -511,7 +511,7 @@ namespace WinPos.Views
             this.DataGridView1.Size = new System.Drawing.Size(780, 220);
             this.DataGridView1.TabIndex = 48;
             this.DataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView1_CellValueChanged);
-            this.DataGridView1.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView1_CurrentCellDirtyStateChanged);
+            this.DataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView1_CellContentClick);
             // 
             // lblBoxesCap
             // 
