@@ -41,12 +41,18 @@ namespace Backend
                 return Json.Status(new { FeatureSettings = list ?? new JArray() });
             });
 
-            // MasterDataService (start-up): the branch's MasterData {Profile, PostalCode, RateSurcharge, vas, services, ...}.
+            // MasterDataService (start-up): the branch's MasterData {Profile, PostalCode, RateSurcharge, vas, services, ...}; promotions, block sizes,
+            // holidays, capacities (of today) and RAS prices from data/masterdata.json, each RAS row for every postal code id of its postal code.
             r.Add("GET " + S + "/MasterData/GetMasterData/{branchId}", c =>
             {
                 if (!string.Equals(c.Get("branchId"), seed.BranchId, System.StringComparison.OrdinalIgnoreCase))
                     return Json.Status(null, "404", "Branch not found");
                 var b = seed.Branch;
+                var extra = (JObject)seed["masterdata"];
+                foreach (var cap in extra["masterPostalCodeCapacities"]) cap["transactionDate"] = System.DateTime.Today;
+                foreach (var ras in extra["ras"])
+                    ras["PostalCodeDetails"] = new JArray(seed.PostalCodes.Where(p => (string)p["postalCode"] == (string)ras["PostalCode"])
+                        .Select(p => new JObject { ["PostalCodeId"] = p["postalCodeId"], ["PriceDetails"] = ras["PriceDetails"] }));
                 return Json.Status(new
                 {
                     Profile = b["Profile"],
@@ -59,10 +65,10 @@ namespace Backend
                     memberPrice = ((JArray)seed["members"]).Select(m => m["memberPrice"]).Where(p => p != null),
                     branchOpen = b["branchOpen"],
                     branchConfig = b["branchConfig"],
-                    keRoyaltyRedeemlist = new JArray(), keRoyaltyEarninglist = new JArray(), promotionMaster = new JArray(),
-                    operationHolidays = new JArray(), masterPostalCodeCapacities = new JArray(), masterWeight = new JArray(),
-                    masterConsignmentPrefixes = new JArray(), consentMessages = new JArray(), masterBlockSize = new JArray(),
-                    fuseMessages = new JArray(), ras = new JArray(),
+                    keRoyaltyRedeemlist = new JArray(), keRoyaltyEarninglist = new JArray(), promotionMaster = extra["promotionMaster"],
+                    operationHolidays = extra["operationHolidays"], masterPostalCodeCapacities = extra["masterPostalCodeCapacities"], masterWeight = new JArray(),
+                    masterConsignmentPrefixes = new JArray(), consentMessages = new JArray(), masterBlockSize = extra["masterBlockSize"],
+                    fuseMessages = new JArray(), ras = extra["ras"],
                 });
             });
         }

@@ -53,18 +53,25 @@ namespace Backend
                 var packagingVas = ((JArray)seed["vas"]).FirstOrDefault(v => (string)v["vasId"] == "BOX" + (string)rate["sizeId"]);
                 var packaging = (decimal?)packagingVas?["unitPrice"] ?? 0;
                 var ras = (bool)postal["esaSurcharged"] ? (decimal)((JArray)seed["vas"]).First(v => (string)v["vasId"] == "RAS")["unitPrice"] : 0;
-                var cod = (c.Json["service_list"] as JArray ?? new JArray()).Where(s => (string)s["service_code"] == "COD")
+                var services = (c.Json["service_list"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+                var cod = services.Where(s => (string)s["service_code"] == "COD")
                     .Sum(s => Math.Round(((decimal?)s["collection_amount"] ?? 0) * (decimal)seed.Branch["codPercentage"] / 100, 2));
+                // Paid by recipient: the freight and the PBR VAS's percent of it move to pbr. Declared value (ECS): free up to 2,000,
+                // then the INSUR VAS's unit price per started 10,000. The seed branch has fuel off (branchConfig.isFuelEnable), so afc is 0.
+                Func<string, decimal> vasPrice = id => (decimal)((JArray)seed["vas"]).First(v => (string)v["vasId"] == id)["unitPrice"];
+                var pbr = services.Any(s => (bool?)s["is_pbr"] == true) ? surcharge + Math.Round(surcharge * vasPrice("PBR") / 100, 2) : 0;
+                var declared = services.Where(s => (string)s["service_code"] == "INSUR").Sum(s => (decimal?)s["declare_value"] ?? 0);
+                var ecs = declared > 2000 ? vasPrice("INSUR") * Math.Ceiling(declared / 10000) : 0;
                 return new
                 {
-                    surcharge,
-                    pbr = 0m,
+                    surcharge = pbr > 0 ? 0 : surcharge,
+                    pbr,
                     ras,
                     afc = 0m,
-                    ecs = 0m,
+                    ecs,
                     cod,
                     packaging,
-                    total = surcharge + packaging + cod + ras,
+                    total = (pbr > 0 ? 0 : surcharge) + packaging + cod + ras + ecs,
                     chargeable_weight = weight,
                     user_type = ShipmentHandlers.Member(seed, c.Get("sender_mobile")) != null ? "MEMBER" : "WALKIN",
                     std_rate = (string)rate["sizeId"],

@@ -28,6 +28,7 @@ namespace Backend
             ServiceHandlers.Register(router, store);
             D2HHandlers.Register(router, store);
             ReceiptHandlers.Register(router, store);
+            ImpHandlers.Register(router, store);
             return router;
         }
     }
