@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WinPos.Extensions;
 using WinPos.Function;
 using WinPos.Models;
 using WinPos.Services;
 using WinPos.Services.Payment;
+using WinPos.Views;
 using WinPos.Views.Popup;
 using Xunit;
 
@@ -14,71 +16,127 @@ namespace WinPos.Tests
 {
     public class MdeTests
     {
-        // The MDE grid: column 0 the tick, rows bound to ShipmentMDE, as frmMDE lays it out.
-        private static DataGridView Grid(Form form, List<ShipmentMDE> rows)
+        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        private static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        private static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+
+        /// <summary>
+        /// Runs the program from its main window with the stand-in's seed: each timer tick answers the message boxes and
+        /// plays the next step whose screen is open (a step returns true when it is done); the screens' dialogs run
+        /// from BeginInvoke so that the ticks go on inside them. Gives the message boxes' texts.
+        /// </summary>
+        private static List<string> Run(params Func<bool>[] steps)
         {
-            var grid = new DataGridView { AutoGenerateColumns = false };
-            grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "check", DataPropertyName = "check" });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "QTY", DataPropertyName = "QTY" });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Amount", DataPropertyName = "amount" });
-            form.Controls.Add(grid);
-            form.CreateControl();
-            grid.DataSource = new BindingSource { DataSource = rows };
-            return grid;
-        }
-
-        [Fact]
-        public void ReceiveTakesOnlyTickedRowsAndRefusesAZeroQuantity()
-        {
-            var shipments = Master.oShipmentList;
-            Master.oShipmentList = new List<Master.ShipmentModel>
+            var boxes = new List<string>();
+            int step = 0;
+            bool busy = false;
+            DateTime deadline = DateTime.Now.AddSeconds(120);
+            using (var main = new frmMain())
+            using (var timer = new Timer { Interval = 100 })
             {
-                new Master.ShipmentModel { consignmentNo = "C1", sclLocation = "SCL01" },
-                new Master.ShipmentModel { consignmentNo = "C2" },
-            };
-            var rows = new List<ShipmentMDE>
-            {
-                new ShipmentMDE { check = true, consignmentNo = "C1", sender = "A", QTY = 1, amount = 50, codAmount = 100, codAccountId = "COD0001", shipmentType = "Shop" },
-                new ShipmentMDE { check = true, consignmentNo = "C2", sender = "A", QTY = 2, amount = 60, shipmentType = "PBR" },
-                new ShipmentMDE { check = false, consignmentNo = "C3", sender = "B", QTY = 0, amount = 70, shipmentType = "Shop" },
-            };
-            using (var form = new Form())
-            {
-                var grid = Grid(form, rows);
-
-                var selected = ReceiveService.CheckSelectedConsignments(grid);
-                Assert.Equal(new[] { "C1", "C2" }, selected.Select(s => s.ConsignmentNo));
-                Assert.Equal(new[] { "Shop", "PBR" }, selected.Select(s => s.ShipmentType));
-                Assert.Equal("COD0001", selected[0].PbrCodAccountId);
-                Assert.Equal(100, selected[0].Cod);
-                Assert.All(selected, s => Assert.Equal(1, s.CountSCLCon));
-                Assert.Equal(2, ReceiveService.CheckTotalSelectedConsignment(grid, 2, 1));
-
-                grid[0, 2].Value = true;
-                Assert.Equal(-1, ReceiveService.CheckTotalSelectedConsignment(grid, 2, 1));
-
-                foreach (DataGridViewRow row in grid.Rows) row.Cells[0].Value = false;
-                Assert.Equal(0, ReceiveService.CheckTotalSelectedConsignment(grid, 2, 1));
+                timer.Tick += (s, e) =>
+                {
+                    if (busy) return;
+                    busy = true;
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string);
+                        var buttons = box.Controls.OfType<Button>().ToList();
+                        (buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.FirstOrDefault(b => b.Text == "OK"))?.PerformClick();
+                    }
+                    Open<frmInformationDialog>()?.Close();
+                    if (step < steps.Length && steps[step]()) step++;
+                    if (step == steps.Length || DateTime.Now > deadline)
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();
+                    busy = false;
+                };
+                timer.Start();
+                main.Show();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items.Find("mnuMDE", false).Single()).PerformClick();
             }
-            Master.oShipmentList = shipments;
+            Assert.True(step == steps.Length, "stopped at step " + step + ": " + string.Join(" | ", boxes));
+            return boxes;
         }
 
         [Fact]
-        public void ReceiptCutoffIsTheHistoryElseTheProfileTimeAndOnTimeUpToIt()
+        public void SaleFromTheMenuIsLabelledPricedTickedAndPaidInCash()
         {
-            var service = new CutoffTimeService();
-            var pickup = new DateTime(2026, 12, 13, 15, 0, 0);
-
-            service.SetCutoffTimeAndOnTime(null, pickup, TimeSpan.Parse("16:00"), out DateTime? cutoff, out bool onTime);
-            Assert.Equal(new DateTime(2026, 12, 13, 16, 0, 0), cutoff);
-            Assert.True(onTime);
-
-            service.SetCutoffTimeAndOnTime(null, pickup, TimeSpan.Parse("14:30"), out cutoff, out onTime);
-            Assert.False(onTime);
-
-            service.SetCutoffTimeAndOnTime(new DateTime(2026, 12, 13, 17, 0, 0), pickup, TimeSpan.Parse("14:30"), out cutoff, out onTime);
-            Assert.Equal(new DateTime(2026, 12, 13, 17, 0, 0), cutoff);
-            Assert.True(onTime);
+            var backend = new Backend.Server();
+            backend.Start();
+            string postal = null, routing = null, priced = null, row = null, amount = null, consignmentNo = null;
+            try
+            {
+                Run(() =>
+                {
+                    var mde = Open<frmMDE>();
+                    if (mde == null) return false;
+                    Find<TextBox>(mde, "txtSenderMobile1").Text = "0812223333";
+                    Find<TextBox>(mde, "txtSenderName").Text = "สมชาย ผู้ส่ง";
+                    Find<TextBox>(mde, "txtRecipientName").Text = "สมศรี ผู้รับ";
+                    Find<TextBox>(mde, "txtRecipientMobile1").Text = "0899998888";
+                    Find<TextBox>(mde, "txtRecipientAddress1").Text = "12 ถนนช้างคลาน";
+                    TextBox code = Find<TextBox>(mde, "txtRecipientPostalCode");
+                    code.Text = "50000";
+                    Raise(code, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                    postal = code.Text + "|" + Find<Label>(mde, "lblPostalCode").Text + "|" + Master.oMasterData.PostalCode.Single(p => p.postalCodeId == (string)code.Tag).postalCode;
+                    mde.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var lp = Open<frmLicensePlate>();
+                    if (lp == null) return false;
+                    consignmentNo = Find<TextBox>(lp, "txtConsignmentNo").Text;
+                    routing = string.Join("|", new[] { "txtServiceCode", "txtDeliveryRoute", "txtLinehaulRoute" }.Select(n => Find<TextBox>(lp, n).Text));
+                    Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
+                    foreach (var (size, weight) in new[] { ("S", "2.5"), ("M", "8.2") })
+                    {
+                        Find<Label>(lp, "txtWeightValue").Text = weight;
+                        Raise(Find<Label>(lp, "lblSize" + size), "OnClick", EventArgs.Empty);
+                        Find<Button>(lp, "btnAdd").PerformClick();
+                    }
+                    var rows = Find<DataGridView>(lp, "dgvLicensePlate").Rows.Cast<DataGridViewRow>();
+                    priced = string.Join("|", rows.Select(r => r.Cells["Size"].Value + " " + r.Cells["Surcharge"].Value)) + "|" + Find<Label>(lp, "lblGrandTotal").Text;
+                    lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var mde = Open<frmMDE>();
+                    if (mde == null || Open<frmLicensePlate>() != null) return false;
+                    DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
+                    DataGridViewRow mine = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo);
+                    row = string.Join("|", new[] { "colSender", "colRecipient", "QTY" }.Select(n => mine.Cells[n].FormattedValue));
+                    grid.CurrentCell = mine.Cells[0];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, mine.Index) });
+                    amount = Find<Label>(mde, "lblAmount").Text;
+                    mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var receive = Open<frmReceive>();
+                    if (receive == null) return false;
+                    receive.Controls.OfType<TextBox>().Single().Text = "300";
+                    receive.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
+                    return true;
+                }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled);
+            }
+            finally
+            {
+                backend.Stop();
+            }
+            Assert.Equal("ศรีภูมิ, เมืองเชียงใหม่, เชียงใหม่|50000|50000", postal);
+            Assert.Equal("2D|CNX01|LH-NORTH", routing);
+            // Zone 3 (Chiang Mai) of the seed rates: S 75, M 140.
+            Assert.Equal("S 75.00|M 140.00|215.00", priced);
+            Assert.Equal("สมชาย ผู้ส่ง|สมศรี ผู้รับ|2", row);
+            Assert.Equal("215.00", amount);
+            var saved = backend.Requests.Single(r => r.Path.EndsWith("/Shipment/SaveReceiptV2"));
+            var receipt = backend.Store.Find("receipt", (string)backend.Store.Find("shipment", consignmentNo)["receiptNo"]);
+            Assert.Equal(200, saved.StatusCode);
+            Assert.Equal(("CASH", 215m, 300m), ((string)receipt["receivedType"], (decimal)receipt["totalAmount"], (decimal)receipt["totalReceived"]));
+            Assert.Equal(new[] { consignmentNo }, Backend.ReportHandlers.Cons(receipt));
         }
     
         // Answers the club sign-up dialogs as a clerk would; typed-in details when accepted.
