@@ -173,6 +173,25 @@ namespace WinPos.Tests
         }
 
         [Fact]
+        public void RemoteAreaParcelAddsTheRasPriceOfItsWeightBand()
+        {
+            string remote = Master.oMasterData.PostalCode.Single(p => p.postalCode == "58000").postalCodeId;
+            string consignmentNo = (string)JObject.Parse(Post("/Shipment/CreateShipment", new
+            {
+                sender = new { mobileNo = "0812223333", senderName = "ผู้ส่ง" },
+                recipient = new { recipientName = "ผู้รับ ห่างไกล", recipientPostalCodeId = remote, recipientPostalCode = "58000" },
+                shipmentType = "SHOP",
+            }))["consignmentNo"];
+            Master.oShipmentList.Add(new Master.ShipmentModel { consignmentNo = consignmentNo, shipmentType = "SHOP" });
+            using (frmLicensePlate frm = Open(consignmentNo))
+            {
+                AddParcel(frm, "S", "2.5");
+                AddParcel(frm, "M", "7");
+                Assert.Equal(new object[] { "50.00", "80.00" }, new[] { Row(frm, 0).Cells["RAS"].Value, Row(frm, 1).Cells["RAS"].Value });
+            }
+        }
+
+        [Fact]
         public void WeightMustBeAboveZeroAndWithinTheLargestSize()
         {
             using (frmLicensePlate frm = Open(Book("0812223333")))

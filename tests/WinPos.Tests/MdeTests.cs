@@ -61,6 +61,33 @@ namespace WinPos.Tests
             return boxes;
         }
 
+        /// <summary>
+        /// Types a sender and a recipient with postal code 50000 (Enter) into the open frmMDE.
+        /// </summary>
+        private static frmMDE Book()
+        {
+            var mde = Open<frmMDE>();
+            if (mde == null) return null;
+            Find<TextBox>(mde, "txtSenderMobile1").Text = "0812223333";
+            Find<TextBox>(mde, "txtSenderName").Text = "สมชาย ผู้ส่ง";
+            Find<TextBox>(mde, "txtRecipientName").Text = "สมศรี ผู้รับ";
+            Find<TextBox>(mde, "txtRecipientMobile1").Text = "0899998888";
+            Find<TextBox>(mde, "txtRecipientAddress1").Text = "12 ถนนช้างคลาน";
+            TextBox code = Find<TextBox>(mde, "txtRecipientPostalCode");
+            code.Text = "50000";
+            Raise(code, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            return mde;
+        }
+
+        /// <summary>
+        /// Ticks one grid row as a click on its box does.
+        /// </summary>
+        private static void Tick(DataGridView grid, DataGridViewRow row)
+        {
+            grid.CurrentCell = row.Cells[0];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+        }
+
         [Fact]
         public void SaleFromTheMenuIsLabelledPricedTickedAndPaidInCash()
         {
@@ -71,16 +98,9 @@ namespace WinPos.Tests
             {
                 Run(() =>
                 {
-                    var mde = Open<frmMDE>();
+                    var mde = Book();
                     if (mde == null) return false;
-                    Find<TextBox>(mde, "txtSenderMobile1").Text = "0812223333";
-                    Find<TextBox>(mde, "txtSenderName").Text = "สมชาย ผู้ส่ง";
-                    Find<TextBox>(mde, "txtRecipientName").Text = "สมศรี ผู้รับ";
-                    Find<TextBox>(mde, "txtRecipientMobile1").Text = "0899998888";
-                    Find<TextBox>(mde, "txtRecipientAddress1").Text = "12 ถนนช้างคลาน";
                     TextBox code = Find<TextBox>(mde, "txtRecipientPostalCode");
-                    code.Text = "50000";
-                    Raise(code, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                     postal = code.Text + "|" + Find<Label>(mde, "lblPostalCode").Text + "|" + Master.oMasterData.PostalCode.Single(p => p.postalCodeId == (string)code.Tag).postalCode;
                     mde.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);
                     return true;
@@ -108,8 +128,7 @@ namespace WinPos.Tests
                     DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
                     DataGridViewRow mine = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo);
                     row = string.Join("|", new[] { "colSender", "colRecipient", "QTY" }.Select(n => mine.Cells[n].FormattedValue));
-                    grid.CurrentCell = mine.Cells[0];
-                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, mine.Index) });
+                    Tick(grid, mine);
                     amount = Find<Label>(mde, "lblAmount").Text;
                     mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
                     return true;
@@ -139,6 +158,56 @@ namespace WinPos.Tests
             Assert.Equal(new[] { consignmentNo }, Backend.ReportHandlers.Cons(receipt));
         }
     
+        [Fact]
+        public void PaidByRecipientShipmentGetsADropReceiptWhoseNumberGoesToTheConsignmentInfo()
+        {
+            var backend = new Backend.Server();
+            backend.Start();
+            string consignmentNo = null;
+            try
+            {
+                Run(() =>
+                {
+                    var mde = Book();
+                    mde?.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);
+                    return mde != null;
+                }, () =>
+                {
+                    var lp = Open<frmLicensePlate>();
+                    if (lp == null) return false;
+                    consignmentNo = Find<TextBox>(lp, "txtConsignmentNo").Text;
+                    Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
+                    Find<CheckBox>(lp, "chPBR").Checked = true;
+                    Find<Label>(lp, "txtWeightValue").Text = "2.5";
+                    Raise(Find<Label>(lp, "lblSizeS"), "OnClick", EventArgs.Empty);
+                    Find<Button>(lp, "btnAdd").PerformClick();
+                    lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var mde = Open<frmMDE>();
+                    if (mde == null || Open<frmLicensePlate>() != null) return false;
+                    DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
+                    Tick(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo));
+                    mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var receive = Open<frmReceive>();
+                    receive?.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
+                    return receive != null;
+                }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled);
+            }
+            finally
+            {
+                backend.Stop();
+            }
+            string dropReceiptNo = (string)backend.Store.Find("shipment", consignmentNo)["dropReceiptNo"];
+            var info = backend.Requests.Single(r => r.Path.EndsWith("/MDE/ConsignmentInfo"));
+            Assert.Equal(("PBR", dropReceiptNo, 200), ((string)backend.Store.Find("dropReceipt", dropReceiptNo)["drop_receipt_type"],
+                (string)Newtonsoft.Json.Linq.JObject.Parse(info.Body)["receiptNo"], info.StatusCode));
+        }
+
         // Answers the club sign-up dialogs as a clerk would; typed-in details when accepted.
         private static List<string> SignUp(string mobileNo, bool accept)
         {
