@@ -162,7 +162,7 @@ namespace WinPos.Views
             return ShipmentExtension.IsPaidByRecipient(shipmentType) ? "SHOP" : shipmentType;
         }
         /// <summary>
-        /// Only "SHOP" and "PBR" shipments may switch to recipient-paid. For other types
+        /// Only "SHOP" and "PBR" shipments (any case: frmMDE books "Shop") may switch to recipient-paid. For other types
         /// _allowPaidByRecipient becomes false and the controls are left as they are.
         /// </summary>
         private void CheckAllowedPaidByRecipient(string shipmentType)
@@ -173,7 +173,7 @@ namespace WinPos.Views
                 "PBR"
             };
 
-            _allowPaidByRecipient = canUsePaidByRecipientType.Contains(shipmentType);
+            _allowPaidByRecipient = canUsePaidByRecipientType.Contains(shipmentType, StringComparer.OrdinalIgnoreCase);
 
             if (!_allowPaidByRecipient)
                 return;
@@ -203,7 +203,7 @@ namespace WinPos.Views
                 "PBR"
             };
 
-            if (!isPaidByRecipient.Contains(_shipmentType))
+            if (!isPaidByRecipient.Contains(_shipmentType, StringComparer.OrdinalIgnoreCase))
                 return;
 
             chPBR.Checked = paidByRecipientFee > 0;

@@ -119,7 +119,7 @@ namespace WinPos.Views
         /// </summary>
         private void CheckDisabledPaidByRecipient(double paidByRecipientFee)
         {
-            if (!new[] { "SHOP", "PBR" }.Contains(_shipmentType)) return;
+            if (!new[] { "SHOP", "PBR" }.Contains(_shipmentType, StringComparer.OrdinalIgnoreCase)) return;
             chPBR.Checked = paidByRecipientFee > 0;
             chPBR.Enabled = false;
             _allowPaidByRecipient = chPBR.Checked;
@@ -130,7 +130,7 @@ namespace WinPos.Views
         /// </summary>
         private void CheckAllowedPaidByRecipient(string shipmentType)
         {
-            _allowPaidByRecipient = new[] { "SHOP", "PBR" }.Contains(shipmentType);
+            _allowPaidByRecipient = new[] { "SHOP", "PBR" }.Contains(shipmentType, StringComparer.OrdinalIgnoreCase);
             if (_allowPaidByRecipient)
                 chPBR.Enabled = dgvLicensePlate.Rows.Count == 0 && !chPackaging.Checked;
         }

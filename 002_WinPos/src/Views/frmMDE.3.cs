@@ -56,6 +56,7 @@ namespace WinPos.Views
                 // promotion). Everything below reads those shared fields, not values from the
                 // form.
                 frm.ShowDialog();
+                frm.Dispose();
 
                 if (frm.DialogResult != DialogResult.OK)
                 {

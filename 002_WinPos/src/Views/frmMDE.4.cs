@@ -422,6 +422,9 @@ namespace WinPos.Views
                     LicensePlate.chkPrintLabel.Checked = !easyShipFullLabel;
                     frmLicensePlatePVS._isAddService = Master.oCreateShipmentRs.isAddService;
                     LicensePlate.ShowDialog();
+                    // Disposed here: under Mono a dialog left to the finalizer detaches from its owner on
+                    // the finalizer thread (a GDI+ exception there ends the program).
+                    LicensePlate.Dispose();
 
                     this.easyShipFullLabel = false;
                     // Only an OK result refreshes the grid and the summary counts.
@@ -450,6 +453,7 @@ namespace WinPos.Views
                     LicensePlate.chkPrintLabel.Checked = !easyShipFullLabel;
                     frmLicensePlate._isAddService = Master.oCreateShipmentRs.isAddService;
                     LicensePlate.ShowDialog();
+                    LicensePlate.Dispose();
 
                     this.easyShipFullLabel = false;
                     // Only an OK result refreshes the grid and the summary counts, the same as the

@@ -129,6 +129,7 @@ namespace WinPos.Views
 							{
 								frmInformationDialog frmInformationDialog = new frmInformationDialog();
 								frmInformationDialog.ShowDialog();
+								frmInformationDialog.Dispose();
 							}
 						}
 					}
@@ -851,6 +852,7 @@ namespace WinPos.Views
 						frmReceive._consignmentList = consignmentSelectedList;
 
 						frmReceive.ShowDialog();
+						frmReceive.Dispose();
 
 						if (frmReceive.DialogResult != DialogResult.OK)
 						{
