@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using WinPos.Extensions;
 using WinPos.Function;
 using WinPos.Models;
-using WinPos.Services;
-using WinPos.Services.Payment;
 using WinPos.Views;
 using WinPos.Views.Popup;
 using Xunit;
@@ -34,6 +32,9 @@ namespace WinPos.Tests
             int step = 0;
             bool busy = false;
             DateTime deadline = DateTime.Now.AddSeconds(120);
+            // Empty as at the program's start (the stand-in's numbers start again with each test).
+            Master.oShipmentMDE.Clear();
+            Master.oShipmentList.Clear();
             using (var main = new frmMain())
             using (var timer = new Timer { Interval = 100 })
             {
@@ -41,17 +42,20 @@ namespace WinPos.Tests
                 {
                     if (busy) return;
                     busy = true;
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    try
                     {
-                        boxes.Add(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as string);
-                        var buttons = box.Controls.OfType<Button>().ToList();
-                        (buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.FirstOrDefault(b => b.Text == "OK"))?.PerformClick();
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            boxes.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+                            var buttons = box.Controls.OfType<Button>().ToList();
+                            (buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.FirstOrDefault(b => b.Text == "OK"))?.PerformClick();
+                        }
+                        Open<frmInformationDialog>()?.Close();
+                        if (step < steps.Length && steps[step]()) step++;
+                        if (step == steps.Length || DateTime.Now > deadline)
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();
                     }
-                    Open<frmInformationDialog>()?.Close();
-                    if (step < steps.Length && steps[step]()) step++;
-                    if (step == steps.Length || DateTime.Now > deadline)
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();
-                    busy = false;
+                    finally { busy = false; }
                 };
                 timer.Start();
                 main.Show();
@@ -80,13 +84,29 @@ namespace WinPos.Tests
         }
 
         /// <summary>
-        /// Ticks one grid row as a click on its box does.
+        /// The steps after the label screen: back on frmMDE the consignment's row alone is ticked as a click on its box
+        /// does (then seen) and รับเงิน pressed; frmReceive takes the cash keyed (its own amount when null); done when
+        /// the receipt has gone through.
         /// </summary>
-        private static void Tick(DataGridView grid, DataGridViewRow row)
+        private static Func<bool>[] Receive(Func<string> consignmentNo, string cash, Action<frmMDE, DataGridViewRow> seen) => new Func<bool>[] { () =>
         {
+            var mde = Open<frmMDE>();
+            if (mde == null || Open<frmLicensePlate>() != null) return false;
+            DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo());
             grid.CurrentCell = row.Cells[0];
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
-        }
+            seen(mde, row);
+            mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
+            return true;
+        }, () =>
+        {
+            var receive = Open<frmReceive>();
+            if (receive == null) return false;
+            if (cash != null) receive.Controls.OfType<TextBox>().Single().Text = cash;
+            receive.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
+            return true;
+        }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled };
 
         [Fact]
         public void SaleFromTheMenuIsLabelledPricedTickedAndPaidInCash()
@@ -96,7 +116,7 @@ namespace WinPos.Tests
             string postal = null, routing = null, priced = null, row = null, amount = null, consignmentNo = null;
             try
             {
-                Run(() =>
+                Run(new Func<bool>[] { () =>
                 {
                     var mde = Book();
                     if (mde == null) return false;
@@ -121,25 +141,11 @@ namespace WinPos.Tests
                     priced = string.Join("|", rows.Select(r => r.Cells["Size"].Value + " " + r.Cells["Surcharge"].Value)) + "|" + Find<Label>(lp, "lblGrandTotal").Text;
                     lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
                     return true;
-                }, () =>
+                } }.Concat(Receive(() => consignmentNo, "300", (mde, mine) =>
                 {
-                    var mde = Open<frmMDE>();
-                    if (mde == null || Open<frmLicensePlate>() != null) return false;
-                    DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
-                    DataGridViewRow mine = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo);
                     row = string.Join("|", new[] { "colSender", "colRecipient", "QTY" }.Select(n => mine.Cells[n].FormattedValue));
-                    Tick(grid, mine);
                     amount = Find<Label>(mde, "lblAmount").Text;
-                    mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
-                    return true;
-                }, () =>
-                {
-                    var receive = Open<frmReceive>();
-                    if (receive == null) return false;
-                    receive.Controls.OfType<TextBox>().Single().Text = "300";
-                    receive.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
-                    return true;
-                }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled);
+                })).ToArray());
             }
             finally
             {
@@ -166,7 +172,7 @@ namespace WinPos.Tests
             string consignmentNo = null;
             try
             {
-                Run(() =>
+                Run(new Func<bool>[] { () =>
                 {
                     var mde = Book();
                     mde?.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);
@@ -183,20 +189,7 @@ namespace WinPos.Tests
                     Find<Button>(lp, "btnAdd").PerformClick();
                     lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
                     return true;
-                }, () =>
-                {
-                    var mde = Open<frmMDE>();
-                    if (mde == null || Open<frmLicensePlate>() != null) return false;
-                    DataGridView grid = Find<DataGridView>(mde, "DataGridView1");
-                    Tick(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colConsignmentNo"].Value == consignmentNo));
-                    mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
-                    return true;
-                }, () =>
-                {
-                    var receive = Open<frmReceive>();
-                    receive?.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
-                    return receive != null;
-                }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled);
+                } }.Concat(Receive(() => consignmentNo, null, (mde, mine) => { })).ToArray());
             }
             finally
             {

@@ -51,16 +51,14 @@ namespace WinPos.Views
             onTime = cutoffTime == null;
         }
 
+        /// <summary>
+        /// A weight keyed in by hand (frmWeightTest), marked as not from the scale.
+        /// </summary>
         private void txtWeightValue_DoubleClick(object sender, EventArgs e)
         {
-            var frm = new frmWeightTest();
-            frm.ShowDialog();
-            if (frm.DialogResult == DialogResult.OK)
-            {
-                txtWeightValue.Text = Master.oWeightScale.Weigh.ToString();
-                // The weight was entered by hand and did not come from the scale.
-                Master.oWeightScale.manualWeight = true;
-            }
+            using (var frm = new frmWeightTest())
+                if (frm.ShowDialog() == DialogResult.OK)
+                    (txtWeightValue.Text, Master.oWeightScale.manualWeight) = (Master.oWeightScale.Weigh.ToString(), true);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
