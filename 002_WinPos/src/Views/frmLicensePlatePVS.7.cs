@@ -51,6 +51,16 @@ namespace WinPos.Views
             onTime = cutoffTime == null;
         }
 
+        /// <summary>
+        /// A weight keyed in by hand (frmWeightTest), marked as not from the scale.
+        /// </summary>
+        private void txtWeightValue_DoubleClick(object sender, EventArgs e)
+        {
+            using (var frm = new frmWeightTest())
+                if (frm.ShowDialog() == DialogResult.OK)
+                    (txtWeightValue.Text, Master.oWeightScale.manualWeight) = (Master.oWeightScale.Weigh.ToString(), true);
+        }
+
         private void btnAdd_Click(object sender, EventArgs e)
         {
             try
@@ -107,7 +117,7 @@ namespace WinPos.Views
         /// </summary>
         private void CheckDisabledPaidByRecipient(double paidByRecipientFee)
         {
-            if (!new[] { "SHOP", "PBR" }.Contains(_shipmentType)) return;
+            if (!new[] { "SHOP", "PBR" }.Contains(_shipmentType, StringComparer.OrdinalIgnoreCase)) return;
             chPBR.Checked = paidByRecipientFee > 0;
             chPBR.Enabled = false;
             _allowPaidByRecipient = chPBR.Checked;
@@ -118,7 +128,7 @@ namespace WinPos.Views
         /// </summary>
         private void CheckAllowedPaidByRecipient(string shipmentType)
         {
-            _allowPaidByRecipient = new[] { "SHOP", "PBR" }.Contains(shipmentType);
+            _allowPaidByRecipient = new[] { "SHOP", "PBR" }.Contains(shipmentType, StringComparer.OrdinalIgnoreCase);
             if (_allowPaidByRecipient)
                 chPBR.Enabled = dgvLicensePlate.Rows.Count == 0 && !chPackaging.Checked;
         }

@@ -129,6 +129,7 @@ namespace WinPos.Views
 							{
 								frmInformationDialog frmInformationDialog = new frmInformationDialog();
 								frmInformationDialog.ShowDialog();
+								frmInformationDialog.Dispose();
 							}
 						}
 					}
@@ -851,6 +852,7 @@ namespace WinPos.Views
 						frmReceive._consignmentList = consignmentSelectedList;
 
 						frmReceive.ShowDialog();
+						frmReceive.Dispose();
 
 						if (frmReceive.DialogResult != DialogResult.OK)
 						{
@@ -878,7 +880,7 @@ namespace WinPos.Views
 					{
 						DropReceiptService.PrintDropReceipt(dropReceiptList, string.Empty, false, "");
 						DropReceiptService.PrintDropReceipt(dropReceiptList, "Copy", false, "");
-						new frmMain().SendEDIConsignmentInfo();
+						new frmMain().SendEDIConsignmentInfo(dropReceiptList.FirstOrDefault()?.DropReceiptNo);
 
 						if (shipmentType.IsMspShipment())
 						{
