@@ -43,6 +43,10 @@ namespace WinPos
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
+                using (var frm = new Views.frmPST())
+                {
+                    if (frm.ShowDialog() != DialogResult.OK) return;
+                }
                 Application.Run(new Views.frmMain());
             }
             catch (Exception ex)

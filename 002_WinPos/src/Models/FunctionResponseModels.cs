@@ -14,8 +14,14 @@ namespace WinPos.Models
     public class ResUpdatePackageToWebStockModel { }
 
     // COD
-    public class ResSaveCodChangeAccount { }
-    public class ResCodChangePaymentModel { }
+    public class ResSaveCodChangeAccount
+    {
+        public Status status { get; set; }
+    }
+    public class ResCodChangePaymentModel
+    {
+        public Status status { get; set; }
+    }
 
     // MPay
     public class ResMPayTopupModel { }

@@ -37,6 +37,31 @@ namespace WinPos.Views
             DataGridView1.DataSource = datasource;
         }
 
+        /// <summary>
+        /// Opens with an EasyShip order (frmCMS's Master.oShipment) in the entry fields; its
+        /// cmsOrderNo stays on Master.oShipment for the save.
+        /// </summary>
+        public frmMDE(Master.ShipmentModel order) : this()
+        {
+            txtSenderName.Text = order.senderName;
+            txtSenderMobile1.Text = order.senderMobile1;
+            txtSenderEmail.Text = order.senderEmail;
+            txtRecipientName.Text = order.recipientName;
+            txtRecipientMobile1.Text = order.recipientMobile1;
+            txtRecipientAddress1.Text = order.recipientAddress1;
+            txtRecipientAddress2.Text = order.recipientAddress2;
+            txtRecipientPostalCode.Text = order.recipientDistrict + ", " + order.recipientAmphur + ", " + order.recipientProvince;
+            txtRecipientPostalCode.Tag = order.recipientPostalCodeID;
+            lblPostalCode.Text = order.recipientPostalCode;
+            txtConsignmentNo.Text = order.consignmentNo;
+            txtCodAmount.Text = order.codAmount > 0 ? order.codAmount.ToString("0.00") : string.Empty;
+            txtCodAccount.Text = order.codAccountId;
+            txtCodAccount.Tag = order.codAccountGroup;
+            txtRemark.Text = order.remark;
+            txtRemark.Tag = order.sclLocation;
+            easyShipFullLabel = order.easyShipFullLabel;
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (SaveShipment())

@@ -19,7 +19,6 @@ namespace WinPos.Views
             this.menuMain = new System.Windows.Forms.MenuStrip();
             this.mnuQR = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDropoff = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuCoupon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEODExport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEasyShip = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuD2H = new System.Windows.Forms.ToolStripMenuItem();
@@ -36,7 +35,6 @@ namespace WinPos.Views
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuQR,
             this.mnuDropoff,
-            this.mnuCoupon,
             this.mnuEODExport,
             this.mnuEasyShip,
             this.mnuD2H,
@@ -69,12 +67,6 @@ namespace WinPos.Views
             this.mnuDropoff.Text = "Grab Drop off";
             this.mnuDropoff.Click += new System.EventHandler(this.mnuDropoff_Click);
             // 
-            // mnuCoupon
-            // 
-            this.mnuCoupon.Name = "mnuCoupon";
-            this.mnuCoupon.Size = new System.Drawing.Size(60, 20);
-            this.mnuCoupon.Text = "Coupon";
-            this.mnuCoupon.Click += new System.EventHandler(this.mnuCoupon_Click);
             // mnuEODExport
             // 
             this.mnuEODExport.Name = "mnuEODExport";
@@ -143,7 +135,6 @@ namespace WinPos.Views
         private System.Windows.Forms.ToolStripMenuItem mnuQR;
         private System.Windows.Forms.ToolStripMenuItem mnuPaymentList;
         private System.Windows.Forms.ToolStripMenuItem mnuDropoff;
-        private System.Windows.Forms.ToolStripMenuItem mnuCoupon;
         private System.Windows.Forms.ToolStripMenuItem mnuEODExport;
         private System.Windows.Forms.ToolStripMenuItem mnuEasyShip;
         private System.Windows.Forms.ToolStripMenuItem mnuD2H;

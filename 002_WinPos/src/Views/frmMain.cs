@@ -1,6 +1,8 @@
 using DropoffOnCounter.Models;
+using DropoffOnCounter.Models.Feature;
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WinPos.Views
@@ -12,13 +14,6 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
-        private void frmMain_Load(object sender, EventArgs e)
-        {
-            using (frmPST frm = new frmPST())
-            {
-                if (frm.ShowDialog(this) != DialogResult.OK) Close();
-            }
-        }
 
         /// <summary>
         /// Opens a screen of the menu modally over the main window.
@@ -31,8 +26,14 @@ namespace WinPos.Views
             }
         }
 
-        private void mnuCoupon_Click(object sender, EventArgs e) => ShowScreen(new frmCoupon());
-        private void mnuEasyShip_Click(object sender, EventArgs e) => ShowScreen(new frmCMS());
+        private void mnuEasyShip_Click(object sender, EventArgs e)
+        {
+            using (var frm = new frmCMS())
+            {
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
+            }
+            ShowScreen(new frmMDE(Models.Master.oShipment));
+        }
         private void mnuQR_Click(object sender, EventArgs e) => ShowScreen(new frmQR());
         private void mnuPaymentList_Click(object sender, EventArgs e) => ShowScreen(new frmPaymentList());
         private void mnuD2H_Click(object sender, EventArgs e) => ShowScreen(new frmD2H());
@@ -67,9 +68,10 @@ namespace WinPos.Views
         }
 
         /// <summary>
-        /// Fills the library's MasterData from config.ini and App.config, then opens the Grab drop-off screen.
+        /// Fills the library's MasterData from config.ini, App.config and the DropOff feature flags
+        /// start-up loaded (program.cs opens this window only once start-up has succeeded).
         /// </summary>
-        private void mnuDropoff_Click(object sender, EventArgs e)
+        private void frmMain_Load(object sender, EventArgs e)
         {
             using (Config config = new Config())
             {
@@ -81,7 +83,9 @@ namespace WinPos.Views
                 MasterData.sApiPosWeb = new MasterData.ApiPosWeb { urlApi = ConfigurationManager.AppSettings["POSWebAPI:URL"], appId = config.getAppIDPosWeb(), appKey = config.getAppKeyPosWeb() };
                 MasterData.sPrinter = new MasterData.Printer { licensePlate = config.ReadPrinterConfig().Barcode, receipt = config.ReadPrinterConfig().Receipt };
             }
-            ShowScreen(new DropoffOnCounter.Views.frmDropoffGrab());
+            MasterData.features = new FeatureSettingsRequest { FeatureSettings = Models.Master.featureDropOff?.FeatureSettings?.Select(f => new FeatureSettings { Name = f.Name, Active = f.Active }).ToList() };
         }
+
+        private void mnuDropoff_Click(object sender, EventArgs e) => ShowScreen(new DropoffOnCounter.Views.frmDropoffGrab());
     }
 }

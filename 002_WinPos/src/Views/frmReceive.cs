@@ -8,7 +8,7 @@ using WinPos.Models;
 namespace WinPos.Views
 {
     /// <summary>
-    /// Takes the cash for Master.oReceipt: the amount due is amount less discount; OK only when the
+    /// Takes the cash for Master.oReceipt (after frmCoupon when a discount is allowed): the amount due is amount less discount; OK only when the
     /// money received covers it, keeping receive and change on the receipt.
     /// </summary>
     public class frmReceive : Form
@@ -32,6 +32,13 @@ namespace WinPos.Views
             double due = 0;
             Load += (s, e) =>
             {
+                // The coupon dialog puts its discount and promotion on Master.oReceipt.
+                if (_discountEnabled)
+                {
+                    frmCoupon._mobileNumber = _mobileNumber;
+                    using (var coupon = new frmCoupon { _saleType = _saleType, _isMultiSenderPhone = _isMultiSennderPhone, _consignmentList = _consignmentList })
+                        coupon.ShowDialog();
+                }
                 due = Master.oReceipt.amount - Master.oReceipt.discount;
                 lblSender.Text = _senderName + " " + _mobileNumber + " (" + _consignmentList.Count + " รายการ)";
                 lblDue.Text = "ยอดชำระ " + due.ToString("N2");

@@ -40,6 +40,24 @@ namespace Backend
                 return Json.Status(new { getMembers = saved.Concat(fromSeed) });
             });
 
+            // CODExtension.GetNewCODAccount ([WebAPICodAccount]): {keyword (digits of an account id or a mobile), memberNo} -> a DataTable of the
+            // seed members' COD accounts whose account is memberNo, or whose account digits or mobile hold the keyword.
+            r.Add("POST /cms/CentralizeApi/api/CODAccount/v2/Search", c =>
+            {
+                string keyword = c.Get("keyword") ?? "", memberNo = c.Get("memberNo") ?? "";
+                return seedMembers().SelectMany(m => (m["codAccounts"] as JArray ?? new JArray()).Select(a => (m, a)))
+                    .Where(p => (string)p.a["codAccount"] == memberNo || (keyword != "" && (new string(((string)p.a["codAccount"]).Where(char.IsDigit).ToArray()).Contains(keyword) || ((string)p.m["mobileNo"]).Contains(keyword))))
+                    .Select(p => new
+                    {
+                        MemberID = (string)p.m["memberId"], MemberNo = (string)p.a["codAccount"], MemberName = (string)p.a["codName"], MemberType = "PERSONAL", PhoneNo = (string)p.m["mobileNo"],
+                        Email = (string)p.m["email"], CitizenID = (string)p.m["idCard"], CitizenType = "CITIZEN", CustomerGroup = (string)p.a["customerGroup"] ?? "", CODType = (string)p.a["codType"],
+                        BankAccountName = (string)p.a["bankAccountName"], BankAccountNickName = (string)p.a["bankAccountName"], BankAccountNo = (string)p.a["bankAccountNo"], BankBranch = "",
+                        BankCode = (string)p.a["bankCode"], BankName = "", IsDefaultAccount = "True", IsValidBillingAddress = (!string.IsNullOrWhiteSpace((string)p.a["address"])).ToString(),
+                        BillingEmail = (string)p.m["email"], BillingBranchCode = "", BillingTaxID = (string)p.a["taxId"], Surcharge = ReportHandlers.Num(p.a, "surcharge").ToString(),
+                        MinimumSurcharge = ReportHandlers.Num(p.a, "minimumSurcharge").ToString(), RegisterDate = "", StatusDate = "",
+                    }).ToList();
+            });
+
             // Member.SaveBillingAccount: ReqCreateBillingAccountModel -> ResCreateBillingAccountModel (not in the code yet): status + billingId; kept.
             r.Add("POST " + S + "/Shipment/SaveBillingAddress", c =>
             {

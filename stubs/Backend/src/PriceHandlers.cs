@@ -14,15 +14,16 @@ namespace Backend
 
             // DiscountService.GetCouponDetail (frmCoupon): GetCouponDetailRequest -> BaseResponse<GetCouponDetailResponse>
             // {response_code, response_description, result{DiscountName,ProfileName,DiscountAmount,KcMemberId,RedeemKey,UserId}}.
-            // The discount comes from the coupon seed and the billing amount the request carries.
+            // The discount comes from the coupon seed and the billing amount the request carries; a refusal's reason follows a ':'
+            // in response_description, where frmCoupon reads it.
             r.Add("POST " + Routes.PosWeb + "/discount/coupon/detail", c =>
             {
                 var code = c.Get("DiscountCode") ?? c.Get("discount_code");
                 var coupon = ((JArray)seed["coupons"]).OfType<JObject>().FirstOrDefault(x => string.Equals((string)x["code"], code, StringComparison.OrdinalIgnoreCase));
-                if (coupon == null) return PosWeb(404, "ไม่พบรหัสส่วนลด " + code);
-                if ((DateTime)coupon["expire"] < DateTime.Today) return PosWeb(400, "รหัสส่วนลดหมดอายุ");
+                if (coupon == null) return PosWeb(404, "Coupon not found: ไม่พบรหัสส่วนลด " + code);
+                if ((DateTime)coupon["expire"] < DateTime.Today) return PosWeb(400, "Coupon expired: รหัสส่วนลดหมดอายุ");
                 var billing = decimal.Parse(c.Get("BillingAmount") ?? c.Get("billing_amount") ?? "0");
-                if (billing < (decimal)coupon["minBilling"]) return PosWeb(400, "ยอดขายไม่ถึงขั้นต่ำ " + coupon["minBilling"] + " บาท");
+                if (billing < (decimal)coupon["minBilling"]) return PosWeb(400, "Below minimum: ยอดขายไม่ถึงขั้นต่ำ " + coupon["minBilling"] + " บาท");
                 var value = (decimal)coupon["value"];
                 var discount = (string)coupon["type"] == "percent" ? Math.Round(billing * value / 100, 2) : Math.Min(value, billing);
                 return PosWeb(200, "Success", new JObject
