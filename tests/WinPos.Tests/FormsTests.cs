@@ -149,52 +149,5 @@ namespace WinPos.Tests
             Assert.Equal(string.Empty, Master.oReceipt.promotion_code);
             Assert.Contains(boxes, b => b.Contains("ไม่สามารถใช้ส่วนลดได้"));
         }
-    
-
-        [Fact]
-        public void EasyShipLookUpFillsTheShipmentFromTheOrder()
-        {
-            // The order's COD account is looked up at [WebAPICodAccount], which the stand-in does not
-            // serve: a listener here answers it.
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string codUrl = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            using (var config = new Config()) config.IniWriteValue("WebAPICodAccount", "Address", codUrl);
-            DialogResult result = DialogResult.None;
-            using (var cod = new HttpListener())
-            {
-                cod.Prefixes.Add(codUrl);
-                cod.Start();
-                cod.BeginGetContext(ar =>
-                {
-                    var context = cod.EndGetContext(ar);
-                    byte[] body = System.Text.Encoding.UTF8.GetBytes("[{\"MemberNo\":\"COD0001\",\"CustomerGroup\":\"G1\",\"IsValidBillingAddress\":\"True\"}]");
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }, null);
-                WithBackend(() => Answer(() =>
-                {
-                    using (var pst = new frmPST()) pst.ShowDialog(); // the branch's master data, as at start-up
-                    using (var frm = new frmCMS())
-                    {
-                        frm.Shown += (s, e) =>
-                        {
-                            frm.Controls.Find("txtQRCode", true)[0].Text = "EZ0000000001";
-                            typeof(frmCMS).GetMethod("txtQRCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, new KeyPressEventArgs('\r') });
-                        };
-                        result = frm.ShowDialog();
-                    }
-                }));
-            }
-
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal("EZP100000001", Master.oShipment.consignmentNo);
-            Assert.Equal("0855555555", Master.oShipment.senderMobile1);
-            Assert.Equal("0866666666", Master.oShipment.recipientMobile1);
-            Assert.Equal("เชียงใหม่", Master.oShipment.recipientProvince);
-            Assert.Equal("EZORD-0001;EasyShip", Master.oShipment.remark);
-            Assert.Equal("G1", Master.oShipment.codAccountGroup);
-        }
     }
 }

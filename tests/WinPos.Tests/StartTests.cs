@@ -1,6 +1,12 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using MasterData = DropoffOnCounter.Models.MasterData;
+using WinPos.Models;
+using WinPos.Services;
 using WinPos.Views;
 using Xunit;
 
@@ -9,17 +15,33 @@ namespace WinPos.Tests
     public class StartTests
     {
         [Fact]
-        public void MainWindowShowsWithItsLogoResource()
+        public void StartUpWithoutTheBackEndShowsItsErrorAndEnds()
         {
-            // Its Load runs the start-up loader frmPST against the stand-in.
+            // No stand-in listens: frmPST fails, and Main returns instead of running the main window.
+            var boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), f => true);
+
+            Assert.Equal(new[] { "ไม่สามารถ Download ค่าตั้งต้นได้ กรุณาติดต่อผู้ดูแลระบบ Error" }, boxes);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMain);
+        }
+
+        [Fact]
+        public void MainWindowHandsTheLibraryItsSettingsAndFeaturesSoTheCutoffIsReadWithoutGrab()
+        {
+            MasterData.sProfile = null;
+            MasterData.sApiPosWeb = null;
+            MasterData.CutoffTimeToday = null;
+            MasterData.features = new DropoffOnCounter.Models.Feature.FeatureSettingsRequest();
             FormsTests.WithBackend(() => FormsTests.Answer(() =>
             {
+                using (var pst = new frmPST()) Assert.Equal(DialogResult.OK, pst.ShowDialog());
                 using (frmMain frm = new frmMain())
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Assert.True(frm.Visible);
-                    Assert.NotNull(frm.MainMenuStrip);
+                    Assert.Equal("TH0001", MasterData.sProfile.branchId);
+                    Assert.Equal(new[] { "used_sf_license_plate", "used_landscape_license_plate" }, MasterData.features.FeatureSettings.Select(f => f.Name));
+                    // As the MDE payment reads it (frmMDE.3.cs), before the Grab screen was ever opened.
+                    Assert.Equal(DateTime.Today.Add(TimeSpan.Parse(Master.oMasterData.Profile.cutoffTime)), new CutoffTimeService().GetCutoffTimeHistory());
                 }
             }));
             // D2HPvsService reads the logo this way for its Excel sheet.
