@@ -309,7 +309,8 @@ namespace WinPos.Tests
                 };
                 using (WinPos.Views.frmMain main = new WinPos.Views.frmMain())
                 {
-                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
+                    using (var pst = new WinPos.Views.frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
+                    main.Show();
                     timer.Start();
                     main.MainMenuStrip.Items["mnuDropoff"].PerformClick();
                     timer.Stop();

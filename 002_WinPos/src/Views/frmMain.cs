@@ -14,7 +14,6 @@ namespace WinPos.Views
             InitializeComponent();
         }
 
-
         /// <summary>
         /// Opens a screen of the menu modally over the main window.
         /// </summary>

@@ -8,8 +8,9 @@ using WinPos.Models;
 namespace WinPos.Views
 {
     /// <summary>
-    /// Takes the cash for Master.oReceipt (after frmCoupon when a discount is allowed): the amount due is amount less discount; OK only when the
-    /// money received covers it, keeping receive and change on the receipt.
+    /// Takes the cash for Master.oReceipt, after frmCoupon when a discount is allowed: the amount due is
+    /// amount less discount; OK only when the money received covers it, keeping receive and change on
+    /// the receipt.
     /// </summary>
     public class frmReceive : Form
     {
