@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MasterData = DropoffOnCounter.Models.MasterData;
 using WinPos.Models;
@@ -17,8 +19,13 @@ namespace WinPos.Tests
         [Fact]
         public void StartUpWithoutTheBackEndShowsItsErrorAndEnds()
         {
-            // No stand-in listens: frmPST fails, and Main returns instead of running the main window.
-            var boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), f => true);
+            // No stand-in listens: frmPST fails, and Main returns instead of running the main window. On a
+            // thread of its own, whose message queue keeps the quit that frmPST's Application.Exit posts.
+            List<string> boxes = null;
+            var main = new Thread(() => boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), f => true));
+            main.SetApartmentState(ApartmentState.STA);
+            main.Start();
+            Assert.True(main.Join(TimeSpan.FromMinutes(1)));
 
             Assert.Equal(new[] { "ไม่สามารถ Download ค่าตั้งต้นได้ กรุณาติดต่อผู้ดูแลระบบ Error" }, boxes);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMain);
