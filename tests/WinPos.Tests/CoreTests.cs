@@ -61,8 +61,8 @@ namespace WinPos.Tests
         {
             Master.oMasterData.PostalCode = new List<MasterPostalCode>
             {
-                new MasterPostalCode { postalCodeId = "58000-01", postalCode = "58000", esaSurcharged = true },
-                new MasterPostalCode { postalCodeId = "10500-01", postalCode = "10500", esaSurcharged = false },
+                new MasterPostalCode { postalCodeId = "5800001", postalCode = "58000", esaSurcharged = true },
+                new MasterPostalCode { postalCodeId = "1050001", postalCode = "10500", esaSurcharged = false },
             };
             RASWeightPriceModel band(decimal max, decimal price) => new RASWeightPriceModel { MaximumWeight = max, Price = price };
             Master.oMasterData.ras = new List<RASModel>
@@ -74,7 +74,7 @@ namespace WinPos.Tests
                     {
                         new RASPostalCodeDetailModel
                         {
-                            PostalCodeId = "58000-01",
+                            PostalCodeId = "5800001",
                             PriceDetails = new List<RASPriceDetailModel>
                             {
                                 new RASPriceDetailModel { PackageId = "S", WeightPrices = new List<RASWeightPriceModel> { band(5, 20), band(10, 35) } },
@@ -85,10 +85,10 @@ namespace WinPos.Tests
                 }
             };
 
-            Assert.Equal(35m, "58000".GetRASPrice("58000-01", "s", 7));
-            Assert.Equal(0m, "58000".GetRASPrice("58000-01", "S", 12));
-            Assert.Equal(50m, "58000".GetRASPrice("58000-01", "M", 12));
-            Assert.Equal(0m, "10500".GetRASPrice("10500-01", "S", 1));
+            Assert.Equal(35m, "58000".GetRASPrice("5800001", "s", 7));
+            Assert.Equal(0m, "58000".GetRASPrice("5800001", "S", 12));
+            Assert.Equal(50m, "58000".GetRASPrice("5800001", "M", 12));
+            Assert.Equal(0m, "10500".GetRASPrice("1050001", "S", 1));
         }
     }
 }

@@ -53,12 +53,13 @@ namespace WinPos.Tests
         /// <summary>
         /// Opens the main window (its loader reads the branch from the stand-in) and the screen of its menu item, and runs
         /// the steps on that screen one a tick; its dialogs are answered: OK (ตกลง) for the D2H questions, the slip list,
-        /// the loyalty choice and the cash received, message boxes closed (so the full receipt is declined).
+        /// the loyalty choice and the cash received, message boxes and the coupon dialog closed (so the full receipt is declined).
         /// </summary>
         private static void Run(string menu, params Action<frmD2H>[] steps)
         {
             var queue = new Queue<Action<frmD2H>>(steps);
             bool busy = false;
+            using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
             using (var timer = new Timer { Interval = 300 })
             using (var main = new frmMain())
             {
@@ -66,7 +67,7 @@ namespace WinPos.Tests
                 {
                     List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                     Form dialog = open.LastOrDefault(f => f.Modal && !(f is frmD2H));
-                    if (dialog?.GetType().Name == "MessageBoxForm") dialog.Close();
+                    if (dialog?.GetType().Name == "MessageBoxForm" || dialog is frmCoupon) dialog.Close(); // no coupon
                     else if (dialog != null) (dialog.AcceptButton as Button ?? dialog.Controls.OfType<Button>().First(b => b.Text == "ตกลง")).PerformClick();
                     else if (open.OfType<frmD2H>().FirstOrDefault() is frmD2H screen && !busy)
                     {
@@ -74,7 +75,7 @@ namespace WinPos.Tests
                         screen.BeginInvoke((MethodInvoker)(() => { if (queue.Count > 0) queue.Dequeue()(screen); else screen.Close(); busy = false; }));
                     }
                 };
-                FormsTests.Answer(main.Show);
+                main.Show();
                 timer.Start();
                 main.MainMenuStrip.Items[menu].PerformClick();
             }

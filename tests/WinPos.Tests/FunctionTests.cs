@@ -208,9 +208,10 @@ namespace WinPos.Tests
             FormsTests.WithBackend(() =>
             {
                 new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5 } });
+                using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
                 using (frmMain main = new frmMain())
                 {
-                    FormsTests.Answer(main.Show); // its start-up loader, frmPST
+                    main.Show();
                     timer.Start();
                     main.MainMenuStrip.Items["mnuEODExport"].PerformClick();
                     timer.Stop();

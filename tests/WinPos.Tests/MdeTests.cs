@@ -35,6 +35,7 @@ namespace WinPos.Tests
             // Empty as at the program's start (the stand-in's numbers start again with each test).
             Master.oShipmentMDE.Clear();
             Master.oShipmentList.Clear();
+            using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
             using (var main = new frmMain())
             using (var timer = new Timer { Interval = 100 })
             {
@@ -51,6 +52,7 @@ namespace WinPos.Tests
                             (buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.FirstOrDefault(b => b.Text == "OK"))?.PerformClick();
                         }
                         Open<frmInformationDialog>()?.Close();
+                        Open<frmCoupon>()?.Close(); // no coupon
                         if (step < steps.Length && steps[step]()) step++;
                         if (step == steps.Length || DateTime.Now > deadline)
                             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();

@@ -134,7 +134,7 @@ namespace WinPos.Tests
             Assert.Equal("EZP100000001", cod["txtConsignmentNo"]);
             Assert.Equal("0855555555", cod["txtSenderMobile1"]);
             Assert.Equal("ศรีภูมิ, เมืองเชียงใหม่, เชียงใหม่", cod["txtRecipientPostalCode"]);
-            Assert.Equal("50000-01", cod["postalCodeId"]);
+            Assert.Equal("5000001", cod["postalCodeId"]);
             Assert.Equal("350.00", cod["txtCodAmount"]);
             Assert.Equal("COD0001", cod["txtCodAccount"]); // frmCMS looked it up in the stand-in's COD-account search
             Assert.Equal("EZORD-0001", Master.oShipment.cmsOrderNo); // carried into frmMDE's save
