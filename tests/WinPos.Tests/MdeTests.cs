@@ -14,19 +14,19 @@ namespace WinPos.Tests
 {
     public class MdeTests
     {
-        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+        internal static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        private static void Raise(Control control, string method, EventArgs e) =>
+        internal static void Raise(Control control, string method, EventArgs e) =>
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 
-        private static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        internal static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
 
         /// <summary>
-        /// Runs the program from its main window with the stand-in's seed: each timer tick answers the message boxes and
+        /// Runs the program from its main window's menu item with the stand-in's seed: each timer tick answers the message boxes and
         /// plays the next step whose screen is open (a step returns true when it is done); the screens' dialogs run
         /// from BeginInvoke so that the ticks go on inside them. Gives the message boxes' texts.
         /// </summary>
-        private static List<string> Run(params Func<bool>[] steps)
+        internal static List<string> Run(string menu, params Func<bool>[] steps)
         {
             var boxes = new List<string>();
             int step = 0;
@@ -52,7 +52,6 @@ namespace WinPos.Tests
                             (buttons.FirstOrDefault(b => b.Text == "No") ?? buttons.FirstOrDefault(b => b.Text == "OK"))?.PerformClick();
                         }
                         Open<frmInformationDialog>()?.Close();
-                        Open<frmCoupon>()?.Close(); // no coupon
                         if (step < steps.Length && steps[step]()) step++;
                         if (step == steps.Length || DateTime.Now > deadline)
                             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();
@@ -61,7 +60,7 @@ namespace WinPos.Tests
                 };
                 timer.Start();
                 main.Show();
-                ((ToolStripMenuItem)main.MainMenuStrip.Items.Find("mnuMDE", false).Single()).PerformClick();
+                ((ToolStripMenuItem)main.MainMenuStrip.Items.Find(menu, false).Single()).PerformClick();
             }
             Assert.True(step == steps.Length, "stopped at step " + step + ": " + string.Join(" | ", boxes));
             return boxes;
@@ -87,10 +86,10 @@ namespace WinPos.Tests
 
         /// <summary>
         /// The steps after the label screen: back on frmMDE the consignment's row alone is ticked as a click on its box
-        /// does (then seen) and รับเงิน pressed; frmReceive takes the cash keyed (its own amount when null); done when
-        /// the receipt has gone through.
+        /// does (then seen) and รับเงิน pressed; the coupon step; frmReceive takes the cash keyed (its own amount when null);
+        /// done when the receipt has gone through.
         /// </summary>
-        private static Func<bool>[] Receive(Func<string> consignmentNo, string cash, Action<frmMDE, DataGridViewRow> seen) => new Func<bool>[] { () =>
+        internal static Func<bool>[] Receive(Func<string> consignmentNo, string cash, Action<frmMDE, DataGridViewRow> seen, string coupon = null) => new Func<bool>[] { () =>
         {
             var mde = Open<frmMDE>();
             if (mde == null || Open<frmLicensePlate>() != null) return false;
@@ -101,14 +100,31 @@ namespace WinPos.Tests
             seen(mde, row);
             mde.BeginInvoke((Action)Find<Button>(mde, "btnReceive").PerformClick);
             return true;
-        }, () =>
+        }, Coupon(coupon), () =>
         {
             var receive = Open<frmReceive>();
-            if (receive == null) return false;
+            if (receive == null || Open<frmCoupon>() != null) return false; // its Load is still in the coupon dialog
             if (cash != null) receive.Controls.OfType<TextBox>().Single().Text = cash;
             receive.Controls.OfType<Button>().Single(b => b.Text == "ตกลง").PerformClick();
             return true;
         }, () => Open<frmReceive>() == null && Find<Button>(Open<frmMDE>(), "btnReceive").Enabled };
+
+        /// <summary>
+        /// The coupon dialog that frmReceive opens when a discount is allowed: the code typed and checked, or closed when
+        /// null (no coupon); passed when frmReceive shows without one.
+        /// </summary>
+        internal static Func<bool> Coupon(string code) => () =>
+        {
+            var coupon = Open<frmCoupon>();
+            if (coupon == null) return Open<frmReceive>() != null;
+            if (code == null) coupon.Close();
+            else
+            {
+                Find<TextBox>(coupon, "txtCode").Text = code;
+                coupon.BeginInvoke((Action)Find<Button>(coupon, "btnCheck").PerformClick);
+            }
+            return true;
+        };
 
         [Fact]
         public void SaleFromTheMenuIsLabelledPricedTickedAndPaidInCash()
@@ -118,7 +134,7 @@ namespace WinPos.Tests
             string postal = null, routing = null, priced = null, row = null, amount = null, consignmentNo = null;
             try
             {
-                Run(new Func<bool>[] { () =>
+                Run("mnuMDE", new Func<bool>[] { () =>
                 {
                     var mde = Book();
                     if (mde == null) return false;
@@ -174,7 +190,7 @@ namespace WinPos.Tests
             string consignmentNo = null;
             try
             {
-                Run(new Func<bool>[] { () =>
+                Run("mnuMDE", new Func<bool>[] { () =>
                 {
                     var mde = Book();
                     mde?.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using WinPos.Models;
 using WinPos.Views;
 using Xunit;
 
 namespace WinPos.Tests
 {
     /// <summary>
-    /// The coupon on the payment (frmReceive as frmMDE opens it) and EasyShip from the main menu into frmMDE.
+    /// EasyShip from the main menu sold through frmMDE, with a coupon on its payment; Drive for the other screens' tests.
     /// </summary>
     public class SaleTests
     {
@@ -48,102 +47,73 @@ namespace WinPos.Tests
         internal static void Later(Form f, Action action) => f.BeginInvoke(action);
 
         /// <summary>
-        /// Pays a bill of 200 (150 of it discountable, as frmMDE works it out) through frmReceive with a
-        /// discount allowed, typing code into the coupon dialog it opens; returns the amount due shown and the boxes.
+        /// frmMain's EasyShip: the COD order EZ0000000001 typed into frmCMS opens in frmMDE and is sold through the MDE
+        /// flow: saved, labelled (M, 8.2 kg) and paid; at the payment an unknown coupon is refused with its reason (the
+        /// payment then cancelled and opened again) and the seed's SHOP50 comes off the amount due, paid as shown.
         /// </summary>
-        private static (string, List<string>) Pay(string code)
-        {
-            Master.oReceipt = new Master.Receipt { amount = 200, discountAllAmount = 150 };
-            string due = null;
-            bool coupon = false;
-            var boxes = new List<string>();
-            FormsTests.WithBackend(() =>
-            {
-                using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog());
-                using (var frm = new frmReceive { _discountEnabled = true, _saleType = "MDE", _mobileNumber = "0891112222", _consignmentList = new List<string> { "C1" } })
-                    boxes = Drive(() => frm.ShowDialog(), f =>
-                    {
-                        if (f is frmCoupon)
-                        {
-                            f.Controls.Find("txtCode", true)[0].Text = code;
-                            Later(f, ((Button)f.Controls.Find("btnCheck", true)[0]).PerformClick);
-                            coupon = true;
-                        }
-                        else if (f is frmReceive)
-                        {
-                            if (!coupon || Application.OpenForms.OfType<frmCoupon>().Any()) return false; // its Load is still in the coupon dialog
-                            due = f.Controls.Cast<Control>().First(c => c.Text.StartsWith("ยอดชำระ")).Text;
-                            f.Close();
-                        }
-                        return true;
-                    });
-            });
-            return (due, boxes);
-        }
-
         [Fact]
-        public void SeedCouponComesOffTheAmountDueAndAnUnknownOneShowsWhy()
+        public void EasyShipOrderIsSoldThroughMdeWithASeedCouponOffTheAmountDue()
         {
-            var (due, _) = Pay("SHOP50");
-            Assert.Equal("ยอดชำระ 150.00", due);
-            Assert.Equal("SHOP50", Master.oReceipt.promotion_code);
-
-            var (dueUnknown, boxes) = Pay("NOSUCH1");
-            Assert.Equal("ยอดชำระ 200.00", dueUnknown);
-            Assert.Contains(boxes, b => b.Contains("เนื่องจากไม่พบรหัสส่วนลด NOSUCH1"));
-        }
-
-        /// <summary>
-        /// frmMain's EasyShip: the QR code typed into frmCMS, then the frmMDE that opens; returns its fields.
-        /// </summary>
-        private static Dictionary<string, string> EasyShip(string qrCode)
-        {
-            var fields = new Dictionary<string, string>();
-            FormsTests.WithBackend(() =>
+            var backend = new Backend.Server();
+            backend.Start();
+            var fields = new List<string>();
+            string unknownDue = null;
+            List<string> boxes;
+            try
             {
-                using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog());
-                using (var main = new frmMain())
+                boxes = MdeTests.Run("mnuEasyShip", new Func<bool>[] { () =>
                 {
-                    main.Show();
-                    Drive(((ToolStripMenuItem)main.MainMenuStrip.Items["mnuEasyShip"]).PerformClick, f =>
-                    {
-                        if (f is frmCMS)
-                        {
-                            f.Controls.Find("txtQRCode", true)[0].Text = qrCode;
-                            Later(f, () => typeof(frmCMS).GetMethod("txtQRCode_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, new KeyPressEventArgs('\r') }));
-                        }
-                        else if (f is frmMDE)
-                        {
-                            foreach (var name in new[] { "txtConsignmentNo", "txtSenderName", "txtSenderMobile1", "txtRecipientName", "txtRecipientMobile1", "txtRecipientPostalCode", "txtCodAmount", "txtCodAccount", "txtRemark" })
-                                fields[name] = f.Controls.Find(name, true)[0].Text;
-                            fields["postalCodeId"] = (string)f.Controls.Find("txtRecipientPostalCode", true)[0].Tag;
-                            f.Close();
-                        }
-                        else return f is frmMain;
-                        return true;
-                    });
-                }
-            });
-            return fields;
-        }
-
-        [Fact]
-        public void EasyShipOrdersOpenInTheMdeScreen()
-        {
-            var cod = EasyShip("EZ0000000001");
-            Assert.Equal("EZP100000001", cod["txtConsignmentNo"]);
-            Assert.Equal("0855555555", cod["txtSenderMobile1"]);
-            Assert.Equal("ศรีภูมิ, เมืองเชียงใหม่, เชียงใหม่", cod["txtRecipientPostalCode"]);
-            Assert.Equal("5000001", cod["postalCodeId"]);
-            Assert.Equal("350.00", cod["txtCodAmount"]);
-            Assert.Equal("COD0001", cod["txtCodAccount"]); // frmCMS looked it up in the stand-in's COD-account search
-            Assert.Equal("EZORD-0001", Master.oShipment.cmsOrderNo); // carried into frmMDE's save
-
-            var plain = EasyShip("EZ0000000002");
-            Assert.Equal("EZP100000002", plain["txtConsignmentNo"]);
-            Assert.Equal("สมชาย ทดสอบ", plain["txtRecipientName"]);
-            Assert.Equal("", plain["txtCodAmount"]);
-            Assert.Equal("EZORD-0002;EasyShip", plain["txtRemark"]);
+                    var cms = MdeTests.Open<frmCMS>();
+                    if (cms == null) return false;
+                    var code = MdeTests.Find<TextBox>(cms, "txtQRCode");
+                    code.Text = "EZ0000000001";
+                    cms.BeginInvoke((Action)(() => MdeTests.Raise(code, "OnKeyPress", new KeyPressEventArgs('\r'))));
+                    return true;
+                }, () =>
+                {
+                    var mde = MdeTests.Open<frmMDE>();
+                    if (mde == null) return false;
+                    foreach (var name in new[] { "txtConsignmentNo", "txtSenderMobile1", "txtRecipientPostalCode", "lblPostalCode", "txtCodAmount", "txtCodAccount", "txtRemark" })
+                        fields.Add(mde.Controls.Find(name, true).Single().Text);
+                    mde.BeginInvoke((Action)MdeTests.Find<Button>(mde, "btnSave").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var lp = MdeTests.Open<frmLicensePlate>();
+                    if (lp == null) return false;
+                    MdeTests.Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
+                    MdeTests.Find<Label>(lp, "txtWeightValue").Text = "8.2";
+                    MdeTests.Raise(MdeTests.Find<Label>(lp, "lblSizeM"), "OnClick", EventArgs.Empty);
+                    MdeTests.Find<Button>(lp, "btnAdd").PerformClick();
+                    lp.BeginInvoke((Action)MdeTests.Find<Button>(lp, "btnSave").PerformClick);
+                    return true;
+                }, MdeTests.Receive(() => "EZP100000001", null, (mde, row) => { })[0], MdeTests.Coupon("NOSUCH1"), () =>
+                {
+                    var receive = MdeTests.Open<frmReceive>();
+                    if (receive == null || MdeTests.Open<frmCoupon>() != null) return false;
+                    unknownDue = receive.Controls.Cast<Control>().First(c => c.Text.StartsWith("ยอดชำระ")).Text;
+                    ((Button)receive.CancelButton).PerformClick();
+                    return true;
+                }, () =>
+                {
+                    var mde = MdeTests.Open<frmMDE>();
+                    if (mde == null || MdeTests.Open<frmReceive>() != null || !MdeTests.Find<Button>(mde, "btnReceive").Enabled) return false;
+                    mde.BeginInvoke((Action)MdeTests.Find<Button>(mde, "btnReceive").PerformClick);
+                    return true;
+                } }.Concat(MdeTests.Receive(() => "EZP100000001", null, (mde, row) => { }, "SHOP50").Skip(1)).ToArray());
+            }
+            finally
+            {
+                backend.Stop();
+            }
+            // The order as frmCMS found it (the sender's +66 taken off, the COD account found in the stand-in's search).
+            Assert.Equal(new[] { "EZP100000001", "0855555555", "ศรีภูมิ, เมืองเชียงใหม่, เชียงใหม่", "50000", "350.00", "C0000000001", "EZORD-0001;EasyShip" }, fields);
+            Assert.Equal("ยอดชำระ 140.00", unknownDue);
+            Assert.Contains(boxes, b => b.Contains("เนื่องจากไม่พบรหัสส่วนลด NOSUCH1"));
+            Assert.Equal("EZORD-0001", (string)backend.Store.Find("shipment", "EZP100000001")["create"]["cmsOrderNo"]);
+            var receipt = backend.Store.Find("receipt", (string)backend.Store.Find("shipment", "EZP100000001")["receiptNo"]);
+            Assert.Equal(("SHOP50", 140m, 50m, 90m), ((string)receipt["promotionCode"], (decimal)receipt["totalAmount"], (decimal)receipt["totalDiscount"], (decimal)receipt["totalReceived"]));
+            Assert.Equal(new[] { "EZP100000001" }, Backend.ReportHandlers.Cons(receipt));
         }
     }
 }

@@ -54,7 +54,8 @@ namespace Backend
                         BankAccountName = (string)p.a["bankAccountName"], BankAccountNickName = (string)p.a["bankAccountName"], BankAccountNo = (string)p.a["bankAccountNo"], BankBranch = "",
                         BankCode = (string)p.a["bankCode"], BankName = "", IsDefaultAccount = "True", IsValidBillingAddress = (!string.IsNullOrWhiteSpace((string)p.a["address"])).ToString(),
                         BillingEmail = (string)p.m["email"], BillingBranchCode = "", BillingTaxID = (string)p.a["taxId"], Surcharge = ReportHandlers.Num(p.a, "surcharge").ToString(),
-                        MinimumSurcharge = ReportHandlers.Num(p.a, "minimumSurcharge").ToString(), RegisterDate = "", StatusDate = "",
+                        MinimumSurcharge = ReportHandlers.Num(p.a, "minimumSurcharge").ToString(), RegisterDate = "", StatusDate = "", StatusCode = "1", StatusDesc = "Active",
+                        BillingName = (string)p.a["codName"], BillingPhoneNo = (string)p.m["mobileNo"], BillingAddress = (string)p.a["address"] ?? "", BillingZipCode = "", BillingTaxType = "",
                     }).ToList();
             });
 
