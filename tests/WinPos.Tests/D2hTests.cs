@@ -14,6 +14,7 @@ using WinPos.Services.D2H;
 using WinPos.Services.Payment;
 using WinPos.Views;
 using Xunit;
+using static WinPos.Tests.MdeTests;
 
 namespace WinPos.Tests
 {
@@ -45,10 +46,6 @@ namespace WinPos.Tests
             _server.Stop();
             (Master.oMasterData, Master.oProfile, Master.oUser.UserID) = _master;
         }
-
-        private static T Find<T>(Form frm, string name) where T : Control => (T)frm.Controls.Find(name, true).Single();
-
-        private static void Raise(Control control, string on, EventArgs e) => typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 
         /// <summary>
         /// Opens the main window (its loader reads the branch from the stand-in) and the screen of its menu item, and runs

@@ -8,6 +8,7 @@ using Newtonsoft.Json.Linq;
 using WinPos.Models;
 using WinPos.Views;
 using Xunit;
+using static WinPos.Tests.MdeTests;
 
 namespace WinPos.Tests
 {
@@ -39,8 +40,6 @@ namespace WinPos.Tests
                 return consignmentNo;
             }
         }
-
-        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private static frmLicensePlatePVS Open(string consignmentNo)
         {

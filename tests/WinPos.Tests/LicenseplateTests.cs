@@ -13,6 +13,7 @@ using Newtonsoft.Json.Linq;
 using WinPos.Models;
 using WinPos.Views;
 using Xunit;
+using static WinPos.Tests.MdeTests;
 
 namespace WinPos.Tests
 {
@@ -94,8 +95,6 @@ namespace WinPos.Tests
             Master.oShipmentList.Add(new Master.ShipmentModel { consignmentNo = consignmentNo, shipmentType = "SHOP" });
             return consignmentNo;
         }
-
-        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private static frmLicensePlate Open(string consignmentNo)
         {

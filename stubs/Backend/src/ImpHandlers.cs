@@ -17,15 +17,13 @@ namespace Backend
             Func<Call, string, (JObject coupon, string refusal)> find = (c, code) =>
             {
                 var mobile = c.Get("sender_mobile");
-                var coupon = ((JArray)seed["coupons"]).OfType<JObject>().FirstOrDefault(x => string.Equals((string)x["code"], code, StringComparison.OrdinalIgnoreCase));
+                var coupon = PriceHandlers.Coupon(seed, code);
                 if (ShipmentHandlers.Member(seed, mobile) == null) return (null, "ผู้ส่งไม่ใช่สมาชิก");
                 if (coupon == null || (DateTime)coupon["expire"] < DateTime.Today) return (null, "ไม่พบคูปอง " + code);
                 if (store.Find("impUsed", mobile + "|" + code) != null) return (null, "คูปองถูกใช้แล้ว");
                 if (decimal.Parse(c.Get("amount") ?? "0") < (decimal)coupon["minBilling"]) return (null, "ยอดขายไม่ถึงขั้นต่ำ " + coupon["minBilling"] + " บาท");
                 return (coupon, null);
             };
-            Func<JObject, decimal, decimal> discount = (coupon, amount) => (string)coupon["type"] == "percent"
-                ? Math.Round(amount * (decimal)coupon["value"] / 100, 2) : Math.Min((decimal)coupon["value"], amount);
 
             // ListCoupon (frmLicensePlate after the first parcel, frmIMP): POSGetCouponListRequest -> BaseResponse<POSGetCouponListResponse>{coupons, discount, page}.
             r.Add("POST " + S + "/coupon/list", c =>
@@ -33,7 +31,7 @@ namespace Backend
                 var amount = decimal.Parse(c.Get("amount") ?? "0");
                 var coupons = ((JArray)seed["coupons"]).OfType<JObject>().Select(x => find(c, (string)x["code"]).coupon).Where(x => x != null).Select(x => new
                 {
-                    coupon_code = (string)x["code"], discount_type = (string)x["type"], discount_value = discount(x, amount), discount_label = (string)x["discountName"],
+                    coupon_code = (string)x["code"], discount_type = (string)x["type"], discount_value = PriceHandlers.Discount(x, amount), discount_label = (string)x["discountName"],
                     expiration_label = "หมดอายุ " + ((DateTime)x["expire"]).ToString("dd/MM/yyyy"), name = (string)x["discountName"], purpose = (string)x["profileName"],
                 }).ToList();
                 return CutoffHandlers.PosWeb(new { coupons, discount = (object)null, page = new { page_index = 1, page_size = coupons.Count } });

@@ -19,18 +19,16 @@ namespace Backend
             r.Add("POST " + Routes.PosWeb + "/discount/coupon/detail", c =>
             {
                 var code = c.Get("DiscountCode") ?? c.Get("discount_code");
-                var coupon = ((JArray)seed["coupons"]).OfType<JObject>().FirstOrDefault(x => string.Equals((string)x["code"], code, StringComparison.OrdinalIgnoreCase));
+                var coupon = Coupon(seed, code);
                 if (coupon == null) return PosWeb(404, "Coupon not found: ไม่พบรหัสส่วนลด " + code);
                 if ((DateTime)coupon["expire"] < DateTime.Today) return PosWeb(400, "Coupon expired: รหัสส่วนลดหมดอายุ");
                 var billing = decimal.Parse(c.Get("BillingAmount") ?? c.Get("billing_amount") ?? "0");
                 if (billing < (decimal)coupon["minBilling"]) return PosWeb(400, "Below minimum: ยอดขายไม่ถึงขั้นต่ำ " + coupon["minBilling"] + " บาท");
-                var value = (decimal)coupon["value"];
-                var discount = (string)coupon["type"] == "percent" ? Math.Round(billing * value / 100, 2) : Math.Min(value, billing);
                 return PosWeb(200, "Success", new JObject
                 {
                     ["DiscountName"] = coupon["discountName"],
                     ["ProfileName"] = coupon["profileName"],
-                    ["DiscountAmount"] = discount,
+                    ["DiscountAmount"] = Discount(coupon, billing),
                     ["KcMemberId"] = coupon["kcMemberId"],
                     ["RedeemKey"] = coupon["redeemKey"],
                     ["UserId"] = coupon["userId"],
@@ -53,26 +51,28 @@ namespace Backend
                 var surcharge = (decimal)rate["priceZone" + (string)postal["pricezone"]];
                 var packagingVas = ((JArray)seed["vas"]).FirstOrDefault(v => (string)v["vasId"] == "BOX" + (string)rate["sizeId"]);
                 var packaging = (decimal?)packagingVas?["unitPrice"] ?? 0;
-                var ras = (bool)postal["esaSurcharged"] ? (decimal)((JArray)seed["vas"]).First(v => (string)v["vasId"] == "RAS")["unitPrice"] : 0;
+
+                Func<string, decimal> vasPrice = id => (decimal)((JArray)seed["vas"]).First(v => (string)v["vasId"] == id)["unitPrice"];
+                var ras = (bool)postal["esaSurcharged"] ? vasPrice("RAS") : 0;
                 var services = (c.Json["service_list"] as JArray ?? new JArray()).OfType<JObject>().ToList();
                 var cod = services.Where(s => (string)s["service_code"] == "COD")
                     .Sum(s => Math.Round(((decimal?)s["collection_amount"] ?? 0) * (decimal)seed.Branch["codPercentage"] / 100, 2));
                 // Paid by recipient: the freight and the PBR VAS's percent of it move to pbr. Declared value (ECS): free up to 2,000,
                 // then the INSUR VAS's unit price per started 10,000. The seed branch has fuel off (branchConfig.isFuelEnable), so afc is 0.
-                Func<string, decimal> vasPrice = id => (decimal)((JArray)seed["vas"]).First(v => (string)v["vasId"] == id)["unitPrice"];
                 var pbr = services.Any(s => (bool?)s["is_pbr"] == true) ? surcharge + Math.Round(surcharge * vasPrice("PBR") / 100, 2) : 0;
                 var declared = services.Where(s => (string)s["service_code"] == "INSUR").Sum(s => (decimal?)s["declare_value"] ?? 0);
                 var ecs = declared > 2000 ? vasPrice("INSUR") * Math.Ceiling(declared / 10000) : 0;
+                var freight = pbr > 0 ? 0 : surcharge;
                 return new
                 {
-                    surcharge = pbr > 0 ? 0 : surcharge,
+                    surcharge = freight,
                     pbr,
                     ras,
                     afc = 0m,
                     ecs,
                     cod,
                     packaging,
-                    total = (pbr > 0 ? 0 : surcharge) + packaging + cod + ras + ecs,
+                    total = freight + packaging + cod + ras + ecs,
                     chargeable_weight = weight,
                     user_type = ShipmentHandlers.Member(seed, c.Get("sender_mobile")) != null ? "MEMBER" : "WALKIN",
                     std_rate = (string)rate["sizeId"],
@@ -116,6 +116,14 @@ namespace Backend
         }
 
         /// <summary>The POS web envelope: {"response_code":200,"response_description":...,"result":...}.</summary>
+        /// <summary>The seed coupon of a code (any case), or null.</summary>
+        public static JObject Coupon(Seed seed, string code) =>
+            ((JArray)seed["coupons"]).OfType<JObject>().FirstOrDefault(x => string.Equals((string)x["code"], code, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>A coupon's value against an amount: a percent of it, or the fixed value at most the amount.</summary>
+        public static decimal Discount(JObject coupon, decimal amount) => (string)coupon["type"] == "percent"
+            ? Math.Round(amount * (decimal)coupon["value"] / 100, 2) : Math.Min((decimal)coupon["value"], amount);
+
         private static JObject PosWeb(int code, string description, JToken result = null) =>
             new JObject { ["response_code"] = code, ["response_description"] = description, ["result"] = result };
 
