@@ -134,6 +134,14 @@ namespace WinPos.Views
         }
 
         /// <summary>
+        /// Recipient-paid books the shipment as "PBR"; unticked, a "PBR" shipment goes back to "SHOP".
+        /// </summary>
+        private void chPBR_CheckedChanged(object sender, EventArgs e)
+        {
+            _shipmentType = chPBR.Checked ? "PBR" : _shipmentType.IsPaidByRecipient() ? "SHOP" : _shipmentType;
+        }
+
+        /// <summary>
         /// An MSP shipment has no recipient-paid, packaging, extra services, insurance or COD.
         /// </summary>
         private void CheckDisabledShipmentMSP(string shipmentType)
@@ -212,7 +220,7 @@ namespace WinPos.Views
         }
 
         /// <summary>
-        /// Prices each "SFPRICE" row through PVS (size, freight, PBR, RAS, AFC, chargeable weight,
+        /// Prices each "SFPRICE" row through PVS (size, freight, PBR and its fee, RAS, AFC, chargeable weight,
         /// packaging), then totals the grid with the pickup, insurance and COD fees (COD with its
         /// VAT, as the save books it).
         /// </summary>
@@ -233,6 +241,7 @@ namespace WinPos.Views
                     row.Cells["Surcharge"].Value = Strings.FormatNumber(surcharge, 2);
                     row.Cells["Packaging"].Value = Strings.FormatNumber(packagePrice, 2) + "/" + (packaging ? "Y" : "N");
                     row.Cells["PBR"].Value = Strings.FormatNumber(price.PBR ?? 0M, 2);
+                    row.Cells["PBR_FEE"].Value = Strings.FormatNumber((price.PBR ?? 0M) > 0 ? PackageExtension.CalculateServiceFeeToPaidByRecipient(price.Rate ?? 0M) : 0M, 2);
                     row.Cells["RAS"].Value = Strings.FormatNumber(price.RAS ?? 0M, 2);
                     row.Cells["AFC"].Value = Strings.FormatNumber(price.AFC ?? 0M, 2);
                     row.Cells["ChargeableWeight"].Value = Strings.FormatNumber(price.ChargeableWeight ?? 0M, 3);

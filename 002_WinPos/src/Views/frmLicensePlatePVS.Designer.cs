@@ -419,6 +419,7 @@ namespace WinPos.Views
             this.chPBR.Name = "chPBR";
             this.chPBR.Size = new System.Drawing.Size(210, 24);
             this.chPBR.Text = "Paid by recipient";
+            this.chPBR.CheckedChanged += new System.EventHandler(this.chPBR_CheckedChanged);
             // 
             // pnlRAS
             // 

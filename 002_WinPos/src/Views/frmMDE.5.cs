@@ -91,13 +91,13 @@ namespace WinPos.Views
         }
 
         /// <summary>
-        /// Amount (Text) and VAT (Tag) of the ticked rows.
+        /// Amount the sender pays (Text; 0 for paid-by-recipient rows) and VAT (Tag) of the ticked rows.
         /// </summary>
         private void CalculateTotalAmount()
         {
             var rows = DataGridView1.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells[0].Value))
                 .Select(r => (ShipmentMDE)r.DataBoundItem).ToList();
-            lblAmount.Text = rows.Sum(r => r.amount).ToString("N2");
+            lblAmount.Text = rows.Sum(r => r.totalAmount).ToString("N2");
             lblAmount.Tag = rows.Sum(r => r.totalVat).ToString("N2");
         }
 

@@ -134,9 +134,9 @@ namespace WinPos.Views
 						}
 					}
 
-					// A fresh receipt replaces any earlier one on Master. Discount and
-					// discountAllAmount start at 0, so a discount only appears if a loyalty redeem
-					// or promotion branch below sets it.
+					// A fresh receipt replaces any earlier one on Master. Its discount starts as the
+					// label screen's coupons on the ticked rows (their totalDiscount), which a
+					// loyalty redeem or promotion branch below may replace; discountAllAmount at 0.
 					Master.oReceipt = new Receipt();
 					Master.oReceipt.full_receipt = false;
 					// The total counts only MDE shipments flagged AllowDiscount. Amount and VAT
@@ -147,7 +147,7 @@ namespace WinPos.Views
 					Master.oReceipt.surcharge = Master.oShipmentMDE.Sum(o => o.surcharge);
 					Master.oReceipt.amount = ParseUtil.ParseStringToFormatNumberDouble(lblAmount.Text);
 					Master.oReceipt.total_vat = ParseUtil.ParseStringToFormatNumberDouble(lblAmount.Tag.ToString());
-					Master.oReceipt.discount = 0;
+					Master.oReceipt.discount = (double)Master.oShipmentMDE.Where(o => receiptConsignments.Any(r => r.ConsignmentNo == o.consignmentNo)).Sum(o => o.totalDiscount);
 					Master.oReceipt.discountAllAmount = 0;
 
 					var consignmentSelectedList = receiptConsignments.Select(s => s.ConsignmentNo).ToList();

@@ -36,7 +36,12 @@ namespace WinPos.Views
             ShowScreen(new frmMDE(Models.Master.oShipment));
         }
         private void mnuQR_Click(object sender, EventArgs e) => ShowScreen(new frmQR());
-        private void mnuPaymentList_Click(object sender, EventArgs e) => ShowScreen(new frmPaymentList());
+        private void mnuPaymentList_Click(object sender, EventArgs e)
+        {
+            // Each opening of the list starts a new set of picks.
+            frmPayment.detailPayments.Clear();
+            ShowScreen(new frmPaymentList());
+        }
         private void mnuD2H_Click(object sender, EventArgs e) => ShowScreen(new frmD2H());
         private void mnuD2HPVS_Click(object sender, EventArgs e) => ShowScreen(new frmD2H_PVS());
         private void mnuMDE_Click(object sender, EventArgs e) => ShowScreen(new frmMDE());

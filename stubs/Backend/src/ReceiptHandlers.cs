@@ -49,7 +49,7 @@ namespace Backend
                     codAmount = Num(y.s["shipment"], "codAmount") > 0 ? Num(y.s["shipment"], "codAmount").ToString("0.00") : null, codAccount = (string)y.s["shipment"]?["codAccountId"],
                     codSurcharge = Num(y.s["shipment"], "codSurcharge"), deliveryRoute = (string)y.s["shipment"]?["routeCode"], estDelDate = (string)y.s["shipment"]?["estDelDate"],
                     receiptCanceled = canceled, shipmentType = (string)y.s["shipment"]?["shipmentType"],
-                    detail = y.lines.Select((l, i) => new { receiptNo = (string)x["receiptNo"], itemNo = i + 1, desc = l.Desc, amount = l.Amount, productId = l.ProductId, vatAmount = l.Vat, qty = l.Qty, discount = l.Discount }),
+                    detail = y.lines.Select((l, i) => new { receiptNo = (string)x["receiptNo"], itemNo = i + 1, desc = l.Desc, amount = l.Amount + l.Vat, productId = l.ProductId, vatAmount = l.Vat, qty = l.Qty, discount = l.Discount }),
                 }).ToList();
                 var tax = !fullTax ? null : new JObject
                 {

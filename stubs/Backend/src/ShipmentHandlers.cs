@@ -237,10 +237,11 @@ namespace Backend
                     .Select(x => new { consignmentNo = ReportHandlers.Con(x), issue = x["canceled"] != null ? "CANCELED" : "NO_RECEIPT", createdDate = ReportHandlers.Date(x) }),
             }));
 
-            // Shipment.GetReadyShipmentToReceipt(userId): ReadyShipmentToReceiptRs (not in the code yet): status + shipments[...] saved and not yet paid.
+            // Shipment.GetReadyShipmentToReceipt(userId): ReadyShipmentToReceiptRs (not in the code yet): status + shipments[...] saved and not yet paid
+            // (no receipt and no drop receipt).
             r.Add("GET " + S + "/ReadyShipmentToReceipt/{branchId}", c => Json.Status(new
             {
-                shipments = store.All("shipment").Where(x => x["shipment"] is JObject && x["receiptNo"] == null && x["canceled"] == null
+                shipments = store.All("shipment").Where(x => x["shipment"] is JObject && x["receiptNo"] == null && x["dropReceiptNo"] == null && x["canceled"] == null
                         && (string.IsNullOrEmpty(c.Get("userId")) || (string)x["create"]?["userId"] == null || (string)x["create"]?["userId"] == c.Get("userId")))
                     .Select(x => new
                     {
