@@ -126,12 +126,16 @@ namespace WinPos.Tests
             return true;
         };
 
+        /// <summary>
+        /// Then a second sale: the seed member's one L parcel with the label screen's coupon (frmIMP) SHOP50, paid with the
+        /// amount frmReceive asks.
+        /// </summary>
         [Fact]
         public void SaleFromTheMenuIsLabelledPricedTickedAndPaidInCash()
         {
             var backend = new Backend.Server();
             backend.Start();
-            string postal = null, routing = null, priced = null, row = null, amount = null, consignmentNo = null;
+            string postal = null, routing = null, priced = null, row = null, amount = null, consignmentNo = null, couponNo = null, couponed = null, couponRow = null;
             try
             {
                 Run("mnuMDE", new Func<bool>[] { () =>
@@ -163,7 +167,40 @@ namespace WinPos.Tests
                 {
                     row = string.Join("|", new[] { "colSender", "colRecipient", "QTY" }.Select(n => mine.Cells[n].FormattedValue));
                     amount = Find<Label>(mde, "lblAmount").Text;
-                })).ToArray());
+                })).Concat(new Func<bool>[] { () =>
+                {
+                    var mde = Book();
+                    if (mde == null || Open<frmReceive>() != null) return false;
+                    Find<TextBox>(mde, "txtSenderMobile1").Text = "0891112222";
+                    mde.BeginInvoke((Action)Find<Button>(mde, "btnSave").PerformClick);
+                    return true;
+                }, () =>
+                {
+                    var lp = Open<frmLicensePlate>();
+                    if (lp == null) return false;
+                    couponNo = Find<TextBox>(lp, "txtConsignmentNo").Text;
+                    Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
+                    Find<Label>(lp, "txtWeightValue").Text = "12";
+                    Raise(Find<Label>(lp, "lblSizeL"), "OnClick", EventArgs.Empty);
+                    Find<Button>(lp, "btnAdd").PerformClick();
+                    lp.BeginInvoke((Action)(() => Raise(Find<PictureBox>(lp, "btnCoupon"), "OnClick", EventArgs.Empty)));
+                    return true;
+                }, () =>
+                {
+                    var imp = Open<frmIMP>();
+                    if (imp == null) return false;
+                    var list = imp.Controls.OfType<ListBox>().Single();
+                    list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith("ส่วนลด 50 บาท"));
+                    imp.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    return true;
+                }, () =>
+                {
+                    var lp = Open<frmLicensePlate>();
+                    if (lp == null || Open<frmIMP>() != null) return false;
+                    couponed = Find<TextBox>(lp, "txtDiscount").Text + "|" + Find<Label>(lp, "lblGrandTotal").Text;
+                    lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
+                    return true;
+                } }).Concat(Receive(() => couponNo, null, (mde, mine) => couponRow = mine.Cells["Amount"].FormattedValue + "|" + Find<Label>(mde, "lblAmount").Text)).ToArray());
             }
             finally
             {
@@ -175,11 +212,15 @@ namespace WinPos.Tests
             Assert.Equal("S 75.00|M 140.00|215.00", priced);
             Assert.Equal("สมชาย ผู้ส่ง|สมศรี ผู้รับ|2", row);
             Assert.Equal("215.00", amount);
-            var saved = backend.Requests.Single(r => r.Path.EndsWith("/Shipment/SaveReceiptV2"));
+            var saved = backend.Requests.First(r => r.Path.EndsWith("/Shipment/SaveReceiptV2"));
             var receipt = backend.Store.Find("receipt", (string)backend.Store.Find("shipment", consignmentNo)["receiptNo"]);
             Assert.Equal(200, saved.StatusCode);
             Assert.Equal(("CASH", 215m, 300m), ((string)receipt["receivedType"], (decimal)receipt["totalAmount"], (decimal)receipt["totalReceived"]));
             Assert.Equal(new[] { consignmentNo }, Backend.ReportHandlers.Cons(receipt));
+            // The coupon on the label screen comes off at the payment: due (and so received) 190, saved with its discount.
+            Assert.Equal(("50.00|190.00", "240|240.00"), (couponed, couponRow));
+            var couponReceipt = backend.Store.Find("receipt", (string)backend.Store.Find("shipment", couponNo)["receiptNo"]);
+            Assert.Equal((240m, 50m, 190m), ((decimal)couponReceipt["totalAmount"], (decimal)couponReceipt["totalDiscount"], (decimal)couponReceipt["totalReceived"]));
         }
     
         [Fact]
@@ -187,7 +228,8 @@ namespace WinPos.Tests
         {
             var backend = new Backend.Server();
             backend.Start();
-            string consignmentNo = null;
+            string consignmentNo = null, amount = null;
+            bool left = false;
             try
             {
                 Run("mnuMDE", new Func<bool>[] { () =>
@@ -207,13 +249,19 @@ namespace WinPos.Tests
                     Find<Button>(lp, "btnAdd").PerformClick();
                     lp.BeginInvoke((Action)Find<Button>(lp, "btnSave").PerformClick);
                     return true;
-                } }.Concat(Receive(() => consignmentNo, null, (mde, mine) => { })).ToArray());
+                } }.Concat(Receive(() => consignmentNo, null, (mde, mine) => amount = Find<Label>(mde, "lblAmount").Text)).Concat(new Func<bool>[] { () =>
+                {
+                    left = Find<DataGridView>(Open<frmMDE>(), "DataGridView1").Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells["colConsignmentNo"].Value != consignmentNo);
+                    return true;
+                } }).ToArray());
             }
             finally
             {
                 backend.Stop();
             }
+            // Nothing from the sender (the recipient pays): due 0.00, the drop receipt taken for 0, and the row off the grid.
             string dropReceiptNo = (string)backend.Store.Find("shipment", consignmentNo)["dropReceiptNo"];
+            Assert.Equal(("0.00", 0m, true), (amount, (decimal)backend.Store.Find("dropReceipt", dropReceiptNo)["total_received"], left));
             var info = backend.Requests.Single(r => r.Path.EndsWith("/MDE/ConsignmentInfo"));
             Assert.Equal(("PBR", dropReceiptNo, 200), ((string)backend.Store.Find("dropReceipt", dropReceiptNo)["drop_receipt_type"],
                 (string)Newtonsoft.Json.Linq.JObject.Parse(info.Body)["receiptNo"], info.StatusCode));
