@@ -185,6 +185,9 @@ namespace WinPos.Models
         public int adjustDays { set; get; }
         public string Zone { set; get; }
         public bool IsWeighted { set; get; }
+        public int? breadth { set; get; }
+        public int? length { set; get; }
+        public int? height { set; get; }
     }
 
     /// <summary>

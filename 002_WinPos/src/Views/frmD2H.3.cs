@@ -137,15 +137,15 @@ namespace WinPos.Views
                             var sizePackage = PostalCodeExtension.GetPostalCodeInfo(shipmentGroup.RecipientPostalCodeID)?.pricezone ?? string.Empty;
                             //Get Zone Type to Service
                             var zoneTypeService = PostalCodeExtension.GetZoneType(sizePackage);
-                            // Each DimPackageID needs a RateSurcharge entry with that packageType.
-                            // Otherwise package is null and the payment stops in the catch below.
+                            // A DimPackageID with no RateSurcharge entry (PKGCUSTOM, the sizes typed
+                            // on the PVS screen) is sent as it is.
                             var package = Master.oMasterData.RateSurcharge.FirstOrDefault(x => x.packageType == shipmentGroup.DimPackageID);
 
                             var detail = new PackageDetailBasePriceGroup()
                             {
                                 consignmentNo = shipmentGroup.ConsignmentNo,
                                 packageNo = shipmentGroup.PackageSeqNo,
-                                packageType = package.packageType,
+                                packageType = package?.packageType ?? shipmentGroup.DimPackageID,
                                 zoneId = zoneTypeService,
                                 zonePrice = sizePackage,
                                 discountAmount = 0,
@@ -382,7 +382,7 @@ namespace WinPos.Views
                                         {
                                             consignmentNo = consigmentNo,
                                             packageNo = rowConNoPackig.First().PackageSeqNo,
-                                            packageType = package.packageType,
+                                            packageType = package?.packageType ?? rowConNoPackig.First().DimPackageID,
                                             discountAmount = discount > amount ? amount : discount,
                                             Surcharge = amount,
                                         });

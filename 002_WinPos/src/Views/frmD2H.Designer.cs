@@ -2976,8 +2976,8 @@ namespace WinPos.Views
 
                 if (lstMasterPackage != null && lstMasterPackage.Any())
                 {
-                    // The standard boxes (the PVS screen's list), one a displayed size; their dimensions are not in the master data.
-                    Common.ShopCommon.MasterPackageItem = lstMasterPackage.Select(x => new MasterPackage { PackageId = x.packageType, PackageDesc = x.sizeDesc, RateId = x.sizeId }).ToList();
+                    // The standard boxes (the PVS screen's list), one a displayed size with its dimensions.
+                    Common.ShopCommon.MasterPackageItem = lstMasterPackage.Select(x => new MasterPackage { PackageId = x.packageType, PackageDesc = x.sizeDesc, RateId = x.sizeId, Breadth = x.breadth, Length = x.length, Height = x.height }).ToList();
                     foreach (var item in lstMasterPackage.OrderBy(x => x.sequence).ToList())
                     {
                         var sizeId = item.sizeId;

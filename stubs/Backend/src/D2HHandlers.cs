@@ -90,7 +90,8 @@ namespace Backend
                     recipient_mobile_no = d["RecipientMobile"], recipient_name = d["RecipientName"], recipient_address = d["RecipientAddress"], recipient_postal_code_id = d["RecipientPostalCodeID"], service_code = d["ServiceCode"], cms_order_no = d["CMSOrderNo"]
                 })
             }));
-            // D2HHistoryService: the parcels scanned in a date range.
+            // D2HHistoryService: the parcels scanned in a date range, a paid one with the receipt its consignment's shipment was paid by.
+            Func<JToken, JObject> receipt = d => store.Find("receipt", (string)store.Find("shipment", (string)d["ConsignmentNo"])?["receiptNo"]);
             r.Add("GET " + P + "/Report", c => CutoffHandlers.PosWeb(new
             {
                 d2h_report = store.All("d2h").Where(s => (string)s["branch_id"] == c.Get("branch_id") && like(c, "d2h_no", (string)s["d2h_no"]) && ReportHandlers.InRange((DateTime)s["create_date"], c.Get("date_from"), c.Get("date_to")))
@@ -100,12 +101,14 @@ namespace Backend
                         d2h_no = d["D2HNo"], branch_id = s["branch_id"], sender_name = d["SenderName"], sender_mobile = d["SenderMobile"], recipient_name = d["RecipientName"], recipient_mobile = d["RecipientMobile"],
                         recipient_address = d["RecipientAddress"], recipient_postalcode_id = d["RecipientPostalCodeID"], service_code = d["ServiceCode"], package_id = d["PackageID"], dim_weight_package_id = d["DimWtPackageID"],
                         weight = d["Weight"], width = d["Width"], length = d["Length"], height = d["Height"], chargeable_weight = d["ChargeableWeight"], qty = 1, cms_order_no = d["CMSOrderNo"],
-                        cod_amount = d["CODAmount"], cod_account = d["CODAccountID"], trans = d["TRANS"], ras = d["RAS"], fuel = d["FUEL"], user_id = d["UserID"]
+                        cod_amount = d["CODAmount"], cod_account = d["CODAccountID"], trans = d["TRANS"], ras = d["RAS"], fuel = d["FUEL"], user_id = d["UserID"],
+                        receipt_no = receipt(d)?["receiptNo"], receipt_date = receipt(d)?["receiptDate"], receipt_type = receipt(d)?["receivedType"]
                     }))
             }));
 
-            // D2HShipmentService / D2HService.CreateD2HToShipment: each scanned package, whether it is a shipment yet; the packages
-            // asked for are converted into shipments to create, and each created one is kept.
+            // D2HShipmentService / D2HService.CreateD2HToShipment: each scanned package, whether it is a shipment yet (by consignment, the scan's
+            // check, only those of slips no longer open for scanning: another parcel of a consignment made while its slip is open is still taken);
+            // the packages asked for are converted into shipments to create, and each created one is kept.
             Func<JToken, JObject> shipment = d => new JObject
             {
                 ["consignment_no"] = d["ConsignmentNo"], ["package_seq_no"] = d["PackageNo"], ["d2h_no"] = d["D2HNo"], ["save_datetime"] = d["SIPDate"],
@@ -113,7 +116,8 @@ namespace Backend
             };
             r.Add("GET " + P + "/Shipment", c => CutoffHandlers.PosWeb(new
             {
-                d2h_shipment = (c.Get("d2h_no") != null ? details(c.Get("d2h_no")) : store.All("d2h").SelectMany(s => (JArray)s["details"]).Where(d => (string)d["ConsignmentNo"] == c.Get("consignment_no"))).Select(shipment)
+                d2h_shipment = (c.Get("d2h_no") != null ? details(c.Get("d2h_no")) : store.All("d2h").Where(s => !new[] { "Created", "Pending" }.Contains((string)store.Find("d2hHead", (string)s["d2h_no"])?["status"]))
+                    .SelectMany(s => (JArray)s["details"]).Where(d => (string)d["ConsignmentNo"] == c.Get("consignment_no"))).Select(shipment)
             }));
             r.Add("POST " + P + "/Shipment/Convert", c => CutoffHandlers.PosWeb(c.Json["d2h_convert_shipments"].Select(x => store.All("d2h").SelectMany(s => (JArray)s["details"])
                 .FirstOrDefault(d => (string)d["ConsignmentNo"] == (string)x["consignment_no"] && (int)d["PackageNo"] == (int)x["package_seq_no"])).Where(d => d != null).Select(d => new
@@ -129,9 +133,18 @@ namespace Backend
                 var detail = details((string)model["d2h_no"]).FirstOrDefault(d => (string)d["ConsignmentNo"] == (string)model["consignment_no"] && (package == null || (int)d["PackageNo"] == package));
                 if (detail == null) return CutoffHandlers.PosWeb(null, 404, "Not found");
                 store.Save("d2hShipment", (string)detail["ConsignmentNo"] + "/" + detail["PackageNo"], (JObject)model);
-                // the shipment a receipt is then saved for, with the slip's packages of the consignment (its stickers)
+                // the shipment a receipt is then saved for, kept as CreateShipment keeps one (sender, recipient with its postal code, service and
+                // the postal code's route, as GetDataByConsignment and PrintReceipt read them), with the slip's packages of the consignment (its stickers)
+                var postal = store.Seed.PostalCode((string)detail["RecipientPostalCodeID"]);
+                var create = new JObject
+                {
+                    ["consignmentNo"] = detail["ConsignmentNo"], ["createdDate"] = DateTime.Now, ["serviceCode"] = detail["ServiceCode"] ?? postal?["serviceCode"], ["routeCode"] = postal?["routeCode"], ["linehualRoute"] = postal?["linehualRoute"],
+                    ["sender"] = new JObject { ["senderName"] = detail["SenderName"], ["mobileNo"] = detail["SenderMobile"] },
+                    ["recipient"] = new JObject { ["recipientName"] = detail["RecipientName"], ["mobileNo"] = detail["RecipientMobile"], ["recipientAddress1"] = detail["RecipientAddress"], ["recipientDistrict"] = postal?["district"],
+                        ["recipientAmphur"] = postal?["amphur"], ["recipientProvince"] = postal?["province"], ["recipientPostalCode"] = postal?["postalCode"], ["recipientPostalCodeId"] = detail["RecipientPostalCodeID"] }
+                };
                 var record = store.Find("shipment", (string)detail["ConsignmentNo"])
-                    ?? store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["shipment"] = model["tb_shipment"] });
+                    ?? store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["create"] = create, ["shipment"] = model["tb_shipment"] });
                 var packages = details((string)detail["D2HNo"]).Where(d => (string)d["ConsignmentNo"] == (string)detail["ConsignmentNo"]).ToList();
                 record["packageDetail"] = new JArray(packages.Select(d => new JObject { ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["Breadth"] = (int?)d["Width"] ?? 0, ["Length"] = (int?)d["Length"] ?? 0, ["Height"] = (int?)d["Height"] ?? 0 }));
                 // the receipt's transport line: the consignment's parcels and their charges

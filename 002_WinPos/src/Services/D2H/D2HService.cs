@@ -156,23 +156,31 @@ namespace WinPos.Services.D2H
         }
 
         /// <summary>
-        /// Saves a priced scan on the slip; the id of the saved scan item, or null.
+        /// Saves a priced scan on the slip and queues the saved parcel to be made a shipment (as the
+        /// search's Convert queues a slip's parcels); the id of the saved scan item, or null.
         /// </summary>
         public static int? D2HSaveScanAPI(D2HSaveScanRequest request)
         {
             if (request == null) return null;
-            return PosWeb<D2HSaveScanResponse>(HttpMethod.Post, "D2H/Scan", request)?.D2HScanItem?.ID;
+            var id = PosWeb<D2HSaveScanResponse>(HttpMethod.Post, "D2H/Scan", request)?.D2HScanItem?.ID;
+            var parcel = new D2HItem { ConsignmentNo = request.D2HScanItem.ConsignmentNo, PackageSeqNo = request.D2HScanItem.PackageSeqNo };
+            if (id > 0) D2HDto.SaveScanQueue.AddRange(D2HShipmentService.D2HConvertToShipmentAPI(new D2HConvertShipmentRequest { BranchId = Master.oProfile.branchId, UserId = Master.oUser.UserID,
+                Hostname = Master.oUser.HostName, Remark = FuelCommon._fuelChargeSetting.FuelPrice.ToString(), D2HConvertShipments = new List<D2HItem> { parcel } }) ?? new List<D2HShipmentModel>());
+            return id;
         }
 
         /// <summary>
-        /// Sends the queued parcels of the slip to be made shipments; those made leave the queue.
+        /// Sends the queued parcels of the slip to be made shipments; those made leave the queue and
+        /// are marked made on the screen's parcels.
         /// </summary>
         public static void CreateD2HToShipment()
         {
             foreach (var item in D2HDto.SaveScanQueue.ToList())
             {
                 var created = PosWeb<D2HShipment>(HttpMethod.Post, "D2H/Shipment/Create", new CreateShipmentRequest { D2HShipment = item });
-                if (created?.CreatedShipment ?? false) D2HDto.SaveScanQueue.Remove(item);
+                if (!(created?.CreatedShipment ?? false)) continue;
+                D2HDto.SaveScanQueue.Remove(item);
+                D2HDto.CurrentD2HDetail.Where(x => x.ConsignmentNo == created.ConsignmentNo && x.PackageNo == created.PackageSeqNo).ToList().ForEach(x => x.CreatedShipment = true);
             }
         }
 
