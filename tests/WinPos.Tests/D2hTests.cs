@@ -95,9 +95,6 @@ namespace WinPos.Tests
 
         private static void Click(frmD2H frm, string button) => Find<Button>(frm, button).PerformClick();
 
-        /// <summary>X, then the slip picked from the search list: its parcels load and the unshipped ones are queued as shipments.</summary>
-        private static Action<frmD2H>[] SearchAgain => new Action<frmD2H>[] { frm => Click(frm, "btnClearD2HNo"), frm => Click(frm, "btnSearchD2H") };
-
         /// <summary>The payment tab: today's unpaid slips searched, the first sender's paid.</summary>
         private static Action<frmD2H>[] Pay => new Action<frmD2H>[] { frm => Find<TabControl>(frm, "tbD2H").SelectedIndex = 2, frm => Click(frm, "btnPaymentSearch"), frm => Click(frm, "btnPayment") };
 
@@ -117,19 +114,23 @@ namespace WinPos.Tests
             DateTime started = DateTime.Now;
             string d2hNo = null;
             int shown = 0;
+            string[] receipts = null;
             var steps = new List<Action<frmD2H>>
             {
                 Scan("EZP100000002 1 2"),
                 frm => { Raise(frm.Controls.Find("lblSizeM", true).Single(), "OnClick", EventArgs.Empty); Confirm(frm); },
+                // the second parcel of the consignment is taken though the first is already a shipment
                 Scan("EZP100000002 2 2"),
                 frm => { Raise(frm.Controls.Find("lblSizeL", true).Single(), "OnClick", EventArgs.Empty); Confirm(frm); d2hNo = Find<TextBox>(frm, "txtD2HNo").Text; },
+                frm => shown = Find<DataGridView>(frm, "dgvSIPComplete").Rows.Count,
+                // completed from the scan tab: the scanned parcels became shipments while the clerk worked
+                frm => Click(frm, "btnComplete"),
             };
-            steps.AddRange(SearchAgain);
-            // the slip found again after X shows its two parcels; complete waits until both are shipments
-            steps.Add(frm => shown = Find<DataGridView>(frm, "dgvSIPComplete").Rows.Count);
-            steps.AddRange(SearchAgain);
-            steps.Add(frm => Click(frm, "btnComplete"));
             steps.AddRange(Pay);
+            // the history shows the receipt each parcel was paid by
+            steps.Add(frm => Find<TabControl>(frm, "tbD2H").SelectedIndex = 3);
+            steps.Add(frm => Click(frm, "btnHistorySearch"));
+            steps.Add(frm => receipts = Find<DataGridView>(frm, "dgvHistory").Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "ReceiptNo").Value as string).ToArray());
             steps.Add(frm => Find<TabControl>(frm, "tbD2H").SelectedIndex = 1);
             steps.Add(frm => Click(frm, "btnManageSearch"));
             steps.Add(frm => { var grid = Find<DataGridView>(frm, "dgvManageD2HDetail"); grid.CurrentCell = grid.Rows[0].Cells[3]; Click(frm, "btnPrintLP"); });
@@ -141,40 +142,50 @@ namespace WinPos.Tests
             Assert.Equal(2, shown);
             Assert.Equal("Paid", D2HHeadService.GetD2HHeadByD2HNo(d2hNo).Status);
             string receiptNo = _server.Requests.Last(r => r.Path.Contains("/Print/PrintReceipt/")).Query.Split('&').Single(q => q.StartsWith("receiptNo=")).Split('=')[1];
+            Assert.Equal(new[] { receiptNo, receiptNo }, receipts);
             string printed = Printed(started, "2/2");
-            Assert.Matches(receiptNo + "[\\s\\S]*Net Total.*230\\.00", printed);
-            Assert.Matches("1/2 +M", printed);
+            Assert.Contains("d2h_no: " + d2hNo, printed); // the slip's received report
+            Assert.Matches(receiptNo + "[\\s\\S]*EZP100000002\\s+.*สมชาย ทดสอบ[\\s\\S]*Net Total.*230\\.00", printed);
+            // the stickers: service, the postal code's route and line-haul, recipient, postal code
+            Assert.Matches("1/2 +M.*\\s+ND +BKK02 +LH-BKK\\s+สมชาย ทดสอบ\\s+10110", printed);
             Assert.Empty(D2HPaymentService.SearchD2HPaymentSenderList(DateTime.Today.ToString("yyyy-MM-dd"), "0891112222", ""));
         }
 
         [Fact]
-        public void D2hPvsFromTheMenuPricesAStandardBoxWithItsDimensionsAndIsPaidFor()
+        public void D2hPvsFromTheMenuPricesAStandardBoxWithItsDimensionsAndATypedSizeAndIsPaidFor()
         {
             DateTime started = DateTime.Now;
             string d2hNo = null;
+            string[] boxSizes = null;
+            Func<frmD2H, string[]> sizes = frm => new[] { "txtWidth", "txtLength", "txtHeight" }.Select(x => Find<TextBox>(frm, x).Text).ToArray();
             var steps = new List<Action<frmD2H>>
             {
-                Scan("EZP100000002 1 1"),
+                Scan("EZP100000002 1 2"),
+                // sizes typed, no standard box (PKGCUSTOM)
                 frm =>
                 {
-                    Find<ComboBox>(frm, "cbbPackage").SelectedValue = "M";
-                    (Find<TextBox>(frm, "txtWidth").Text, Find<TextBox>(frm, "txtLength").Text, Find<TextBox>(frm, "txtHeight").Text) = ("20", "30", "10");
+                    Find<ComboBox>(frm, "cbbPackage").SelectedValue = "0";
+                    (Find<TextBox>(frm, "txtWidth").Text, Find<TextBox>(frm, "txtLength").Text, Find<TextBox>(frm, "txtHeight").Text) = ("20", "20", "10");
                     Confirm(frm);
                     d2hNo = Find<TextBox>(frm, "txtD2HNo").Text;
                 },
+                Scan("EZP100000002 2 2"),
+                // the standard box M fills its sizes
+                frm => { Find<ComboBox>(frm, "cbbPackage").SelectedValue = "M"; boxSizes = sizes(frm); Confirm(frm); },
+                frm => Click(frm, "btnComplete"),
             };
-            steps.AddRange(SearchAgain);
-            steps.AddRange(SearchAgain);
-            steps.Add(frm => Click(frm, "btnComplete"));
             steps.AddRange(Pay);
             Run("mnuD2HPVS", steps.ToArray());
 
-            // priced by PVS from Bangkok 10500 to 10110 (ids 1050001, 1011001): 60 cm and 2.5 kg fit size S, zone 1
+            // priced by PVS from Bangkok 10500 to 10110 (ids 1050001, 1011001), zone 1: 50 cm and 2.5 kg fit size S, the box's 100 cm size M
             Assert.Contains(_server.Requests, r => r.Path.EndsWith("/price/pvs") && r.Body.Contains("\"origin_id\":1050001") && r.Body.Contains("\"destination_id\":1011001"));
-            D2HDetail parcel = D2HDetailService.GetD2HDetailByD2HNo(d2hNo).Single();
-            Assert.Equal(("M", 20, 45m, true), (parcel.DimWtPackageID, parcel.Width, parcel.TRANS, parcel.CreatedShipment));
+            Assert.Equal(new[] { "30", "45", "25" }, boxSizes);
+            List<D2HDetail> parcels = D2HDetailService.GetD2HDetailByD2HNo(d2hNo);
+            Assert.Equal(new[] { ("PKGCUSTOM", 20, 45m, true), ("M", 30, 80m, true) }, parcels.Select(x => (x.DimWtPackageID, x.Width.Value, x.TRANS, x.CreatedShipment)));
             Assert.Equal("Paid", D2HHeadService.GetD2HHeadByD2HNo(d2hNo).Status);
-            Assert.Matches("Net Total.*45\\.00", Printed(started, "45.00"));
+            string printed = Printed(started, "125.00");
+            Assert.Contains("d2h_no: " + d2hNo, printed); // the slip's received report, printed on completing
+            Assert.Matches("Net Total.*125\\.00", printed);
         }
 
         /// <summary>The screen's state after a scanned QR passed the checks, as frmD2H leaves it.</summary>
