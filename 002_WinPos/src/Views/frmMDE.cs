@@ -147,10 +147,10 @@ namespace WinPos.Views
 					Master.oReceipt.surcharge = Master.oShipmentMDE.Sum(o => o.surcharge);
 					Master.oReceipt.amount = ParseUtil.ParseStringToFormatNumberDouble(lblAmount.Text);
 					Master.oReceipt.total_vat = ParseUtil.ParseStringToFormatNumberDouble(lblAmount.Tag.ToString());
-					Master.oReceipt.discount = (double)Master.oShipmentMDE.Where(o => receiptConsignments.Any(r => r.ConsignmentNo == o.consignmentNo)).Sum(o => o.totalDiscount);
 					Master.oReceipt.discountAllAmount = 0;
 
 					var consignmentSelectedList = receiptConsignments.Select(s => s.ConsignmentNo).ToList();
+					Master.oReceipt.discount = (double)Master.oShipmentMDE.Where(o => consignmentSelectedList.Contains(o.consignmentNo)).Sum(o => o.totalDiscount);
 
 					if (Master.oShipmentList != null && Master.oShipmentList.Count > 0 &&
 						Master.oShipmentList

@@ -95,15 +95,15 @@ namespace Backend
             r.Add("GET " + P + "/Report", c => CutoffHandlers.PosWeb(new
             {
                 d2h_report = store.All("d2h").Where(s => (string)s["branch_id"] == c.Get("branch_id") && like(c, "d2h_no", (string)s["d2h_no"]) && ReportHandlers.InRange((DateTime)s["create_date"], c.Get("date_from"), c.Get("date_to")))
-                    .SelectMany(s => ((JArray)s["details"]).Where(d => like(c, "sender_mobile", (string)d["SenderMobile"]) && like(c, "sender_name", (string)d["SenderName"])).Select(d => new
+                    .SelectMany(s => ((JArray)s["details"]).Where(d => like(c, "sender_mobile", (string)d["SenderMobile"]) && like(c, "sender_name", (string)d["SenderName"])).Select(d => { var paid = receipt(d); return new
                     {
                         id = d["ID"], consignment_no = d["ConsignmentNo"], package_seq_no = d["PackageNo"], created_shipment = store.Find("d2hShipment", (string)d["ConsignmentNo"] + "/" + d["PackageNo"]) != null,
                         d2h_no = d["D2HNo"], branch_id = s["branch_id"], sender_name = d["SenderName"], sender_mobile = d["SenderMobile"], recipient_name = d["RecipientName"], recipient_mobile = d["RecipientMobile"],
                         recipient_address = d["RecipientAddress"], recipient_postalcode_id = d["RecipientPostalCodeID"], service_code = d["ServiceCode"], package_id = d["PackageID"], dim_weight_package_id = d["DimWtPackageID"],
                         weight = d["Weight"], width = d["Width"], length = d["Length"], height = d["Height"], chargeable_weight = d["ChargeableWeight"], qty = 1, cms_order_no = d["CMSOrderNo"],
                         cod_amount = d["CODAmount"], cod_account = d["CODAccountID"], trans = d["TRANS"], ras = d["RAS"], fuel = d["FUEL"], user_id = d["UserID"],
-                        receipt_no = receipt(d)?["receiptNo"], receipt_date = receipt(d)?["receiptDate"], receipt_type = receipt(d)?["receivedType"]
-                    }))
+                        receipt_no = paid?["receiptNo"], receipt_date = paid?["receiptDate"], receipt_type = paid?["receivedType"]
+                    }; }))
             }));
 
             // D2HShipmentService / D2HService.CreateD2HToShipment: each scanned package, whether it is a shipment yet (by consignment, the scan's

@@ -163,9 +163,18 @@ namespace WinPos.Services.D2H
         {
             if (request == null) return null;
             var id = PosWeb<D2HSaveScanResponse>(HttpMethod.Post, "D2H/Scan", request)?.D2HScanItem?.ID;
-            var parcel = new D2HItem { ConsignmentNo = request.D2HScanItem.ConsignmentNo, PackageSeqNo = request.D2HScanItem.PackageSeqNo };
-            if (id > 0) D2HDto.SaveScanQueue.AddRange(D2HShipmentService.D2HConvertToShipmentAPI(new D2HConvertShipmentRequest { BranchId = Master.oProfile.branchId, UserId = Master.oUser.UserID,
-                Hostname = Master.oUser.HostName, Remark = FuelCommon._fuelChargeSetting.FuelPrice.ToString(), D2HConvertShipments = new List<D2HItem> { parcel } }) ?? new List<D2HShipmentModel>());
+            if (id > 0)
+            {
+                var queued = D2HShipmentService.D2HConvertToShipmentAPI(new D2HConvertShipmentRequest
+                {
+                    BranchId = Master.oProfile.branchId,
+                    UserId = Master.oUser.UserID,
+                    Hostname = Master.oUser.HostName,
+                    Remark = FuelCommon._fuelChargeSetting.FuelPrice.ToString(),
+                    D2HConvertShipments = new List<D2HItem> { new D2HItem { ConsignmentNo = request.D2HScanItem.ConsignmentNo, PackageSeqNo = request.D2HScanItem.PackageSeqNo } }
+                });
+                if (queued != null) D2HDto.SaveScanQueue.AddRange(queued);
+            }
             return id;
         }
 
