@@ -183,6 +183,7 @@ namespace WinPos.Tests
             Directory.CreateDirectory(folder);
             string date = DateTime.Now.ToString("yyyyMMdd");
             int rows = -1;
+            object amount = null;
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (sender, e) =>
             {
@@ -190,7 +191,8 @@ namespace WinPos.Tests
                 if (top is frmEODExport export && rows < 0)
                 {
                     ((Button)export.Controls.Find("btnSearch", true)[0]).PerformClick();
-                    rows = ((DataGridView)export.Controls.Find("dgvShipmentForBatch", true)[0]).Rows.Count;
+                    DataGridView grid = (DataGridView)export.Controls.Find("dgvShipmentForBatch", true)[0];
+                    (rows, amount) = (grid.Rows.Count, grid.Rows.Cast<DataGridViewRow>().FirstOrDefault()?.Cells["amount"].Value);
                     Button exportButton = (Button)export.Controls.Find("btnExportMDE", true)[0];
                     export.BeginInvoke((Action)exportButton.PerformClick);
                 }
@@ -207,7 +209,8 @@ namespace WinPos.Tests
 
             FormsTests.WithBackend(() =>
             {
-                new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5 } });
+                new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5, surcharge = 98.69, totalVat = 1.31 },
+                    packageDetail = new List<SavePackageDetail> { new SavePackageDetail { packageNo = 1, weight = 1.5, breadth = 30, length = 30, height = 30 } } });
                 using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
                 using (frmMain main = new frmMain())
                 {
@@ -219,10 +222,11 @@ namespace WinPos.Tests
             });
 
             string branch = Master.oProfile.branchId;
-            Assert.Equal(1, rows);
+            // Listed at its amount with its VAT; the SWB line's CBM from the package's sizes (30 x 30 x 30 cm).
+            Assert.Equal((1, 100.0), (rows, Math.Round(Convert.ToDouble(amount), 2)));
             using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(folder + "\\" + branch + "-MDE-" + date + ".xls")))
                 Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
-            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.000\r\n", File.ReadAllText(folder + "\\" + "SWB_" + branch.ToUpper() + "_" + date + ".txt"));
+            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.027\r\n", File.ReadAllText(folder + "\\" + "SWB_" + branch.ToUpper() + "_" + date + ".txt"));
         }
 
         [Fact]

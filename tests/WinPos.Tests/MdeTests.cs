@@ -69,7 +69,7 @@ namespace WinPos.Tests
         /// <summary>
         /// Types a sender and a recipient with postal code 50000 (Enter) into the open frmMDE.
         /// </summary>
-        private static frmMDE Book()
+        internal static frmMDE Book()
         {
             var mde = Open<frmMDE>();
             if (mde == null) return null;

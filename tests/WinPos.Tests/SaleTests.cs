@@ -49,7 +49,8 @@ namespace WinPos.Tests
         /// <summary>
         /// frmMain's EasyShip: the COD order EZ0000000001 typed into frmCMS opens in frmMDE and is sold through the MDE
         /// flow: saved, labelled (M, 8.2 kg) and paid; at the payment an unknown coupon is refused with its reason (the
-        /// payment then cancelled and opened again) and the seed's SHOP50 comes off the amount due, paid as shown.
+        /// payment then cancelled and opened again) and the seed's SHOP50 comes off the amount due, paid as shown. The next
+        /// customer, a walk-in, is then labelled without the order's COD account.
         /// </summary>
         [Fact]
         public void EasyShipOrderIsSoldThroughMdeWithASeedCouponOffTheAmountDue()
@@ -57,7 +58,7 @@ namespace WinPos.Tests
             var backend = new Backend.Server();
             backend.Start();
             var fields = new List<string>();
-            string unknownDue = null;
+            string unknownDue = null, walkIn = null, account = null;
             List<string> boxes;
             try
             {
@@ -100,7 +101,24 @@ namespace WinPos.Tests
                     if (mde == null || MdeTests.Open<frmReceive>() != null || !MdeTests.Find<Button>(mde, "btnReceive").Enabled) return false;
                     mde.BeginInvoke((Action)MdeTests.Find<Button>(mde, "btnReceive").PerformClick);
                     return true;
-                } }.Concat(MdeTests.Receive(() => "EZP100000001", null, (mde, row) => { }, "SHOP50").Skip(1)).ToArray());
+                } }.Concat(MdeTests.Receive(() => "EZP100000001", null, (mde, row) => { }, "SHOP50").Skip(1)).Concat(new Func<bool>[] { () =>
+                {
+                    // the next customer, a walk-in with no COD
+                    var mde = MdeTests.Book();
+                    mde?.BeginInvoke((Action)MdeTests.Find<Button>(mde, "btnSave").PerformClick);
+                    return mde != null;
+                }, () =>
+                {
+                    var lp = MdeTests.Open<frmLicensePlate>();
+                    if (lp == null) return false;
+                    (walkIn, account) = (MdeTests.Find<TextBox>(lp, "txtConsignmentNo").Text, MdeTests.Find<TextBox>(lp, "txtAccountCode").Text);
+                    MdeTests.Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
+                    MdeTests.Find<Label>(lp, "txtWeightValue").Text = "2.5";
+                    MdeTests.Raise(MdeTests.Find<Label>(lp, "lblSizeM"), "OnClick", EventArgs.Empty);
+                    MdeTests.Find<Button>(lp, "btnAdd").PerformClick();
+                    lp.BeginInvoke((Action)MdeTests.Find<Button>(lp, "btnSave").PerformClick);
+                    return true;
+                }, () => MdeTests.Open<frmLicensePlate>() == null }).ToArray());
             }
             finally
             {
@@ -114,6 +132,8 @@ namespace WinPos.Tests
             var receipt = backend.Store.Find("receipt", (string)backend.Store.Find("shipment", "EZP100000001")["receiptNo"]);
             Assert.Equal(("SHOP50", 140m, 50m, 90m), ((string)receipt["promotionCode"], (decimal)receipt["totalAmount"], (decimal)receipt["totalDiscount"], (decimal)receipt["totalReceived"]));
             Assert.Equal(new[] { "EZP100000001" }, Backend.ReportHandlers.Cons(receipt));
+            // The walk-in after it is not given the order's COD account.
+            Assert.Equal(("", ""), (account, (string)backend.Store.Find("shipment", walkIn)["shipment"]["codAccountId"]));
         }
     }
 }

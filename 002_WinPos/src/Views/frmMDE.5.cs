@@ -118,14 +118,7 @@ namespace WinPos.Views
             var code = txtRecipientPostalCode.Text.Trim();
             if (code.Length == 0 || code.Contains(","))
                 return;
-            var rows = Master.oMasterData.PostalCode?.Where(x => x.postalCode == code).ToList() ?? new List<MasterPostalCode>();
-            if (rows.Count != 1)
-            {
-                using (var search = new frmPostalCode())
-                    search.ShowDialog();
-                rows = new List<MasterPostalCode> { Master.oPostalCode };
-            }
-            var postal = rows[0];
+            var postal = frmPostalCode.Find(code);
             if (string.IsNullOrEmpty(postal.postalCodeId))
                 return;
             lblPostalCode.Text = postal.postalCode;
@@ -155,6 +148,7 @@ namespace WinPos.Views
             }
             chkNoneStandardBox.Checked = false;
             chSelAll.Checked = false;
+            Master.oMember = new MemberModel();
         }
 
         /// <summary>

@@ -42,5 +42,18 @@ namespace WinPos.Views
             dgvPostalCode.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) btnOK.PerformClick(); };
             Controls.AddRange(new Control[] { txtKeyword, btnSearch, dgvPostalCode, btnOK, btnCancel });
         }
+
+        /// <summary>
+        /// The master data's one row of a postal code as typed, else the row picked here (empty when none is).
+        /// </summary>
+        public static MasterPostalCode Find(string code)
+        {
+            var rows = Master.oMasterData.PostalCode?.Where(x => x.postalCode == code).ToList();
+            if (rows?.Count == 1)
+                return rows[0];
+            using (var search = new frmPostalCode())
+                search.ShowDialog();
+            return Master.oPostalCode;
+        }
     }
 }

@@ -9,13 +9,13 @@ namespace WinPos.Views
 {
     /// <summary>
     /// The customer's details for a full tax receipt, kept in Master.customerDetail on OK. The
-    /// postal code id must be in the master data.
+    /// postal code as typed is found in the master data (or picked in frmPostalCode).
     /// </summary>
     public class frmReceiptFullAddress : Form
     {
         public frmReceiptFullAddress()
         {
-            var captions = new[] { "ชื่อ / บริษัท", "เลขประจำตัวผู้เสียภาษี", "โทรศัพท์", "อีเมล", "ที่อยู่", "รหัสไปรษณีย์ (ID)", "สาขา" };
+            var captions = new[] { "ชื่อ / บริษัท", "เลขประจำตัวผู้เสียภาษี", "โทรศัพท์", "อีเมล", "ที่อยู่", "รหัสไปรษณีย์", "สาขา" };
             var boxes = captions.Select((c, i) =>
             {
                 Controls.Add(new Label { Text = c, AutoSize = true, Location = new Point(12, 15 + i * 28) });
@@ -28,8 +28,9 @@ namespace WinPos.Views
             var btnCancel = new Button { Text = "ยกเลิก", Location = new Point(300, 240), Size = new Size(100, 30), DialogResult = DialogResult.Cancel };
             btnOK.Click += (s, e) =>
             {
-                var postal = boxes[5].Text.Trim().GetPostalCodeInfo();
-                if (string.IsNullOrWhiteSpace(boxes[0].Text) || string.IsNullOrWhiteSpace(boxes[4].Text) || postal == null)
+                var code = boxes[5].Text.Trim();
+                var postal = string.IsNullOrWhiteSpace(boxes[0].Text) || string.IsNullOrWhiteSpace(boxes[4].Text) || code.Length == 0 ? null : frmPostalCode.Find(code);
+                if (string.IsNullOrEmpty(postal?.postalCodeId))
                 {
                     MessageBox.Show("กรุณากรอกข้อมูลให้ครบถ้วน");
                     return;

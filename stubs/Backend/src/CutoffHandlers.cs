@@ -129,7 +129,7 @@ namespace Backend
                 return Json.Status(new { cutoffTime = (string)device["cutoffTime"] });
             });
 
-            // FrmEODExport.btnSearch: GetExportDataRs{shipmentDetail[GetExportDataShipmentDetail]} of the day's shipments.
+            // FrmEODExport.btnSearch: GetExportDataRs{shipmentDetail[GetExportDataShipmentDetail]} of the day's shipments, each at its amount with its VAT (as its receipt totals it).
             r.Add("GET " + S + "/CutOff/GetExportMDE/{branchId}", c => Json.Status(new
             {
                 shipmentDetail = Shipments(store, c.Get("reportDate"), c.Get("reportDate")).Select((s, i) => new
@@ -137,7 +137,7 @@ namespace Backend
                     row = i + 1, consignmentNo = Con(s), shipmentDate = Date(s).ToString("yyyy-MM-dd"), recipientName = (string)s["create"]?["recipient"]?["recipientName"],
                     recipientAddress1 = (string)s["create"]?["recipient"]?["recipientAddress1"], recipientPostalCode = (string)s["create"]?["recipient"]?["recipientPostalCode"],
                     senderName = (string)s["create"]?["sender"]?["senderName"], qty = (int)Num(s["shipment"], "qty"), weight = Num(s["shipment"], "weight"),
-                    serviceCode = (string)s["shipment"]?["serviceCode"], amount = Num(s["shipment"], "surcharge") + Num(s["shipment"], "vasSurcharge"),
+                    serviceCode = (string)s["shipment"]?["serviceCode"], amount = Num(s["shipment"], "surcharge") + Num(s["shipment"], "vasSurcharge") + Num(s["shipment"], "totalVat"),
                     totalDiscount = Num(s["shipment"], "PromotionDiscountAmount"),
                 }),
             }));
@@ -166,7 +166,7 @@ namespace Backend
                     {
                         consignmentNo = Con(s), recipientZipcode = (string)s["create"]?["recipient"]?["recipientPostalCode"], serviceCode = (string)s["shipment"]?["serviceCode"],
                         totalPkg = (int)Num(s["shipment"], "qty"), totalWeight = Num(s["shipment"], "weight"),
-                        cbm = (s["packageDetail"] as JArray ?? new JArray()).Sum(p => Num(p, "cbm")),
+                        cbm = (s["packageDetail"] as JArray ?? new JArray()).Sum(p => Num(p, "breadth") * Num(p, "length") * Num(p, "height")) / 1000000,   // cm³ to m³
                     }),
                 });
             });

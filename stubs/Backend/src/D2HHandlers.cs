@@ -146,9 +146,10 @@ namespace Backend
                 var record = store.Find("shipment", (string)detail["ConsignmentNo"])
                     ?? store.Save("shipment", (string)detail["ConsignmentNo"], new JObject { ["consignmentNo"] = detail["ConsignmentNo"], ["branchId"] = store.Find("d2h", (string)detail["D2HNo"])["branch_id"], ["create"] = create, ["shipment"] = model["tb_shipment"] });
                 var packages = details((string)detail["D2HNo"]).Where(d => (string)d["ConsignmentNo"] == (string)detail["ConsignmentNo"]).ToList();
-                record["packageDetail"] = new JArray(packages.Select(d => new JObject { ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["Breadth"] = (int?)d["Width"] ?? 0, ["Length"] = (int?)d["Length"] ?? 0, ["Height"] = (int?)d["Height"] ?? 0 }));
-                // the receipt's transport line: the consignment's parcels and their charges
-                (record["shipment"]["consignmentNo"], record["shipment"]["qty"], record["shipment"]["surcharge"]) = (detail["ConsignmentNo"], packages.Count, packages.Sum(d => (decimal)d["TRANS"] + (decimal)d["RAS"] + (decimal)d["FUEL"]));
+                record["packageDetail"] = new JArray(packages.Select(d => new JObject { ["packageNo"] = d["PackageNo"], ["packageType"] = d["DimWtPackageID"], ["weight"] = (double?)d["Weight"] ?? 0, ["breadth"] = (int?)d["Width"] ?? 0, ["length"] = (int?)d["Length"] ?? 0, ["height"] = (int?)d["Height"] ?? 0 }));
+                // the receipt's transport line and the MDE export: the consignment's parcels, their weight, service and charges, in SaveShipment's names
+                (record["shipment"]["consignmentNo"], record["shipment"]["qty"], record["shipment"]["weight"], record["shipment"]["serviceCode"], record["shipment"]["surcharge"]) =
+                    (detail["ConsignmentNo"], packages.Count, packages.Sum(d => (double?)d["Weight"] ?? 0), record["create"]?["serviceCode"], packages.Sum(d => (decimal)d["TRANS"] + (decimal)d["RAS"] + (decimal)d["FUEL"]));
                 return CutoffHandlers.PosWeb(shipment(detail));
             });
             // PackageService.GetDimensionHistories (the PVS screen's used sizes): {branch_id,telephone} -> the sender's sizes kept with the slips, each once.
