@@ -108,7 +108,7 @@ namespace WinPos.Tests
         /// <summary>
         /// Picks a size button and puts a weight on the scale, then presses Add.
         /// </summary>
-        private static void AddParcel(frmLicensePlate frm, string sizeId, string weight)
+        internal static void AddParcel(frmLicensePlate frm, string sizeId, string weight)
         {
             Click(Find<Label>(frm, "lblSize" + sizeId));
             Find<Label>(frm, "txtWeightValue").Text = weight;

@@ -180,9 +180,7 @@ namespace WinPos.Tests
                     if (lp == null) return false;
                     couponNo = Find<TextBox>(lp, "txtConsignmentNo").Text;
                     Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
-                    Find<Label>(lp, "txtWeightValue").Text = "12";
-                    Raise(Find<Label>(lp, "lblSizeL"), "OnClick", EventArgs.Empty);
-                    Find<Button>(lp, "btnAdd").PerformClick();
+                    LicenseplateTests.AddParcel(lp, "L", "12");
                     lp.BeginInvoke((Action)(() => Raise(Find<PictureBox>(lp, "btnCoupon"), "OnClick", EventArgs.Empty)));
                     return true;
                 }, () =>

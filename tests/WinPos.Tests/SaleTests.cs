@@ -113,9 +113,7 @@ namespace WinPos.Tests
                     if (lp == null) return false;
                     (walkIn, account) = (MdeTests.Find<TextBox>(lp, "txtConsignmentNo").Text, MdeTests.Find<TextBox>(lp, "txtAccountCode").Text);
                     MdeTests.Find<CheckBox>(lp, "chkPrintLabel").Checked = false;
-                    MdeTests.Find<Label>(lp, "txtWeightValue").Text = "2.5";
-                    MdeTests.Raise(MdeTests.Find<Label>(lp, "lblSizeM"), "OnClick", EventArgs.Empty);
-                    MdeTests.Find<Button>(lp, "btnAdd").PerformClick();
+                    LicenseplateTests.AddParcel(lp, "M", "2.5");
                     lp.BeginInvoke((Action)MdeTests.Find<Button>(lp, "btnSave").PerformClick);
                     return true;
                 }, () => MdeTests.Open<frmLicensePlate>() == null }).ToArray());
