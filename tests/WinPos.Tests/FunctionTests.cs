@@ -210,7 +210,7 @@ namespace WinPos.Tests
             FormsTests.WithBackend(() =>
             {
                 new Shipment().SaveShipment(new SaveShipmentRq { branchId = "B001", shipment = new SaveShipment { consignmentNo = "CN0005", serviceCode = "ND", qty = 1, weight = 1.5, surcharge = 98.69, totalVat = 1.31 },
-                    packageDetail = new List<SavePackageDetail> { new SavePackageDetail { packageNo = 1, weight = 1.5, breadth = 30, length = 30, height = 30 } } });
+                    packageDetail = new List<SavePackageDetail> { new SavePackageDetail { packageNo = 1, weight = 1.5, breadth = 30, length = 30, height = 30 }, new SavePackageDetail { packageNo = 2, packageType = "S" } } });
                 using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
                 using (frmMain main = new frmMain())
                 {
@@ -222,11 +222,11 @@ namespace WinPos.Tests
             });
 
             string branch = Master.oProfile.branchId;
-            // Listed at its amount with its VAT; the SWB line's CBM from the package's sizes (30 x 30 x 30 cm).
+            // Listed at its amount with its VAT; the SWB line's CBM from the packages' sizes (30 x 30 x 30 cm, and size S's box 20 x 30 x 10).
             Assert.Equal((1, 100.0), (rows, Math.Round(Convert.ToDouble(amount), 2)));
             using (OfficeOpenXml.ExcelPackage workbook = new OfficeOpenXml.ExcelPackage(new FileInfo(folder + "\\" + branch + "-MDE-" + date + ".xls")))
                 Assert.Equal("CN0005", workbook.Workbook.Worksheets["Consignments"].Cells["B2"].Text);
-            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.027\r\n", File.ReadAllText(folder + "\\" + "SWB_" + branch.ToUpper() + "_" + date + ".txt"));
+            Assert.Equal("\r\nCN0005\t\t\tND\t1\t1.5\t0.033\r\n", File.ReadAllText(folder + "\\" + "SWB_" + branch.ToUpper() + "_" + date + ".txt"));
         }
 
         [Fact]
@@ -245,8 +245,13 @@ namespace WinPos.Tests
             Timer close = new Timer { Interval = 200 };
             close.Tick += (s, e) => Application.OpenForms.OfType<frmPreviewPrint>().FirstOrDefault()?.Close();
             close.Start();
-            FormsTests.WithBackend(() => new Printer().PrintPickUpManifest("BT0001261130001"));
+            var backend = new Backend.Server();
+            backend.Start();
+            try { Assert.Empty(FormsTests.Answer(() => new Printer().PrintPickUpManifest("BT0001261130001", true, true, true))); }
+            finally { backend.Stop(); }
             close.Stop();
+
+            Assert.NotNull(backend.Store.Find("batch", "BT0001261130001")["ediSent"]);
 
             string text = PdfText(pdf);
             Assert.Contains("con_no: TH000126113000001", text);

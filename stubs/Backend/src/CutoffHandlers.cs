@@ -143,6 +143,8 @@ namespace Backend
             }));
 
             // FrmEODExport.btnExportMDE: PUT ExportFileMDERq{branchId,reportDate} -> ExportFileMDERs{totalCon, consignment[...], package[...], swbFile[...]}.
+            // A package saved without sizes (a standard size: S, M ...) is taken at its size's box in the seed's rate surcharges.
+            JToken Box(JToken p) => Num(p, "length") > 0 ? p : seed.RateSurcharges.OfType<JObject>().FirstOrDefault(x => (string)x["packageType"] == (string)p["packageType"]) ?? p;
             r.Add("PUT " + S + "/CutOff/ExportFileMDE", c =>
             {
                 var list = Shipments(store, c.Get("reportDate"), c.Get("reportDate")).ToList();
@@ -160,13 +162,13 @@ namespace Backend
                     }),
                     package = list.SelectMany(s => (s["packageDetail"] as JArray ?? new JArray()).Select(p => new
                     {
-                        consignmentNo = Con(s), mpsCode = (int)Num(p, "packageNo"), pkgLlength = Num(p, "length"), pkgBreadthHeight = Num(p, "breadth"), pkgWeight = Num(p, "weight"), pkgQty = 1,
+                        consignmentNo = Con(s), mpsCode = (int)Num(p, "packageNo"), pkgLlength = Num(Box(p), "length"), pkgBreadthHeight = Num(Box(p), "breadth"), pkgWeight = Num(p, "weight"), pkgQty = 1,
                     })),
                     swbFile = list.Select(s => new
                     {
                         consignmentNo = Con(s), recipientZipcode = (string)s["create"]?["recipient"]?["recipientPostalCode"], serviceCode = (string)s["shipment"]?["serviceCode"],
                         totalPkg = (int)Num(s["shipment"], "qty"), totalWeight = Num(s["shipment"], "weight"),
-                        cbm = (s["packageDetail"] as JArray ?? new JArray()).Sum(p => Num(p, "breadth") * Num(p, "length") * Num(p, "height")) / 1000000,   // cm³ to m³
+                        cbm = (s["packageDetail"] as JArray ?? new JArray()).Select(Box).Sum(p => Num(p, "breadth") * Num(p, "length") * Num(p, "height")) / 1000000,   // cm³ to m³
                     }),
                 });
             });

@@ -66,14 +66,16 @@ namespace Backend
                 store.Save("sopSync", store.Next("SOP"), (JObject)c.Json);
                 return new { resultCode = "200", resultDescription = "Success" };
             });
-            // ShipmentService.SendEDIConsignmentInfo: {branchId,receiptNo} -> a non-empty JSON string (Send<string>) when the receipt or drop receipt is known,
-            // else a 404 BaseResponse {response_code, response_description}.
+            // ShipmentService.SendEDIConsignmentInfo: {branchId,receiptNo} -> a non-empty JSON string (Send<string>) when the receipt, drop receipt
+            // or batch (the pick-up manifest's) is known, else a 404 BaseResponse {response_code, response_description}.
             r.Add("POST " + S + "/MDE/ConsignmentInfo", c =>
             {
-                var receipt = store.Find("receipt", c.Get("receiptNo")) ?? store.Find("dropReceipt", c.Get("receiptNo"));
+                var batch = store.Find("batch", c.Get("receiptNo"));
+                var receipt = store.Find("receipt", c.Get("receiptNo")) ?? store.Find("dropReceipt", c.Get("receiptNo")) ?? batch;
                 if (receipt == null) return new Reply(404, Json.Write(CutoffHandlers.PosWeb(null, 404, "ไม่พบใบเสร็จ " + c.Get("receiptNo"))));
                 receipt["ediSent"] = DateTime.Now;
-                return "Sent " + string.Join(",", receipt["consignment_list"]?.Select(t => (string)t) ?? ReportHandlers.Cons(receipt));
+                return "Sent " + string.Join(",", receipt == batch ? store.All("shipment").Where(s => (string)s["batchNo"] == c.Get("receiptNo")).Select(ReportHandlers.Con)
+                    : receipt["consignment_list"]?.Select(t => (string)t) ?? ReportHandlers.Cons(receipt));
             });
 
             // Setting.SaveVerifyWeightScale / SaveVerifyWeightScaleToPOSWeb: ReqSaveVerifyWeightScale{branchId,counterNo,...}; the Res* classes are not in the code yet (status envelope).
