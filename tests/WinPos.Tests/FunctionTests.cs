@@ -239,7 +239,7 @@ namespace WinPos.Tests
         public void PickUpManifestOfABatchIsExportedWithItsShipmentsAndBags()
         {
             // The stand-in's batch BT0001261130001 (data/batches.json): one shipment outside a bag, one bag of two. The report goes through
-            // the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF.
+            // the CrystalDecisions stand-in: its preview is closed, then ExportToDisk writes the PDF. The statuses and the batch's consignment info are sent.
             string pdf = Directory.GetCurrentDirectory() + "\\ExportPDF/PICKEDUP-BT0001261130001-TH0001.pdf";
             File.Delete(pdf);
             Timer close = new Timer { Interval = 200 };
