@@ -488,11 +488,13 @@ namespace DropoffOnCounter.Extension
                 if (string.IsNullOrWhiteSpace(ResultAPISaveTemp))
                     return false;
                 resSaveTempShipmentModel = (ResSaveTempShipmentModel)JsonConvert.DeserializeObject(ResultAPISaveTemp, typeof(ResSaveTempShipmentModel));
+                if (resSaveTempShipmentModel?.status?.statusCode != "200")
+                    return false;
             }
 
-            // Each iteration overwrites the response, so the status checked here comes from the
-            // last package's reply.
-            if (resSaveTempShipmentModel.status.statusCode == "200")
+            // Each reply is checked in the loop; the status checked here comes from the last
+            // package's reply and is absent when there were no packages.
+            if (resSaveTempShipmentModel?.status?.statusCode == "200")
                 return true;
             else
                 return false;
