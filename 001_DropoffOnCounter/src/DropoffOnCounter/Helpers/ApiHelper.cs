@@ -50,7 +50,7 @@ namespace DropoffOnCounter.Helpers
                     httpWebResponse.Close();
                 }
 
-                _logger.Info(SmartLog.apiResponse.Name + JsonConvert.SerializeObject(JObject.Parse(result), Formatting.Indented));
+                _logger.Info(SmartLog.apiResponse.Name + result);
 
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
                 return result;
@@ -112,7 +112,7 @@ namespace DropoffOnCounter.Helpers
                     httpWebResponse.Close();
                 }
 
-                _logger.Info(SmartLog.apiResponse.Name + JsonConvert.SerializeObject(JObject.Parse(result), Formatting.Indented));
+                _logger.Info(SmartLog.apiResponse.Name + result);
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
                 var serial = JsonConvert.DeserializeObject(result).ToString();
                 return serial;
@@ -212,7 +212,7 @@ namespace DropoffOnCounter.Helpers
                     httpWebResponse.Close();
                 }
 
-                _logger.Info(SmartLog.apiResponse.Name + JsonConvert.SerializeObject(JObject.Parse(result), Formatting.Indented));
+                _logger.Info(SmartLog.apiResponse.Name + result);
 
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
                 return result;
@@ -263,7 +263,7 @@ namespace DropoffOnCounter.Helpers
                     httpWebResponse.Close();
                 }
 
-                _logger.Info(SmartLog.apiResponse.Name + JsonConvert.SerializeObject(JObject.Parse(result), Formatting.Indented));
+                _logger.Info(SmartLog.apiResponse.Name + result);
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
                 return result;
             }
@@ -319,7 +319,7 @@ namespace DropoffOnCounter.Helpers
                     httpWebResponse.Close();
                 }
 
-                _logger.Info(SmartLog.apiResponse.Name + JsonConvert.SerializeObject(JObject.Parse(result), Formatting.Indented));
+                _logger.Info(SmartLog.apiResponse.Name + result);
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
                 return result;
             }
