@@ -135,7 +135,7 @@ namespace DropoffOnCounter.Helpers
 
                 // Timeout, Accept and Authorization are set on the shared client before each send,
                 // so they apply to this request and to any later one.
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
@@ -180,7 +180,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
 
                 var credentials = clientId + ":" + clientSecret;
                 // The result of this extension is used as-is as the Basic credential for the
@@ -237,10 +237,10 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
 
                 // Here the client id and secret go in the form body instead of a header.
-                var request = new HttpRequestMessage() { Method = HttpMethod.Post, RequestUri = requestUri, Content = new StringContent("grant_type=client_credentials" + "&client_id=" + clientId + "&client_secret=" + clientSecret) };
+                var request = new HttpRequestMessage() { Method = HttpMethod.Post, RequestUri = requestUri, Content = new StringContent("grant_type=client_credentials" + "&client_id=" + Uri.EscapeDataString(clientId) + "&client_secret=" + Uri.EscapeDataString(clientSecret)) };
                 // StringContent defaults to text/plain; the content type is replaced so the server
                 // reads the body as a form.
                 request.Content.Headers.ContentType = new MediaTypeWithQualityHeaderValue("application/x-www-form-urlencoded");
@@ -273,7 +273,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 // Bearer token on the shared client; it is also sent by later calls on this
@@ -313,14 +313,16 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
 
                 // The AppID and AppKey values are added to the shared default headers, so they go
                 // with later requests from this instance too.
+                _client.DefaultRequestHeaders.Remove("AppID");
                 _client.DefaultRequestHeaders.Add("AppID", Appid);
+                _client.DefaultRequestHeaders.Remove("AppKey");
                 _client.DefaultRequestHeaders.Add("AppKey", Appkey);
 
                 var response = _client.GetAsync(requestUri).Result;
@@ -359,7 +361,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 // Accept is not set here, so whatever Accept an earlier call left on the client is
                 // sent.
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(scheme, token);
@@ -405,12 +407,14 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
 
+                _client.DefaultRequestHeaders.Remove("AppID");
                 _client.DefaultRequestHeaders.Add("AppID", Appid);
+                _client.DefaultRequestHeaders.Remove("AppKey");
                 _client.DefaultRequestHeaders.Add("AppKey", Appkey);
 
 
@@ -448,7 +452,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -485,7 +489,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.TryAddWithoutValidation("Content-Type", "application/json");
@@ -521,7 +525,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -560,7 +564,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -597,12 +601,14 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
 
+                _client.DefaultRequestHeaders.Remove("AppID");
                 _client.DefaultRequestHeaders.Add("AppID", Appid);
+                _client.DefaultRequestHeaders.Remove("AppKey");
                 _client.DefaultRequestHeaders.Add("AppKey", Appkey);
 
                 var response = _client.PostAsJsonAsync(requestUri, input).Result;
@@ -637,7 +643,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
 
 
@@ -683,7 +689,7 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
+                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
 
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
