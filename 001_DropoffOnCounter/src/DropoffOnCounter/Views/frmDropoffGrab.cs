@@ -111,7 +111,7 @@ namespace DropoffOnCounter.Views
                 // This processes pending window messages before the blocking API call.
                 Application.DoEvents();
                 // Only the waiting grid is cleared, so rows already in the confirm grid stay. A
-                // reloaded parcel that is already confirmed cannot be scanned again.
+                // reloaded parcel that is already confirmed is not added back to the waiting grid.
                 dgvDetailWaiting.Rows.Clear();
 
                 // The request is by booking only; consignmentNo is left empty.
@@ -138,6 +138,8 @@ namespace DropoffOnCounter.Views
                         // Substring needs at least four characters, so a shorter value throws.
                         foreach (BookingFirstMileDetail shipment in shipmentAlready.bookingInfo)
                         {
+                            if (CheckDataConfirmDuplicate(shipment.consignment))
+                                continue;
                             //Add Data to dgvDetailWaiting
                             dgvDetailWaiting.Rows.Add(
                                     shipment.consignment.Substring(0, (shipment.consignment.Length) - 4) + "XXXX",
@@ -225,6 +227,10 @@ namespace DropoffOnCounter.Views
 
                     dgvDetailWaiting.Refresh();
                     dgvDetailConfirm.Refresh();
+                }
+                catch (OperationCanceledException)
+                {
+                    _logger.Info($"Weight entry cancelled for consignment : {consignmentNo}");
                 }
                 catch (Exception ex)
                 {
@@ -419,6 +425,8 @@ namespace DropoffOnCounter.Views
 
                         // getPackage holds at most the one package just weighed. SaveTempShipment
                         // reads only its first entry.
+                        if (getPackage.Count == 0)
+                            throw new OperationCanceledException();
                         SaveTempShipment(getPackage);
                         _logger.Info($"SaveTempShipment : {consignmentNo} complete");
 
@@ -508,17 +516,15 @@ namespace DropoffOnCounter.Views
                         string branchId = sProfile.branchId;
 
                         string outputRes = ApiHelper.RequestWebApiGet(sApiDetail.urlApi, "Print", "PrintReceivedDropOff", sApiDetail.appId, sApiDetail.appKey, branchId, request);
-                        if (!string.IsNullOrEmpty(outputRes))
                         {
-                            ResSaveReceivedModel recived = (ResSaveReceivedModel)JsonConvert.DeserializeObject(outputRes, typeof(ResSaveReceivedModel));
-                            if (recived.status.statusCode == "200")
+                            ResSaveReceivedModel recived = string.IsNullOrEmpty(outputRes) ? null : (ResSaveReceivedModel)JsonConvert.DeserializeObject(outputRes, typeof(ResSaveReceivedModel));
+                            if (recived != null && recived.status.statusCode == "200")
                             {
                                 _printHelper.PrintReceived(recived, sProfile.branchId, "All",true);
                             }
 
-                            // This runs whenever the print response is non-empty, even if its
-                            // status is not 200 and nothing was printed. An empty print response
-                            // skips marking the booking deposited and leaves the form as it is.
+                            // This runs whatever the print response, even if it is empty or its
+                            // status is not 200 and nothing was printed.
                             if (SaveBooking(sProfile.branchId))
                             {
                                 _logger.Info("Save booking complete booking : " + bookingNo + " ");
