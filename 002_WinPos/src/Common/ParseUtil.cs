@@ -304,7 +304,7 @@ namespace WinPos.Common
         /// <summary>
         /// Spells an amount in Thai words for receipts: the integer part in baht, then any satang.
         /// Zero returns the fixed no-charge text instead of words. Example: 21.50 gives
-        /// ยี่สิบเอ็ดบาทถ้วนห้าสิบสตางค์.
+        /// ยี่สิบเอ็ดบาทห้าสิบสตางค์.
         /// </summary>
         public static string BahtText(double amount)
         {
@@ -312,10 +312,10 @@ namespace WinPos.Common
             // The format rounds to two decimals and always writes both, so 12.5 becomes "12.50".
             // The split below expects a period as the culture's decimal separator.
             String strAmount = amount.ToString("###0.#0");
-            // These flags are never reassigned, so every branch appends บาท and ถ้วน, even when
-            // satang follow.
+            // isBaht is never reassigned, so every branch appends บาท; ถ้วน is appended only when
+            // no satang follow.
             bool isBaht = true;
-            bool HaveSatang = false;
+            bool HaveSatang = strAmount.Split('.').Length > 1 && strAmount.Split('.')[1].Trim('0') != "";
             string text = string.Empty;
             try
             {
@@ -721,9 +721,9 @@ namespace WinPos.Common
                 }
                 else if (ObjectType == enumObjectType.DateType)
                 {
-                    // A direct unbox, so a date held as a string fails here and falls back to
-                    // DateTime.Now.
-                    DateTime kkk = (DateTime)result;
+                    // A date held as a string is accepted when it converts; otherwise it falls
+                    // back to DateTime.Now.
+                    DateTime kkk = Convert.ToDateTime(result);
                 }
                 else if (ObjectType == enumObjectType.BoolType)
                 {
@@ -812,7 +812,7 @@ namespace WinPos.Common
                     {
                         case XmlNodeType.Element:
                             string tag1 = reader.Name;
-                            if (tag1 != "Root")
+                            if (tag1 != "Root" && !reader.IsEmptyElement)
                             {
                                 if (fristtag != "") fristtag = fristtag + "." + tag1; else fristtag = tag1;
                             }
@@ -822,12 +822,12 @@ namespace WinPos.Common
 
                             valueevent = text1;
                             break;
-                        // Only a closing tag right after a text value records an entry and drops
-                        // the last path segment. Elements without text leave the path unchanged.
+                        // Every closing tag drops the last path segment. Only a closing tag right
+                        // after a text value records an entry.
                         case XmlNodeType.EndElement:
-                            if (fristtag != "" & valueevent != "")
+                            if (fristtag != "")
                             {
-                                Arr.Add(fristtag + "|" + valueevent);
+                                if (valueevent != "") Arr.Add(fristtag + "|" + valueevent);
 
 
                                 valueevent = "";
@@ -971,7 +971,8 @@ namespace WinPos.Common
             MemoryStream mStream = new MemoryStream();
             byte[] pData = blob;
             mStream.Write(pData, 0, Convert.ToInt32(pData.Length));
-            Bitmap bm = new Bitmap(mStream, false);
+            Bitmap bm;
+            using (Bitmap src = new Bitmap(mStream, false)) bm = new Bitmap(src);
             mStream.Dispose();
             return bm;
         }
