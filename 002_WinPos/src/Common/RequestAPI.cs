@@ -194,7 +194,16 @@ namespace WinPos.Common
             }
             catch (ApiException apiEx)
             {
-                var errorMsg = JsonConvert.DeserializeObject<BaseResponse>(apiEx.Message);
+                BaseResponse errorMsg = null;
+                try
+                {
+                    errorMsg = JsonConvert.DeserializeObject<BaseResponse>(apiEx.Message);
+                }
+                catch (JsonException)
+                {
+                }
+                if (errorMsg == null)
+                    throw;
                 // The error is reshaped into T through a JSON round trip, so only ResponseCode and
                 // ResponseDescription are filled and other members keep their defaults.
                 var defaultErrorResponse = new BaseResponse<GetCouponDetailResponse>
@@ -222,7 +231,16 @@ namespace WinPos.Common
                                         // most once.
                                         _endResponseCatch = true;
                                         var contetnt = sr.ReadToEnd();
-                                        var errorMsg = JsonConvert.DeserializeObject<BaseResponse>(contetnt);
+                                        BaseResponse errorMsg = null;
+                                        try
+                                        {
+                                            errorMsg = JsonConvert.DeserializeObject<BaseResponse>(contetnt);
+                                        }
+                                        catch (JsonException)
+                                        {
+                                        }
+                                        if (errorMsg == null)
+                                            throw new ApiException((webEx.Response as HttpWebResponse).StatusCode);
                                         var defaultErrorResponse = new BaseResponse<GetCouponDetailResponse>
                                         {
                                             ResponseCode = errorMsg.ResponseCode,
