@@ -124,7 +124,8 @@ namespace WinPos.Extensions.D2H
         {
             List<string> prepQRList = new List<string>(currentScan.Split(' '));
 
-            if (prepQRList.Count == 0 || prepQRList.Count > 4 || prepQRList.Count == 2)
+            if (prepQRList.Count == 0 || prepQRList.Count > 4 || prepQRList.Count == 2
+                || (prepQRList.Count > 2 && (!int.TryParse(prepQRList[1], out _) || !int.TryParse(prepQRList[2], out _))))
             {
                 string content = "พบข้อมูล Scan QR มี Format ไม่ถูกต้อง :[ " + currentScan + " ]";
                 string msg = "พบ QR ไม่สมบูรณ์";
@@ -521,11 +522,11 @@ namespace WinPos.Extensions.D2H
                 CODAmount = scanned.D2HCod?.CODAmount ?? 0,
                 CODPercent = codPercent,
                 SIPDate = DateTime.Now,
-                DCZone = scanned.D2HTransitInfo.DCZone,
-                BatchType = scanned.D2HTransitInfo.BatchType,
-                DCCode = scanned.D2HTransitInfo.DCCode,
-                RouteCode = scanned.D2HTransitInfo.LinehualRoute,
-                LinehualRoute = scanned.D2HTransitInfo.LinehualRoute,
+                DCZone = scanned.D2HTransitInfo?.DCZone,
+                BatchType = scanned.D2HTransitInfo?.BatchType,
+                DCCode = scanned.D2HTransitInfo?.DCCode,
+                RouteCode = scanned.D2HTransitInfo?.LinehualRoute,
+                LinehualRoute = scanned.D2HTransitInfo?.LinehualRoute,
                 TRANS = scanned.D2HCosts.FirstOrDefault(x => x.D2HCostTypeID.GetValueOrDefault() == 1)?.Amount ?? 0,
                 RAS = scanned.D2HCosts.FirstOrDefault(x => x.D2HCostTypeID.GetValueOrDefault() == 2)?.Amount ?? 0,
                 FUEL = scanned.D2HCosts.FirstOrDefault(x => x.D2HCostTypeID.GetValueOrDefault() == 3)?.Amount ?? 0
