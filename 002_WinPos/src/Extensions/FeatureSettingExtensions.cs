@@ -33,8 +33,8 @@ namespace WinPos.Extensions
         }
 
         /// <summary>
-        /// Only featureName is lowered here, so a stored name matches only if it is already lower
-        /// case.
+        /// Both the stored name and featureName are lowered here, so names match
+        /// case-insensitively.
         /// </summary>
         public static bool FeatureCommonActive(this string featureName)
         {
@@ -50,13 +50,13 @@ namespace WinPos.Extensions
 
             var feature = Master.featureCommon
                 .FeatureSettings?
-                .FirstOrDefault(x => x.Name == featureName.ToLower());
+                .FirstOrDefault(x => x.Name.ToLower() == featureName.ToLower());
 
             return feature != null && feature.Active;
         }
 
         /// <summary>
-        /// Same lookup against the DropOff settings, with the same lower-case-only match.
+        /// Same lookup against the DropOff settings, with the same case-insensitive match.
         /// </summary>
         public static bool FeatureActiveDropOff(this string featureName)
         {
@@ -72,7 +72,7 @@ namespace WinPos.Extensions
 
             var feature = Master.featureDropOff
                 .FeatureSettings?
-                .FirstOrDefault(x => x.Name == featureName.ToLower());
+                .FirstOrDefault(x => x.Name.ToLower() == featureName.ToLower());
 
             return feature != null && feature.Active;
         }
