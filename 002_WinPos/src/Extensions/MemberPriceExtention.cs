@@ -24,7 +24,7 @@ namespace WinPos.Extensions
                     {
                         var res = GetMemberPrice(senderMobile);
                         // Only a status code of the string "200" updates the cache; any other
-                        // response leaves the previous sender's model in place.
+                        // response replaces the cache with a fresh empty model.
                         if (res?.status?.statusCode == 200.ToString())
                         {
                             // Writes into the existing cached model, which must already be
@@ -34,6 +34,10 @@ namespace WinPos.Extensions
                             Models.Master.memberPriceMobileModel.serviceCode = getMemPrice?.serviceCode ?? "2D";
                             Models.Master.memberPriceMobileModel.isRasRebate = getMemPrice?.isRasRebate ?? false;
                             Models.Master.memberPriceMobileModel.memberPriceDetail = res.memberPriceDetail ?? new List<Models.MemberPriceDetailModel>();
+                        }
+                        else
+                        {
+                            Models.Master.memberPriceMobileModel = new Models.MemberPriceMobileModel();
                         }
                     }
                 }
