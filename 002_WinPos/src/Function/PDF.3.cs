@@ -479,9 +479,9 @@ namespace WinPos.Function
                                                 graphicsPDF.DrawString(conName, InvTitleFont8, BlackBrush, CurrentX + 12, CurrentY);
                                             }
 
-                                            // _fuelChargeTotal only collects FUEL lines drawn on
-                                            // this page. The totals block subtracts it from the
-                                            // receipt-wide totalAmount.
+                                            // _fuelChargeTotal collects FUEL lines drawn on this
+                                            // page. It is recomputed for the whole receipt before
+                                            // the totals block uses it.
                                             if (("FUEL").Equals(detail.productId))
                                             {
                                                 _fuelCharge = amt;
@@ -501,6 +501,7 @@ namespace WinPos.Function
                     // included, not just the consignments on this page. The totals drawn on the
                     // last page therefore cover the whole receipt.
                     totalAmount = saveReceiptDetails.Sum(s => s.detail.Sum(ss => ss.amount));
+                    _fuelChargeTotal = saveReceiptDetails.Sum(s => s.detail.Where(ss => ("FUEL").Equals(ss.productId)).Sum(ss => ss.amount));
                     string strPaymentType = string.Empty;
                     string strCheckNo = string.Empty;
                     string strMoneyCH = string.Empty;
@@ -572,7 +573,7 @@ namespace WinPos.Function
                         graphicsPDF.DrawString(conName, normalFont, BlackBrush, rightMargin - totalDiscountLen, CurrentY);
 
                         // The fuel line also appears when the master receipt has a fuel charge but
-                        // no FUEL line was on this page, in which case it shows 0.00.
+                        // no FUEL line was on the receipt, in which case it shows 0.00.
                         if ((Models.Master.oReceipt.fuelCharge > 0) || (_fuelChargeTotal > 0))
                         {
                             CurrentY = CurrentY + normalFontHeight;
