@@ -236,8 +236,8 @@ namespace WinPos.Function
             {
                 /* contructur pdffile properties */
                 PdfDocument pdffile = new PdfDocument();
-                // The page builder catches its own errors, so this catch only sees failures raised
-                // outside it.
+                // The page builder logs its own errors and passes them on, so this catch also sees
+                // failures raised inside it.
                 CreateSopQrPDFMultiPage(pdffile, barcode, box, weight);
             }
             catch (Exception ex)
@@ -349,11 +349,11 @@ namespace WinPos.Function
             }
             catch (Exception ex)
             {
-                // Failures end here: they are logged but not shown or rethrown, so callers see no
-                // error.
+                // Failures are logged here and then passed on to the caller.
                 log.Error("Print Receipt PDF Error : " + ex);
                 pdf.Dispose();
                 pdf.Close();
+                throw;
             }
         }
     }
