@@ -35,7 +35,11 @@ namespace WinPos.Function
         {
             MemoryStream ms = new MemoryStream(_imgByteArray, 0, _imgByteArray.Length);
             ms.Write(_imgByteArray, 0, _imgByteArray.Length);
-            Bitmap bmp = new Bitmap(ms);
+            Bitmap bmp;
+            using (Bitmap src = new Bitmap(ms))
+            {
+                bmp = new Bitmap(src);
+            }
             ms.Flush();
             ms.Dispose();
             return bmp;
