@@ -504,6 +504,7 @@ namespace WinPos.Function
                     // consignments on this page. So the last page's figures cover all pages, and
                     // they include the "COD" lines that the listing above skips.
                     totalAmount1 = Printer.SaveReceiptDetail.Sum(s => s.detail.Sum(ss => ss.amount));
+                    totalAdditionFuelCharge = Printer.SaveReceiptDetail.Sum(s => s.detail.Where(ss => "FUEL".Equals(ss.productId)).Sum(ss => ss.amount));
 
                     string cash = string.Empty;
                     string Tranfer = string.Empty;
