@@ -150,7 +150,7 @@ namespace WinPos.Function
                             // batchDate, and the scannedTime and shipDate values below, are read
                             // with .Value, so a null date throws; the catch block then shows the
                             // error and nothing is printed or saved.
-                            string batch_date = response.batchDate.Value.ToString("yyyyMMdd");
+                            string batch_date = response.batchDate.Value.ToString("yyyyMMdd", _enUS);
                             // Header segment of the pickup QR, taken before the bag totals are
                             // added, so it counts only plain shipments. For example, 3 distinct
                             // consignments holding 5 boxes gives
