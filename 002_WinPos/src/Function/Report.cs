@@ -558,7 +558,7 @@ namespace WinPos.Function
                         {
                             foreach (LineInvoiceReportDaily d in getEODDailyReportRs.lineInvoiceReportDaily)
                             {
-                                dtLinePayInvDaily.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLinePayInvDaily.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
@@ -586,7 +586,7 @@ namespace WinPos.Function
                         {
                             foreach (LineInvoiceReport d in getEODDailyReportRs.lineInvoiceReports)
                             {
-                                dtLinePayInvoice.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLinePayInvoice.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
@@ -617,7 +617,7 @@ namespace WinPos.Function
                         {
                             foreach (LineInvoiceReport d in getEODDailyReportRs.lineInvoiceReports)
                             {
-                                dtLineTopUp.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLineTopUp.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
@@ -1216,7 +1216,7 @@ namespace WinPos.Function
                             foreach (LineInvoiceReportDaily d in getEODDailyReportRs.lineInvoiceReportDaily)
                             {
 
-                                dtLinePayInvDaily.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLinePayInvDaily.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
@@ -1245,7 +1245,7 @@ namespace WinPos.Function
                             foreach (LineInvoiceReport d in getEODDailyReportRs.lineInvoiceReports)
                             {
 
-                                dtLinePayInvoice.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLinePayInvoice.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
@@ -1275,7 +1275,7 @@ namespace WinPos.Function
                             foreach (LineInvoiceReport d in getEODDailyReportRs.lineInvoiceReports)
                             {
 
-                                dtLineTopUp.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, "RecipetNo", d.lineTransactionNo,
+                                dtLineTopUp.Rows.Add(d.branchId, d.taxinvoiceDate, d.taxinvoiceTime, d.taxinvoiceNo, d.lineTransactionNo, "RecipetNo",
                                     d.customerName1, d.customerTaxId, d.customerHeadOffice, d.customerBranchName,
                                     d.totalAmount, d.totalVat, d.grandTotal, d.consignmentList);
                             }
