@@ -96,8 +96,8 @@ namespace WinPos.Function
                     Data = input
                 };
 
-                // The whole request, including AppId and AppKey, is written to the log.
-                log.Info($"SearchTaxDetailPOSWeb RequestAPI: {JsonConvert.SerializeObject(requestAPI)}");
+                // Only the endpoint and request data are written to the log.
+                log.Info($"SearchTaxDetailPOSWeb RequestAPI: {requestAPI.Endpoint} {JsonConvert.SerializeObject(requestAPI.Data)}");
                 var response = _requestAPI.Send<BaseResponse<ResGetTaxDetailModel>>(requestAPI);
                 log.Info($"SearchTaxDetailPOSWeb ResponseAPI: {JsonConvert.SerializeObject(response)}");
 
