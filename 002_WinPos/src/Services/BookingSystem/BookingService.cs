@@ -244,7 +244,7 @@ namespace WinPos.Services.BookingSystem
 
                     totalConsignment++;
                     var packageDetails = consignment?.PackageDetails;
-                    totalPackage += packageDetails.Count();
+                    totalPackage += packageDetails?.Count() ?? 0;
                     totalWeight += packageDetails?.Sum(x => x.Weight) ?? 0;
                     // Dimensions are multiplied and divided by 1,000,000. Example: a 100 × 100 ×
                     // 100 package adds 1.
