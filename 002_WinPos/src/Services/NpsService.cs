@@ -214,10 +214,10 @@ namespace WinPos.Services
             bool isCheck = false;
             try
             {
-                // No date is stored until CheckQuotaRemainderNPS has loaded the quota, so this
-                // first pass succeeds and lets the quota load happen later in NpsReceipt, where
+                // No date for today is stored until CheckQuotaRemainderNPS has loaded the quota, so
+                // this first pass succeeds and lets the quota load happen later in NpsReceipt, where
                 // this check runs again.
-                if (!Common.NpsCommon.NpsDate.HasValue)
+                if (!Common.NpsCommon.NpsDate.HasValue || IsNewDate())
                 {
                     return true;
                 }
@@ -308,23 +308,22 @@ namespace WinPos.Services
                 // Check if the quota remainder is not set or if it is a new date
                 if (Common.NpsCommon.QuotaRemainder == null || IsNewDate())
                 {
-                    // Set the NPS date to the current date
-                    Common.NpsCommon.NpsDate = DateTime.Now.Date;
-
                     // Retrieve the quota remainder for the specified branch and NPS ID
                     Common.NpsCommon.QuotaRemainder = GetQuotaRemainder(branchID, npsId);
 
                     // Check if any quota remainder is retrieved
                     if (Common.NpsCommon.QuotaRemainder.Any())
                     {
+                        // Set the NPS date to the current date
+                        Common.NpsCommon.NpsDate = DateTime.Now.Date;
+
                         // Get the first quota remainder
                         QuotaRemainderResultModel quotaRemainder = Common.NpsCommon.QuotaRemainder.FirstOrDefault();
 
                         // Set the quota per day remainder and quota per branch remainder
                         Common.NpsCommon.QuotaPerDayRemainder = quotaRemainder?.QuotaPerDayRemainder ?? 0;
-                        // When the fetch returns nothing, these keep their old values. In that
-                        // case CheckConditionNPS keeps gating on those old remainders for the rest
-                        // of the day.
+                        // When the fetch returns nothing, these keep their old values and the date
+                        // is not marked as today, so the next receipt fetches the remainders again.
                         Common.NpsCommon.QuotaPerBranchRemainder = quotaRemainder?.QuotaPerBranchRemainder ?? 0;
 
                         // Check if the conditions are met for NPS
