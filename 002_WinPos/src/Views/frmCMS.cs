@@ -79,7 +79,7 @@ namespace WinPos.Views
             else
             {
                 // For a full label only the first token is kept as the QR value.
-                txtQRCode.Text = scanArray[0];
+                txtQRCode.Text = txtQRCode.Text.Split(' ')[0];
                 isFullLabel = true;
             }
 
@@ -87,7 +87,12 @@ namespace WinPos.Views
             // consignment number.
             if (txtQRCode.Text.IndexOf("cons") > -1)
             {
-                var qrUri = new Uri(txtQRCode.Text.Trim());
+                Uri qrUri;
+                if (!Uri.TryCreate(txtQRCode.Text.Trim(), UriKind.Absolute, out qrUri))
+                {
+                    MessageBox.Show("ไม่พบข้อมูล Consignment", "Consignment Not Found", MessageBoxButtons.OK);
+                    return;
+                }
                 txtQRCode.Text = HttpUtility.ParseQueryString(qrUri.Query).Get("cons");
                 if (string.IsNullOrWhiteSpace(txtQRCode.Text))
                 {
@@ -184,6 +189,7 @@ namespace WinPos.Views
                         }
 
 
+                        Models.Master.easyShipGoodsDetail = null;
                         if (FeatureSettingExtensions.FeatureActive(FeatureNames.GoodsDetail))
                         {
                             // Goods detail is built only for orders with a COD amount.
