@@ -91,11 +91,13 @@ namespace WinPos.Views
             }
             catch (Exception ex)
             {
-                // Failures are only logged, with the inner exception's message taken first, and no
-                // popup is shown.
+                // Failures are logged and shown, with the inner exception's message taken first,
+                // and the controls are re-enabled.
                 string currentMethod = Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod());
                 string message = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
                 _log.Error($"{currentMethod} Exception: {message}");
+                EnableAll();
+                message.PopupAlert("แจ้งเตือน");
             }
         }
 
