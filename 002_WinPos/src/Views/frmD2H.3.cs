@@ -177,10 +177,10 @@ namespace WinPos.Views
                                     Phone = senderMobile
                                 };
                                 var res = loy.GetCustomerLoyalty(reqdata);
-                                if (res != null && res.ResultCode == "200")
+                                if (res != null && res.ResultCode == "200" && res.CustomerDetailList?.LastOrDefault() != null)
                                 {
-                                    // Takes the last customer entry. An empty list leaves
-                                    // customerDetail null and ends in the catch.
+                                    // Takes the last customer entry. An empty list is handled
+                                    // as no loyalty member.
                                     var customerDetail = res.CustomerDetailList.LastOrDefault();
                                     MemberLoyaltyModel memberLoyalty = new MemberLoyaltyModel()
                                     {
@@ -223,6 +223,7 @@ namespace WinPos.Views
                                         {
                                             MessageBox.Show("ไม่สามารถใช้งานส่วนลด Loyalty ได้ รบกวนติดต่อผู้ดูแลระบบ", "Error Loyalty", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             btnPayment.Enabled = true;
+                                            btnPaymentSearch.Enabled = true;
                                             return;
                                         }
                                         else
@@ -340,6 +341,7 @@ namespace WinPos.Views
                         if (frm.DialogResult != DialogResult.OK)
                         {
                             btnPayment.Enabled = true;
+                            btnPaymentSearch.Enabled = true;
                             btnPayment.Update();
                             return;
                         }

@@ -328,7 +328,7 @@ namespace WinPos.Views
 							}
 							//  <------- ตรวจเงื่อนไข -------->
 
-							if (customerLoyalty != null && customerLoyalty.ResultCode == "200")
+							if (customerLoyalty != null && customerLoyalty.ResultCode == "200" && customerLoyalty.CustomerDetailList?.LastOrDefault() != null)
 							{
 								// When the service returns several customer records, the last one
 								// is used.
