@@ -414,7 +414,7 @@ namespace WinPos.Views
         {
             var productCategoryKey = this.GetProductCategoryKey();
             // The placeholder "0" fails only while the category combo is shown.
-            if ((productCategoryKey ?? "0") == "0" && cbbProductCategory.Visible)
+            if ((string.IsNullOrEmpty(productCategoryKey) || productCategoryKey == "0") && cbbProductCategory.Visible)
             {
                 var message = "กรุณาระบุประเภทพัสดุ";
                 message.PopupAlert("แจ้งเตือน", false);
