@@ -349,6 +349,8 @@ namespace WinPos.Views
                         if (isCreatedShipment)
                         {                            
                             Cursor = Cursors.Arrow;
+                            EnableAll();
+                            txtScanConsignment.Focus();
                             return;
                         }
                         if (String.IsNullOrWhiteSpace(txtD2HNo.Text))
@@ -356,6 +358,7 @@ namespace WinPos.Views
                             // A batch is created on demand when none is open. The request below
                             // reads txtD2HNo again after this call.
                             CreateNewD2HNo();
+                            if (String.IsNullOrWhiteSpace(txtD2HNo.Text)) return;
                         }
                         var request = new D2HScanRequest
                         {
