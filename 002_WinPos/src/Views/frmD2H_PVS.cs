@@ -286,6 +286,8 @@ namespace WinPos.Views
                         var isCreatedBill = D2HShipmentService.CheckCreatedShipmentAPI(conNo.ToArrayToString(0).ToUpper(), isNotify: true);
                         if (isCreatedBill)
                         {
+                            this.EnableAll();
+                            this.txtScanConsignment.Focus();
                             this.Cursor = Cursors.Default;
                             return;
                         }
@@ -295,6 +297,7 @@ namespace WinPos.Views
                             // The batch number must exist before the request is built, because the
                             // request carries it.
                             CreateNewD2HNo(); // auto create
+                            if (string.IsNullOrWhiteSpace(this.txtD2HNo.Text)) return;
                         }
                         var request = new D2HScanRequest
                         {
