@@ -95,6 +95,8 @@ namespace WinPos.Views
                 var message = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
                 _log.Error(Common.Common.GetCurrentMethod(MethodInfo.GetCurrentMethod())
                     + " Exception: " + message); 
+                EnableAll();
+                message.PopupAlert("แจ้งเตือน");
             } 
         }
 
