@@ -83,8 +83,7 @@ namespace WinPos.Views
 
                 var getCurrentService = txtServiceCode.Text;
 
-                if (_rateSurchargeStandard.Where(x => x.packageType == sizeInformation.packageType).Select(x => x.adjustDays) != null
-                    || adjustDay < _rateSurchargeStandard.Where(x => x.packageType == sizeInformation.packageType).Select(x => x.adjustDays).FirstOrDefault())
+                if (adjustDay < _rateSurchargeStandard.Where(x => x.packageType == sizeInformation.packageType).Select(x => x.adjustDays).FirstOrDefault())
                 {
                     // The adjustment comes from the first standard rate whose packageType matches
                     // the selected size. FirstOrDefault yields 0 when nothing matches, which
@@ -218,7 +217,7 @@ namespace WinPos.Views
             }
             catch (Exception AddPackagingToDataGridView_Error)
             {
-
+                MessageBox.Show(AddPackagingToDataGridView_Error.Message, "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -349,7 +348,7 @@ namespace WinPos.Views
 
                             // Triggers the click for the matched size so it is preselected while
                             // the buttons are being built.
-                            if (item.sizeId == getNearSize.sizeId)
+                            if (item.sizeId == getNearSize?.sizeId)
                             {
                                Size.SizeClick(chPackaging, pnlPackage, item.sizeId, CheckAllowedPackaging());
                             }
@@ -508,7 +507,7 @@ namespace WinPos.Views
                         return;
                     }
 
-                    if (Convert.ToDouble(txtWeightValue.Text) == 0.0)
+                    if (String.IsNullOrWhiteSpace(txtWeightValue.Text) || Convert.ToDouble(txtWeightValue.Text) == 0.0)
                     {
                         MessageBox.Show("น้ำหนักไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;

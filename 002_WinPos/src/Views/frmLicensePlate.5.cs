@@ -488,6 +488,7 @@ namespace WinPos.Views
             {
                 txtServiceCode.Text = _serviceCode;
                 txtServiceCode.Tag = _serviceCode;
+                adjustDay = 0;
             }
 
             var totalReal = 0.0;

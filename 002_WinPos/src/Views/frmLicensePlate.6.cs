@@ -596,6 +596,7 @@ namespace WinPos.Views
 
             // Marks the next package added as the first one of a new booking.
             checkFirstAddPkg = true;
+            adjustDay = 0;
 
             chPBR.Checked = false;
 

@@ -408,7 +408,7 @@ namespace WinPos.Views
                 {
                     if (WinPos.Models.Master.easyShipParcelDetail == null)
                     {
-                        if (Convert.ToDouble(txtWeightValue.Text) == 0)
+                        if (String.IsNullOrWhiteSpace(txtWeightValue.Text) || Convert.ToDouble(txtWeightValue.Text) == 0)
                         {
                             MessageBox.Show("น้ำหนักไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
@@ -421,7 +421,7 @@ namespace WinPos.Views
                     }
                     else
                     {
-                        if (Convert.ToDouble(txtWeightEzShipValue.Text) == 0)
+                        if (String.IsNullOrWhiteSpace(txtWeightEzShipValue.Text) || Convert.ToDouble(txtWeightEzShipValue.Text) == 0)
                         {
                             MessageBox.Show("น้ำหนักไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return false;
@@ -435,7 +435,7 @@ namespace WinPos.Views
                 }
                 else
                 {
-                    if (Convert.ToDouble(txtWeightValue.Text) == 0)
+                    if (String.IsNullOrWhiteSpace(txtWeightValue.Text) || Convert.ToDouble(txtWeightValue.Text) == 0)
                     {
                         MessageBox.Show("น้ำหนักไม่ถูกต้อง", "แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
