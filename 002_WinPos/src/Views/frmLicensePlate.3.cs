@@ -63,7 +63,7 @@ namespace WinPos.Views
                         return;
                     }
 
-                    if ((Convert.ToDouble(txtWeightValue.Text) == 0))
+                    if (!double.TryParse(txtWeightValue.Text, out double parsedWeight) || parsedWeight == 0)
                     {
                         MessageBox.Show(@"น้ำหนักไม่ถูกต้อง", @"แจ้งเตือน", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
