@@ -123,9 +123,9 @@ namespace WinPos.Views
                     // A size is disabled only when the postcode is blocked, the _isSD flag is off,
                     // and an active block row for its package type has serviceAdjust 0. Any other
                     // serviceAdjust leaves it selectable.
-                    if (_checkBlockSize && !_isSD && Models.Master.oMasterData.masterBlockSize.Where(x => x.packageId.Equals(item.packageType) && x.isActive).Any())
+                    if (_checkBlockSize && !_isSD && Models.Master.oMasterData.masterBlockSize.Where(x => x.postalCode.Equals(_postalCodeCheckBlockSize) && x.packageId.Equals(item.packageType) && x.isActive).Any())
                     {
-                        var block = Models.Master.oMasterData.masterBlockSize.Where(x => x.packageId.Equals(item.packageType) && x.isActive).FirstOrDefault();
+                        var block = Models.Master.oMasterData.masterBlockSize.Where(x => x.postalCode.Equals(_postalCodeCheckBlockSize) && x.packageId.Equals(item.packageType) && x.isActive).FirstOrDefault();
                         
                         if (block.serviceAdjust == 0)
                         {
