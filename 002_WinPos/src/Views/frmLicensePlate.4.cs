@@ -171,9 +171,9 @@ namespace WinPos.Views
                             {
                                 //เรียก API
                                 var res = MemberPriceExtention.GetMemberPrice(senderPhone);
-                                if (res == null || (res.status == null && "200" != res.status.statusCode))
+                                if (res == null || res.status == null || "200" != res.status.statusCode)
                                 {
-                                    throw new Exception(res.status.statusDesc);
+                                    throw new Exception(res?.status?.statusDesc);
                                 }
                                 else if (res != null && res.status != null && "200".Equals(res.status.statusCode))
                                 {

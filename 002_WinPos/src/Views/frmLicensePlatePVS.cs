@@ -136,9 +136,9 @@ namespace WinPos.Views
                             {
                                 var vResMb = MemberPriceExtention.GetMemberPrice(senderPhone);
 
-                                if (vResMb == null || (vResMb.status == null && "200" != vResMb.status.statusCode))
+                                if (vResMb == null || vResMb.status == null || "200" != vResMb.status.statusCode)
                                 {
-                                    throw new Exception(vResMb.status.statusDesc);
+                                    throw new Exception(vResMb?.status?.statusDesc);
                                 }
                                 // The cache is updated only on status "200". Phone, service code
                                 // and detail list are replaced together so they describe the same

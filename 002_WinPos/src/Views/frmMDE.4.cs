@@ -218,7 +218,7 @@ namespace WinPos.Views
 
                         // A non-200 pricing response throws here, so the catch shows its
                         // description and the shipment is never created.
-                        if (oSenderPrice == null || oSenderPrice.status == null && "200" != oSenderPrice.status.statusCode) throw new Exception(oSenderPrice.status.statusDesc);
+                        if (oSenderPrice == null || oSenderPrice.status == null || "200" != oSenderPrice.status.statusCode) throw new Exception(oSenderPrice?.status?.statusDesc);
                         if (oSenderPrice != null && oSenderPrice.status != null && "200".Equals(oSenderPrice.status.statusCode))
                         {
                             Master.memberPriceMobileModel.phoneNo = senderMobileNo1;
@@ -243,7 +243,7 @@ namespace WinPos.Views
                         _log.Info("Start GetmemberPrice");
                         ResMemberPriceModel oSenderPrice = MemberPriceExtention.GetMemberPrice(strMobileNo);
 
-                        if (oSenderPrice == null || oSenderPrice.status == null && "200" != oSenderPrice.status.statusCode) throw new Exception(oSenderPrice.status.statusDesc);
+                        if (oSenderPrice == null || oSenderPrice.status == null || "200" != oSenderPrice.status.statusCode) throw new Exception(oSenderPrice?.status?.statusDesc);
                         if (oSenderPrice != null && oSenderPrice.status != null && "200".Equals(oSenderPrice.status.statusCode))
                         {
                             Master.memberPriceMobileModel.phoneNo = strMobileNo;
