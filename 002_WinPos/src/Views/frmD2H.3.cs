@@ -280,7 +280,7 @@ namespace WinPos.Views
                                         if (Master.oMasterData.memberPrice.Any(x => x.memberId == promotionMasterModel.discountMemberId))
                                         {
                                             var memberCompany = MemberPriceExtention.GetMemberPrice(promotionMasterModel.discountMemberId);
-                                            if (memberCompany == null || memberCompany.status == null && memberCompany.status.statusCode == "200") throw new Exception(memberCompany.status.statusDesc);
+                                            if (memberCompany == null || memberCompany.status == null || memberCompany.status.statusCode != "200") throw new Exception(memberCompany?.status?.statusDesc);
                                             if (memberCompany != null && memberCompany.status != null && memberCompany.status.statusCode == "200")
                                             {
                                                 double discount = 0;

@@ -438,8 +438,8 @@ namespace WinPos.Views
 
 										// A null memberData, or a non-200 status, ends the receive
 										// through the catch below with the service message.
-										if (memberData == null || memberData.status == null && "200" != memberData.status.statusCode)
-											throw new Exception(memberData.status.statusDesc);
+										if (memberData == null || memberData.status == null || "200" != memberData.status.statusCode)
+											throw new Exception(memberData?.status?.statusDesc);
 
 										if (memberData != null && memberData.status != null &&
 											 "200".Equals(memberData.status.statusCode))
@@ -493,11 +493,11 @@ namespace WinPos.Views
 
 											// Example: shipments totalling 300 with special prices
 											// summing to 220 give DiscountAmount 80. The receipt
-											// discount is then set to 220, the special-price sum.
+											// discount is then set to 80, the difference.
 											double DiscountAmount = totalSurcharge - surcharge_temp;
 											if (DiscountAmount > 0)
 											{
-												Master.oReceipt.discount = surcharge_temp;
+												Master.oReceipt.discount = DiscountAmount;
 												Master.oReceipt.profileId = promotionMasterModel1.discountProfile;
 												Master.oReceipt.promotion_code =
 													promotionMasterModel1.discountMemberId;
@@ -592,8 +592,8 @@ namespace WinPos.Views
 														MemberPriceExtention.GetMemberPrice(proList
 															.discountMemberId);
 
-													if (memberData == null || memberData.status == null && "200" != memberData.status.statusCode)
-														throw new Exception(memberData.status.statusDesc);
+													if (memberData == null || memberData.status == null || "200" != memberData.status.statusCode)
+														throw new Exception(memberData?.status?.statusDesc);
 
 													if (memberData != null && memberData.status != null &&
 														 "200".Equals(memberData.status.statusCode))
@@ -674,23 +674,11 @@ namespace WinPos.Views
 																packageDetailBasePriceGroups[j]
 																	.packageNo;
 
-															// The price is looked up on the first group with the
-															// same type, zone and weight. The discount is
-															// written to that group, which may not be group j.
+															// The price is looked up for group j and the
+															// discount is written to group j.
 															PackageDetailBasePriceGroup
 																packageDetailBasePriceGroup =
-																	packageDetailBasePriceGroups
-																		.Where(x =>
-																			x.packageType ==
-																			packageDetailBasePriceGroups[j]
-																				.packageType &&
-																			x.zoneId ==
-																			packageDetailBasePriceGroups[j]
-																				.zoneId &&
-																			x.isWeighted ==
-																			packageDetailBasePriceGroups[j]
-																				.isWeighted
-																 ).FirstOrDefault();
+																	packageDetailBasePriceGroups[j];
 
 															Double memberPrice =
 																memberData.memberPriceDetail.Where(x =>
@@ -705,14 +693,14 @@ namespace WinPos.Views
 
 															if (memberPrice != 0)
 															{
-																// The discount is the whole surcharge when the
-																// member price is above it, otherwise surcharge
+																// The discount is zero when the
+																// member price is above the surcharge, otherwise surcharge
 																// minus member price. Example: surcharge 60 with
 																// member price 40 gives 20; surcharge 30 with member
-																// price 40 gives 30.
+																// price 40 gives 0.
 																packageDetailBasePriceGroup.discountAmount =
 																	memberPrice > packageDetailBasePriceGroup.Surcharge
-																		? packageDetailBasePriceGroup.Surcharge
+																		? 0
 																		: packageDetailBasePriceGroup.Surcharge -
 																		  memberPrice; //discountAmount  = surcharge - memberPrice
 
@@ -802,6 +790,12 @@ namespace WinPos.Views
 					// sampling call afterwards read the receipt_no field after CompleteReceive
 					// returns.
 					receiveCompleted = CompleteReceive(request, settleShipments);
+					if (string.IsNullOrEmpty(receipt_no))
+					{
+						btnReceive.Enabled = true;
+						btnReceive.Update();
+						return;
+					}
 
 					CourierSaleService.SaveCourierSale(receipt_no, "receipt");
 
