@@ -28,6 +28,7 @@ namespace WinPos.Views
         private static readonly ILogService log = new FileLogService(MethodBase.GetCurrentMethod().DeclaringType);
         private readonly static FeatureService _featureService = new FeatureService();
         private readonly static CultureInfo _enUS = new CultureInfo("en-US");
+        private bool _stockCountNotConfirmed = false;
         public frmPST()
         {
             InitializeComponent();
@@ -111,6 +112,7 @@ namespace WinPos.Views
                     {
                         if (!"200".Equals(result.statusCode))
                         {
+                            _stockCountNotConfirmed = true;
                             MessageBox.Show("ไม่สามารถใช้งานระบบได้ เนื่องจากยังไม่มีการ ยืนยัน Stock count" + Environment.NewLine + "กรุณาทำ Stock count ให้เรียบร้อยก่อนใช้งานระบบ", "ไม่สามารถใช้งานระบบได้", 
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.Close();
@@ -237,7 +239,7 @@ namespace WinPos.Views
 
                 if (connWeight == true)
                 {
-                    if (WinPos.Models.Master.oWeightScale.Model == "CAS")
+                    if (oWt.Model == "CAS")
                     {
 
                         var weightReq = new WeightLibrary.WeightScale.WeightRequest { model = WeightLibrary.WeightScale.Model.CMS_110 };
@@ -245,7 +247,7 @@ namespace WinPos.Views
                         var weightResponse = weightService.GetWeight(weightReq);
 
                         AppendText("BaudRate:" + currentBaudRate);
-                        AppendText($"Test weight 1:{weightResponse.weight:0.00}, BaudRate : {currentBaudRate}");
+                        AppendText($"Test weight 1:{weightResponse?.weight:0.00}, BaudRate : {currentBaudRate}");
                         weightService.Disconnect();
 
                         currentBaudRate = "19200"; //test baud rate 19200
@@ -258,7 +260,7 @@ namespace WinPos.Views
                                             oWt.RS232.RtsEnable);
                         System.Threading.Thread.Sleep(1000);
                         weightResponse = weightService.GetWeight(weightReq);
-                        AppendText($"Test weight 2:{weightResponse.weight:0.00}, BaudRate : {currentBaudRate}");
+                        AppendText($"Test weight 2:{weightResponse?.weight:0.00}, BaudRate : {currentBaudRate}");
                         weightService.Disconnect();
 
                         currentBaudRate = "9600"; //test baud rate 9600
@@ -271,7 +273,7 @@ namespace WinPos.Views
                                             oWt.RS232.RtsEnable);
                         System.Threading.Thread.Sleep(1000);
                         weightResponse = weightService.GetWeight(weightReq);
-                        AppendText($"Test weight 3:{weightResponse.weight:0.00}, BaudRate : {currentBaudRate}");
+                        AppendText($"Test weight 3:{weightResponse?.weight:0.00}, BaudRate : {currentBaudRate}");
                     }
                     weightService.Disconnect();
                 }
@@ -507,8 +509,10 @@ namespace WinPos.Views
                 SetMasterFeatureData();
                 GetMasterData();
                 VerifyPayCashBranch();
+                if (Master.oProfile.inActive) return;
                 WritePathToConfig();
                 CheckStockCount();
+                if (_stockCountNotConfirmed) return;
                 CheckAcrobatReader();
                 AppendText("Loading...");
                 ShopService.SetAllCommon();
