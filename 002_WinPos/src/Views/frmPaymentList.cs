@@ -232,7 +232,8 @@ namespace WinPos.Views
             try
             {
 
-                // An OTHER item is refused when the payment already holds any non-OTHER type.
+                // An OTHER item is refused when the payment already holds any non-OTHER type, and a
+                // non-OTHER item is refused when the payment already holds an OTHER type.
                 if (frmPayment.detailPayments != null && frmPayment.detailPayments.Count() > 0)
                 {
                     var svcType = ParseUtil.ParseObjectToString(DataGridView1.SelectedRows[0].Cells[4].Value);
@@ -240,7 +241,7 @@ namespace WinPos.Views
                     var types = frmPayment.detailPayments.GroupBy(x => x.type).Select(x => x.Key).ToList();
 
                     if (types != null && types.Count > 0)
-                        if (types.Where(x => "OTHER" != x).Any() && "OTHER".Equals(svcType))
+                        if ((types.Where(x => "OTHER" != x).Any() && "OTHER".Equals(svcType)) || (types.Where(x => "OTHER" == x).Any() && !"OTHER".Equals(svcType)))
                         {
                             MessageBox.Show("ไม่สามารถสั่งซื้อ สินค้า คนละประเภทได้");
                             return;
