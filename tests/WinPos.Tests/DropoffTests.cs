@@ -187,7 +187,8 @@ namespace WinPos.Tests
             DateTime started = DateTime.Now;
             try
             {
-                Queue<string> scans = new Queue<string>(new[] { "GB0000001", "GRB100000001", "GRB100000002", "confirm" });
+                // The booking is searched again after its first parcel is weighed: that parcel stays confirmed.
+                Queue<string> scans = new Queue<string>(new[] { "GB0000001", "GRB100000001", "GB0000001", "GRB100000002", "confirm" });
                 bool busy = false;
                 Timer timer = new Timer { Interval = 300 };
                 timer.Tick += (s, e) =>

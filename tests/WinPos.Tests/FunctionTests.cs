@@ -96,12 +96,16 @@ namespace WinPos.Tests
             string file = @"D:\POS\ExportReceipt\R0001-1.pdf";
             PDF.ReceiptNo = "R0001";
             PDF.ReceiptStatus = "";
+            List<SaveReceiptDetail> details = ReceiptDetails();
+            details[0].detail[0].amount = 21.5;
             new PDF().CreateReceiptPDFMultiPage(new PdfSharp.Pdf.PdfDocument(), false, new SaveReceiptProfile { branchName = "สาขาทดสอบ", branchId = "TH0001", mobile1 = "081", operatingDate = "13/12/2026" },
-                ReceiptHead(), ReceiptDetails(), null, null, new List<string> { "CN0001" }, 1, 1, true);
+                ReceiptHead(), details, null, null, new List<string> { "CN0001" }, 1, 1, true);
 
             string text = PdfText(file);
             Assert.Contains("CN0001", text);
             Assert.Contains("สาขาทดสอบ", text);
+            // The total in words: baht then satang, without "ถ้วน" (exactly), which only a whole amount takes.
+            Assert.Contains("ยี่สิบเอ็ดบาทห้าสิบสตางค์", text);
         }
 
         [Fact]

@@ -171,8 +171,11 @@ namespace WinPos.Tests
             }
         }
 
-        [Fact]
-        public void RemoteAreaParcelAddsTheRasPriceOfItsWeightBand()
+        /// <summary>
+        /// A shipment booked from the counter's sender to Mae Hong Son (58000), a remote area whose
+        /// size L the seed's block adds a service day to.
+        /// </summary>
+        private static string BookRemote()
         {
             string remote = Master.oMasterData.PostalCode.Single(p => p.postalCode == "58000").postalCodeId;
             string consignmentNo = (string)JObject.Parse(Post("/Shipment/CreateShipment", new
@@ -182,11 +185,33 @@ namespace WinPos.Tests
                 shipmentType = "SHOP",
             }))["consignmentNo"];
             Master.oShipmentList.Add(new Master.ShipmentModel { consignmentNo = consignmentNo, shipmentType = "SHOP" });
-            using (frmLicensePlate frm = Open(consignmentNo))
+            return consignmentNo;
+        }
+
+        [Fact]
+        public void RemoteAreaParcelAddsTheRasPriceOfItsWeightBand()
+        {
+            using (frmLicensePlate frm = Open(BookRemote()))
             {
                 AddParcel(frm, "S", "2.5");
                 AddParcel(frm, "M", "7");
                 Assert.Equal(new object[] { "50.00", "80.00" }, new[] { Row(frm, 0).Cells["RAS"].Value, Row(frm, 1).Cells["RAS"].Value });
+            }
+        }
+
+        [Fact]
+        public void BlockedSizeAddsItsServiceDayOnceAShipment()
+        {
+            // Two L parcels to 58000 (2D) make it 3D, not 4D; so does the next shipment's first L.
+            for (int shipment = 0; shipment < 2; shipment++)
+            {
+                using (frmLicensePlate frm = Open(BookRemote()))
+                {
+                    Assert.Equal("2D", Find<TextBox>(frm, "txtServiceCode").Text);
+                    AddParcel(frm, "L", "12");
+                    if (shipment == 0) AddParcel(frm, "L", "12");
+                    Assert.Equal("3D", Find<TextBox>(frm, "txtServiceCode").Text);
+                }
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -29,6 +30,36 @@ namespace WinPos.Tests
 
             Assert.Equal(new[] { "ไม่สามารถ Download ค่าตั้งต้นได้ กรุณาติดต่อผู้ดูแลระบบ Error" }, boxes);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMain);
+        }
+
+        [Fact]
+        public void StartUpStopsAtItsWarningWhileTheBranchsStockCountIsNotConfirmed()
+        {
+            // frmPST warns and Main ends, with no welcome box and no main window.
+            string data = Path.Combine(Path.GetTempPath(), "unconfirmed-stock");
+            Directory.CreateDirectory(data);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
+                File.Copy(file, Path.Combine(data, Path.GetFileName(file)), true);
+            File.WriteAllText(Path.Combine(data, "branch.json"), File.ReadAllText(Path.Combine(data, "branch.json")).Replace("\"stockCountConfirmed\": true", "\"stockCountConfirmed\": false"));
+            var server = new Backend.Server();
+            server.Start(Backend.Server.DefaultPort, data);
+            List<string> boxes = null;
+            bool mainOpened = false;
+            try
+            {
+                var main = new Thread(() => boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null),
+                    f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; }));
+                main.SetApartmentState(ApartmentState.STA);
+                main.Start();
+                Assert.True(main.Join(TimeSpan.FromMinutes(1)));
+            }
+            finally
+            {
+                server.Stop();
+                Directory.Delete(data, true);
+            }
+            Assert.Equal(new[] { "ไม่สามารถใช้งานระบบได้ เนื่องจากยังไม่มีการ ยืนยัน Stock count" + Environment.NewLine + "กรุณาทำ Stock count ให้เรียบร้อยก่อนใช้งานระบบ ไม่สามารถใช้งานระบบได้" }, boxes);
+            Assert.False(mainOpened);
         }
 
         [Fact]
