@@ -62,7 +62,7 @@ namespace DropoffOnCounter.Extension
                     codAmount = Convert.ToDouble(ConsignmentDetailResponse.Data.CodAmount),
                     codType = ConsignmentDetailResponse.Data.CodType ,
                     totalPackage = ConsignmentDetailResponse.Data.TotPkg,
-                    declareValue = (double?)ConsignmentDetailResponse.Data.DeclareValue,
+                    declareValue = ConsignmentDetailResponse.Data.DeclareValue,
                     refNo = ConsignmentDetailResponse.Data.RefNo,
                     merchantId = ConsignmentDetailResponse.Data.MerchantId,
                     routeCode = ConsignmentDetailResponse.Data.RouteCode,

@@ -114,8 +114,7 @@ namespace DropoffOnCounter.Helpers
 
                 _logger.Info(SmartLog.apiResponse.Name + result);
                 _logger.Info(string.Format("{0}{1}()", SmartLog.endMethod, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType));
-                var serial = JsonConvert.DeserializeObject(result).ToString();
-                return serial;
+                return JsonConvert.DeserializeObject(result).ToString();
             }
             catch (Exception e)
             {

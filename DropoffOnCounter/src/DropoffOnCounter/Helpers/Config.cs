@@ -53,7 +53,7 @@ namespace DropoffOnCounter.Helpers
             StringBuilder temp = new StringBuilder(255);
             // A missing section or key yields an empty string. Longer values are cut to fit the
             // 255-character buffer.
-            int i = GetPrivateProfileString(Section, Key, "", temp, 255, path);
+            GetPrivateProfileString(Section, Key, "", temp, 255, path);
             // The AppKey value is replaced by asterisks so it does not reach the log file.
             string logged = Key == "AppKey" ? "***" : temp.ToString();
             _logger.Info(string.Format("{0} {1}", MethodBase.GetCurrentMethod().Name, logged));
@@ -62,7 +62,7 @@ namespace DropoffOnCounter.Helpers
         public string ReadIniPosString(string Section, string Key)
         {
             StringBuilder temp = new StringBuilder(255);
-            int i = GetPrivateProfileString(Section, Key, "", temp, 255, path);
+            GetPrivateProfileString(Section, Key, "", temp, 255, path);
             // Unlike ReadIniString, this logs every value exactly as read.
             _logger.Info(string.Format("{0} {1}", MethodBase.GetCurrentMethod().Name, temp));
             return temp.ToString();
@@ -70,22 +70,20 @@ namespace DropoffOnCounter.Helpers
 
         public Master.App ReadAppConfig()
         {
-            Master.App _app = new Master.App
+            return new Master.App
             {
                 app_id = ReadIniString("API", "AppID"),
                 app_key = ReadIniString("API", "AppKey"),
                 url = ReadIniString("WebAPI", "Address")
             };
-            return _app;
         }
         public Master.Printer ReadPrinterConfig()
         {
-            Master.Printer _printer = new Master.Printer
+            return new Master.Printer
             {
                 Receipt = ReadIniString("PRINTER", "Receipt"),
                 Barcode = ReadIniString("PRINTER", "Barcode")
             };
-            return _printer;
         }
         public bool WritePrinterConfig(Master.Printer printer)
         {

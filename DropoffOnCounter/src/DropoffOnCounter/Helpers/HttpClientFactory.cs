@@ -247,9 +247,7 @@ namespace DropoffOnCounter.Helpers
 
                 // CurrentResponse is not updated by this method.
                 var response = _client.SendAsync(request).Result;
-                var tocken = response.Content.ReadAsAsync<TResult>().Result;
-
-                return tocken;
+                return response.Content.ReadAsAsync<TResult>().Result;
 
             }
             catch (Exception ex)

@@ -404,7 +404,7 @@ namespace DropoffOnCounter.Views
                         int packageNo = running + 1;
                         if (isDim)
                         {
-                            using (frmWeight weightFrm = new frmWeight(consignmentNo, string.Format($"{packageNo} of {((dynamic)totalPackage).ToString()}"), false))
+                            using (frmWeight weightFrm = new frmWeight(consignmentNo, $"{packageNo} of {totalPackage}", false))
                             {
                                 if (weightFrm.ShowDialog() == DialogResult.OK)
                                 {
@@ -430,14 +430,11 @@ namespace DropoffOnCounter.Views
                         SaveTempShipment(getPackage);
                         _logger.Info($"SaveTempShipment : {consignmentNo} complete");
 
-                        LP printLP = new LP();
-                        {
-                            // This is replaced on each pass, so SetDataToPrintLP sees only the
-                            // current package.
-                            shipmentRes.tb_ShipmentDropOffPackage = getPackage;
+                        // This is replaced on each pass, so SetDataToPrintLP sees only the
+                        // current package.
+                        shipmentRes.tb_ShipmentDropOffPackage = getPackage;
 
-                            printLP = _printHelper.SetDataToPrintLP(shipmentRes, packageNo);
-                        }
+                        _printHelper.SetDataToPrintLP(shipmentRes, packageNo);
                     }
                 }
             }
@@ -468,8 +465,7 @@ namespace DropoffOnCounter.Views
 
             if (!string.IsNullOrWhiteSpace(resData))
             {
-                ResSaveTempShipmentModel res = new ResSaveTempShipmentModel();
-                res = (ResSaveTempShipmentModel)JsonConvert.DeserializeObject(resData, typeof(ResSaveTempShipmentModel));
+                ResSaveTempShipmentModel res = JsonConvert.DeserializeObject<ResSaveTempShipmentModel>(resData);
                 if (res.status.statusCode == "200")
                 {
                 }

@@ -32,8 +32,7 @@ namespace DropoffOnCounter.Services.CutOffTime
                 // cutoff is left behind.
                 MasterData.CutoffTimeToday = null;
                 string branchId = MasterData.sProfile.branchId;
-                var CutoffTimeResult = GetCutoffTimeHistoryAPI(branchId);
-                MasterData.CutoffTimeToday = CutoffTimeResult;
+                MasterData.CutoffTimeToday = GetCutoffTimeHistoryAPI(branchId);
                 return MasterData.CutoffTimeToday;
             }
             catch (Exception ex)
@@ -91,8 +90,7 @@ namespace DropoffOnCounter.Services.CutOffTime
         /// </summary>
         private static string GetCurrentMethod(MethodBase method)
         {
-            string currentMethod = $"[{MethodBase.GetCurrentMethod().DeclaringType.Name}.{method.Name}]: ";
-            return currentMethod;
+            return $"[{MethodBase.GetCurrentMethod().DeclaringType.Name}.{method.Name}]: ";
         }
     }
 }

@@ -63,14 +63,13 @@ namespace DropoffOnCounter.Services.Feature
                 // GetValue(string.Empty) reads the key's default value. Any missing subkey makes
                 // OpenSubKey return null, so the next call throws. That is caught and logged as
                 // Fatal, so a machine without the reader logs a Fatal on every lookup.
-                string result = Registry.LocalMachine.OpenSubKey("Software")
+                return Registry.LocalMachine.OpenSubKey("Software")
                     .OpenSubKey("Microsoft")
                     .OpenSubKey("Windows")
                     .OpenSubKey("CurrentVersion")
                     .OpenSubKey("App Paths")
                     .OpenSubKey("AcroRd32.exe")
                     .GetValue(string.Empty).ToString();
-                return result;
             }
             catch (Exception ex)
             {
@@ -86,14 +85,13 @@ namespace DropoffOnCounter.Services.Feature
             try
             {
                 // Same lookup as the other method, but under the Acrobat.exe key.
-                string result = Registry.LocalMachine.OpenSubKey("Software")
+                return Registry.LocalMachine.OpenSubKey("Software")
                     .OpenSubKey("Microsoft")
                     .OpenSubKey("Windows")
                     .OpenSubKey("CurrentVersion")
                     .OpenSubKey("App Paths")
                     .OpenSubKey("Acrobat.exe")
                     .GetValue(string.Empty).ToString();
-                return result;
             }
             catch (Exception ex)
             {

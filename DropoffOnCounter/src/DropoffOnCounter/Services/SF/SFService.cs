@@ -33,7 +33,6 @@ namespace DropoffOnCounter.Services.SF
                 // SF Customize Standard Label - CloudPrint
                 var request = ConvertToSFLicensePlateRequest(printLicensePlateList);
 
-                var data = JsonConvert.SerializeObject(request);
                 var cfgRequest = new ApiRequestModel
                 {
                     method = HttpMethod.Post,
@@ -79,13 +78,12 @@ namespace DropoffOnCounter.Services.SF
         {
             try
             {
-                var result = new SFLicensePlateRequest
+                return new SFLicensePlateRequest
                 {
                     RequestId = Guid.NewGuid().ToString().ToLower(),
                     Shipment = ConvertToShipmentMDE(printLicensePlateList.FirstOrDefault()),
                     PackageDetails = ConvertToPackageDetails(printLicensePlateList)
                 };
-                return result;
             }
             catch (Exception exception)
             {
@@ -113,7 +111,7 @@ namespace DropoffOnCounter.Services.SF
                 // spaces. Null parts become empty, so gaps can double, e.g. "12 Main Rd  Amphur
                 // Province 10110". PrintByUser is prefixed with the branch, e.g. "[0101] user1".
                 // ShipmentPriority is true only for the value 1. ProductList is always sent empty.
-                var result = new ShipmentModel
+                return new ShipmentModel
                 {
                     ConsignmentNo = stdLP.ConsignmentNo,
                     SenderName = stdLP.SenderName,
@@ -142,7 +140,6 @@ namespace DropoffOnCounter.Services.SF
                     ProductList = new List<string>(),
                     PrintIcons = printIcons
                 };
-                return result;
             }
             catch (Exception exception)
             {
@@ -159,15 +156,13 @@ namespace DropoffOnCounter.Services.SF
         {
             try
             {
-                var result = printLicensePlateList.Select(s => new PackageDetailModel
+                return printLicensePlateList.Select(s => new PackageDetailModel
                 {
                     PackageNo = s.PackageNo,
                     TotalPackage = s.QTY,
                     DimWtPackageDesc = s.DimWtPackageDesc ?? string.Empty,
                     Weight = s.Weight
                 }).ToList();
-
-                return result;
             }
             catch (Exception exception)
             {
