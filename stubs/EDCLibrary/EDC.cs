@@ -10,8 +10,8 @@ namespace EDCLibrary.EDC
     }
 }
 
-// Namespaces the project's files import without using anything from them (frmD2H.4/.6,
-// frmLicensePlate, frmLicensePlatePVS.6). A namespace exists only through a type, so each holds one
+// Namespaces the project's files import without using anything from them (frmD2H.Management/.Fields,
+// frmLicensePlate, frmLicensePlatePVS.Fields). A namespace exists only through a type, so each holds one
 // empty internal class, which no caller can see.
 namespace EDCLibrary.Common { internal static class NamespaceMarker { } }
 namespace EDCLibrary.Models { internal static class NamespaceMarker { } }

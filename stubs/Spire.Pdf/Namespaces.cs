@@ -1,5 +1,5 @@
 // Namespaces of Spire.PDF that the project's files import without using anything from them
-// (frmLicensePlate.3/.5, frmLicensePlatePVS.6). A namespace exists only through a type, so each
+// (frmLicensePlate.Events/.Pricing, frmLicensePlatePVS.Fields). A namespace exists only through a type, so each
 // holds one empty internal class, which no caller can see.
 namespace Spire.Pdf.Barcode { internal static class NamespaceMarker { } }
 namespace Spire.Pdf.Conversion { internal static class NamespaceMarker { } }

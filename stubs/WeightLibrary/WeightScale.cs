@@ -1,5 +1,5 @@
 // Stand-in for WeightLibrary, the serial weight scale's library, written from the project's calls
-// (frmD2H.4/.5, frmLicensePlate/.3, frmPST). Connect opens the configured serial port with
+// (frmD2H.Management/.Products, frmLicensePlate/.Events, frmPST). Connect opens the configured serial port with
 // System.IO.Ports; where the port does not exist or cannot be opened it answers false, as with an
 // unplugged scale. The scale's reply lines are read as they come; GetWeight takes the first line
 // after its call that holds a number, as the weight in kilograms (a METTLER is asked first with
@@ -125,7 +125,7 @@ namespace WeightLibrary
     }
 }
 
-// Namespaces frmMDE.4 imports without using anything from them. A namespace exists only through a
+// Namespaces frmMDE.Shipment imports without using anything from them. A namespace exists only through a
 // type, so each holds one empty internal class, which no caller can see.
 namespace WeightLibrary.Constant { internal static class NamespaceMarker { } }
 namespace WeightLibrary.InputModel { internal static class NamespaceMarker { } }

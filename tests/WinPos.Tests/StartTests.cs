@@ -78,7 +78,7 @@ namespace WinPos.Tests
                     Application.DoEvents();
                     Assert.Equal("TH0001", MasterData.sProfile.branchId);
                     Assert.Equal(new[] { "used_sf_license_plate", "used_landscape_license_plate" }, MasterData.features.FeatureSettings.Select(f => f.Name));
-                    // As the MDE payment reads it (frmMDE.3.cs), before the Grab screen was ever opened.
+                    // As the MDE payment reads it (frmMDE.Receive.cs), before the Grab screen was ever opened.
                     Assert.Equal(DateTime.Today.Add(TimeSpan.Parse(Master.oMasterData.Profile.cutoffTime)), new CutoffTimeService().GetCutoffTimeHistory());
                 }
             }));

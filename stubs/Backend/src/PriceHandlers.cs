@@ -35,7 +35,7 @@ namespace Backend
                 });
             });
 
-            // SFService.GetPricePVS (frmLicensePlatePVS.4, D2H PVS): POSGetPricePVSRequest -> POSGetPricePVSResponse.
+            // SFService.GetPricePVS (frmLicensePlatePVS.SaveToApi, D2H PVS): POSGetPricePVSRequest -> POSGetPricePVSResponse.
             // The size is the smallest seed rate whose weight and W+L+H limits hold the parcel; the zone is the destination postal code's.
             r.Add("POST " + Routes.PosPrice + "/price/pvs", c =>
             {

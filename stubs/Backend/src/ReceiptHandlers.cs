@@ -15,7 +15,7 @@ namespace Backend
             var seed = store.Seed;
             var p = seed.Profile;
 
-            // Printer.PrintReceipt (frmMDE.3, after SaveReceipt[V2]): receiptNo, userId, computerName -> PrintReceipt{profile, receiptHead, receiptDetail[...],
+            // Printer.PrintReceipt (frmMDE.Receive, after SaveReceipt[V2]): receiptNo, userId, computerName -> PrintReceipt{profile, receiptHead, receiptDetail[...],
             // TaxInvoice, taxInvoiceDetail[...], loyaltyDetail} from the saved receipt, its shipments and the seed profile. TaxInvoice and
             // taxInvoiceDetail only for a full tax invoice, loyaltyDetail only for a loyalty sale. printedTimes is "0" the first time, then 1, 2 ...
             r.Add("GET " + Routes.Serverless + "/Print/PrintReceipt/{branchId}", c =>

@@ -16,7 +16,7 @@ namespace Backend
             var seed = store.Seed;
             const string S = Routes.Serverless + "/Shipment";
 
-            // Function.Shipment.CreateShipment (frmMDE.4): CreateShipmentRq -> CreateShipmentRs{status,consignmentNo,isAddService,recipient,bsa}.
+            // Function.Shipment.CreateShipment (frmMDE.Shipment): CreateShipmentRq -> CreateShipmentRs{status,consignmentNo,isAddService,recipient,bsa}.
             // bsa (service, route, zone, batch type, DC) comes from the recipient's postal code in the seed.
             r.Add("POST " + S + "/CreateShipment", c =>
             {
@@ -62,7 +62,7 @@ namespace Backend
                 });
             });
 
-            // Function.Shipment.SaveShipment (frmLicensePlate.8, frmLicensePlatePVS.4): SaveShipmentRq{branchId,shipment,packageDetail,shipmentVas}
+            // Function.Shipment.SaveShipment (frmLicensePlate.SaveToApi, frmLicensePlatePVS.SaveToApi): SaveShipmentRq{branchId,shipment,packageDetail,shipmentVas}
             // -> SaveShipmentRs{status, consignmentNo, senderName, idCard, recipientName, recipientMobile, pkgAmount, totalVat, qty, codAmount, codAccountId, codAccountGroup}.
             r.Add("POST " + S + "/SaveShipment", c =>
             {
@@ -88,7 +88,7 @@ namespace Backend
                 });
             });
 
-            // Function.Shipment.GetDataByConsignment (frmLicensePlate.4, frmLicensePlatePVS, frmCMS, MemberExtension):
+            // Function.Shipment.GetDataByConsignment (frmLicensePlate.ShipmentDetail, frmLicensePlatePVS, frmCMS, MemberExtension):
             // {status, tier, consignmentDetail{...}, packageDetail[...]} from what CreateShipment and SaveShipment saved.
             r.Add("GET " + S + "/GetDataByConsignment/{branchId}", c =>
             {
@@ -129,7 +129,7 @@ namespace Backend
                 return Json.Status(new { tier = (string)member?["tier"] ?? "", consignmentDetail = detail, packageDetail = record["packageDetail"] ?? new JArray() });
             });
 
-            // Function.Shipment.SaveReceipt / SaveReceiptV2 (frmMDE.3): -> SaveReceiptRs{status,receiptNo,taxinvoiceNo,receivedType,totalAmount}.
+            // Function.Shipment.SaveReceipt / SaveReceiptV2 (frmMDE.Receive): -> SaveReceiptRs{status,receiptNo,taxinvoiceNo,receivedType,totalAmount}.
             // Receipt and tax-invoice numbers are running numbers; the receipt is kept under its number and linked to its consignments.
             Func<Call, object> saveReceipt = c =>
             {
