@@ -113,7 +113,7 @@ namespace DropoffOnCounter.Helpers
                 string reportPath = Directory.GetCurrentDirectory() + @"\Report\";
                 // This payload feeds both the QR code and the barcode. Example: "ab12", package 2
                 // of 3, route "R5" gives "AB12 2 3 R5".
-                string _string = $"{_lp.consignmentNo.ToUpper()} {_lp.packageNo} {_lp.totalPackage} {_lp.routeCode}";
+                string barcodeText = $"{_lp.consignmentNo.ToUpper()} {_lp.packageNo} {_lp.totalPackage} {_lp.routeCode}";
                 string reportApp = reportPath + "rptLP.rpt";
                 string printedDate = DateTime.Now.ToString("dd/MMM HH:mm", enUS);
 
@@ -125,18 +125,18 @@ namespace DropoffOnCounter.Helpers
                 dr["service_code"] = _lp.serviceCode;
                 dr["postal_code"] = _lp.postalCode;
                 dr["route_code"] = _lp.routeCode;
-                dr["QR"] = _functionHelper.GenerateQrCode(_string);
+                dr["QR"] = _functionHelper.GenerateQrCode(barcodeText);
                 dr["lh_route"] = _lp.linehualRoute;
                 dr["sender"] = _lp.sender;
                 dr["recipient"] = _lp.recipient;
                 dr["package"] = _lp.sizeDesc;
                 dr["weight"] = _lp.weight;
-                dr["LP"] = _functionHelper.GenerateBarcode(_string);
+                dr["LP"] = _functionHelper.GenerateBarcode(barcodeText);
                 dr["Est_Del_Date"] = _lp.estDelDate.GetEstimateDelDate();
                 dt_consignment.Rows.Add(dr);
 
                 _logger.Info("ReportPath:" + reportApp);
-                _logger.Info("Barcode:" + _string);
+                _logger.Info("Barcode:" + barcodeText);
                 _logger.Info("Printer:" + LPprinterName);
 
                 crpt.Load(reportApp);
@@ -266,10 +266,10 @@ namespace DropoffOnCounter.Helpers
                 int _numbering = 0;
                 // Seeds the previous-consignment marker with the first row, so grouping starts
                 // there.
-                string recipientDetail_preci = _resSaveReceivedModel.tb_ReceivedDropOffDetail[0].consignmentNo;
+                string previousConsignmentNo = _resSaveReceivedModel.tb_ReceivedDropOffDetail[0].consignmentNo;
 
-                string _LP = string.Empty;
-                string _Barcode = string.Empty;
+                string description = string.Empty;
+                string qtyText = string.Empty;
 
                 // Consecutive detail rows with the same consignmentNo are merged into one numbered
                 // receipt line, so a consignment's rows must arrive next to each other. A
@@ -291,15 +291,15 @@ namespace DropoffOnCounter.Helpers
                     {
                         LPName = "ยกเลิกรายการ Drop" + "\r\n" + "เวลาที่ยกเลิก: " + _canceledTime;
                         LPMobile = "";
-                        _LP += _consignmentNo + "\r\n";
+                        description += _consignmentNo + "\r\n";
                         // The qty column gets the value and then two blank lines, so it stays
                         // level with the three lines added to the text column: the number and two
                         // detail lines.
-                        _Barcode += _qty.ToString() + $"        {"\r\n"}";
-                        _Barcode += $"{"\r\n"}";
-                        _Barcode += $"{"\r\n"}";
-                        _LP += LPName + "\r\n";
-                        recipientDetail_preci = _consignmentNo;
+                        qtyText += _qty.ToString() + $"        {"\r\n"}";
+                        qtyText += $"{"\r\n"}";
+                        qtyText += $"{"\r\n"}";
+                        description += LPName + "\r\n";
+                        previousConsignmentNo = _consignmentNo;
                     }
                     else
                     {
@@ -308,19 +308,19 @@ namespace DropoffOnCounter.Helpers
 
                         // Only the first row of a run adds the consignment number and recipient.
                         // Later rows of the same consignment add nothing to either column.
-                        if (r == 0 || recipientDetail_preci != _consignmentNo)
+                        if (r == 0 || previousConsignmentNo != _consignmentNo)
                         {
-                            _LP += _consignmentNo + "\r\n";
-                            _Barcode += _qty.ToString() + $"        {"\r\n"}";
-                            string _bacode = "ผู้รับ : " + LPName + "\r\n" + "Mobile : " + LPMobile;
-                            _Barcode += $"{"\r\n"}";
-                            _Barcode += $"{"\r\n"}";
-                            _LP += _bacode + "\r\n";
-                            recipientDetail_preci = _consignmentNo;
+                            description += _consignmentNo + "\r\n";
+                            qtyText += _qty.ToString() + $"        {"\r\n"}";
+                            string recipientText = "ผู้รับ : " + LPName + "\r\n" + "Mobile : " + LPMobile;
+                            qtyText += $"{"\r\n"}";
+                            qtyText += $"{"\r\n"}";
+                            description += recipientText + "\r\n";
+                            previousConsignmentNo = _consignmentNo;
                         }
                         else
                         {
-                            recipientDetail_preci = _consignmentNo;
+                            previousConsignmentNo = _consignmentNo;
                         }
                     }
 
@@ -328,22 +328,22 @@ namespace DropoffOnCounter.Helpers
                     // last row always flushes in the branch below.
                     if (r + 1 <= _count - 1)
                     {
-                        string recipientDetail = _resSaveReceivedModel.tb_ReceivedDropOffDetail[r + 1].consignmentNo;
-                        if (recipientDetail != _consignmentNo)
+                        string nextConsignmentNo = _resSaveReceivedModel.tb_ReceivedDropOffDetail[r + 1].consignmentNo;
+                        if (nextConsignmentNo != _consignmentNo)
                         {
                             _numbering++;
-                            dataset_RECEIPT.dt_Desc.Rows.Add((_numbering).ToString() + ".", _LP, _Barcode);
-                            _LP = "";
-                            _Barcode = "";
+                            dataset_RECEIPT.dt_Desc.Rows.Add((_numbering).ToString() + ".", description, qtyText);
+                            description = "";
+                            qtyText = "";
                         }
 
                     }
                     else if (r == _count - 1)
                     {
                         _numbering++;
-                        dataset_RECEIPT.dt_Desc.Rows.Add((_numbering).ToString() + ".", _LP, _Barcode);
-                        _LP = "";
-                        _Barcode = "";
+                        dataset_RECEIPT.dt_Desc.Rows.Add((_numbering).ToString() + ".", description, qtyText);
+                        description = "";
+                        qtyText = "";
                     }
                 }
                 // Example: user "U01" at counter 3 gives "U01,3".

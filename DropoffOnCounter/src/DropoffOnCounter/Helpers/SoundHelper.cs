@@ -30,9 +30,9 @@ namespace DropoffOnCounter.Helpers
                     file = "LOWSPIN.wav";
                     break;
             }
-            var reportDir = Directory.GetCurrentDirectory() + @"\Sound\" + file;
+            var soundPath = Directory.GetCurrentDirectory() + @"\Sound\" + file;
 
-            using (SoundPlayer player = new SoundPlayer(reportDir))
+            using (SoundPlayer player = new SoundPlayer(soundPath))
             {
                 player.Play();
             }

@@ -33,11 +33,11 @@ namespace DropoffOnCounter.Services.Feature
                 if (string.IsNullOrWhiteSpace(result))
                 {
                     string caption = "กรุณาติดตั้งโปรแกรม Acrobat Reader";
-                    string messageBox1 = $"เนื่องจากไม่พบโปรแกรมดังกล่าวบนเครื่อง https://get.adobe.com/reader/";
+                    string message = $"เนื่องจากไม่พบโปรแกรมดังกล่าวบนเครื่อง https://get.adobe.com/reader/";
 
                     // Answering Yes opens the download page in the default browser. Either answer
                     // still returns an empty path.
-                    if (System.Windows.Forms.MessageBox.Show(messageBox1, caption,
+                    if (System.Windows.Forms.MessageBox.Show(message, caption,
                         System.Windows.Forms.MessageBoxButtons.YesNo,
                         System.Windows.Forms.MessageBoxIcon.Information) == Yes)
                         Process.Start("https://get.adobe.com/reader/");
