@@ -125,9 +125,9 @@ namespace WinPos.Common
         public static char CheckKeyEx(string StrCheck, char KeyAsscii)
         {
             const char vbKeyBack = (char)8;
-            var utf8 = new System.Text.UTF7Encoding();
-            Byte[] ASCIIBytes = utf8.GetBytes(StrCheck);
-            Char[] Chars = utf8.GetChars(ASCIIBytes);
+            var utf7 = new System.Text.UTF7Encoding();
+            Byte[] ASCIIBytes = utf7.GetBytes(StrCheck);
+            Char[] Chars = utf7.GetChars(ASCIIBytes);
             int I;
             var blnFound = false;
             int intPos = -1;
@@ -164,8 +164,8 @@ namespace WinPos.Common
             if (char.IsControl(KeyAsscii)) return KeyAsscii;
             char vKeyAsska = CheckKeyEx(".0123456789", KeyAsscii);
             double result = 0;
-            var cc = double.TryParse(TextBefore + vKeyAsska, out result);
-            if (!(cc)) vKeyAsska = Convert.ToChar(0);
+            var isNumber = double.TryParse(TextBefore + vKeyAsska, out result);
+            if (!(isNumber)) vKeyAsska = Convert.ToChar(0);
             return vKeyAsska;
         }
 

@@ -705,29 +705,29 @@ namespace WinPos.Common
                 //Check Objecttype
                 if (ObjectType == enumObjectType.StrType)
                 {
-                    string kkk = Convert.ToString(result);
+                    _ = Convert.ToString(result);
                 }
                 else if (ObjectType == enumObjectType.IntType)
                 {
-                    int kkk = Convert.ToInt32(result);
+                    _ = Convert.ToInt32(result);
                 }
                 else if (ObjectType == enumObjectType.DblType)
                 {
-                    double kkk = Convert.ToDouble(result);
+                    _ = Convert.ToDouble(result);
                 }
                 else if (ObjectType == enumObjectType.DcmType)
                 {
-                    decimal kkk = Convert.ToDecimal(result);
+                    _ = Convert.ToDecimal(result);
                 }
                 else if (ObjectType == enumObjectType.DateType)
                 {
                     // A date held as a string is accepted when it converts; otherwise it falls
                     // back to DateTime.Now.
-                    DateTime kkk = Convert.ToDateTime(result);
+                    _ = Convert.ToDateTime(result);
                 }
                 else if (ObjectType == enumObjectType.BoolType)
                 {
-                    bool kkk = Convert.ToBoolean(result);
+                    _ = Convert.ToBoolean(result);
                 }
                 return result;
             }

@@ -310,7 +310,7 @@ namespace WinPos.Function
                     normalFontHeight = Convert.ToInt32(normalFont.GetHeight()) - 2;
                     InvoiceFontHeight = Convert.ToInt32(InvoiceFont.GetHeight()) - 2;
                     //Detail
-                    bool wasDukas = false;
+                    bool insuranceListed = false;
 
                     // Grouped mode needs at least one non-blank consignment, and blank entries in
                     // such a list still take a number. Otherwise all details are listed flat,
@@ -357,8 +357,8 @@ namespace WinPos.Function
                                     // Only the grouped branch sets this flag. The service terms
                                     // after the totals therefore appear only when an INSUR line
                                     // was listed in grouped mode, never in the flat listing.
-                                    if (!wasDukas)
-                                        wasDukas = true;
+                                    if (!insuranceListed)
+                                        insuranceListed = true;
                                     string desc = details.desc;
                                     string descs = desc.Substring(20, desc.Length - 21);
                                     string desc_ecs = string.Empty;
@@ -569,7 +569,7 @@ namespace WinPos.Function
 
                         // Both branches draw the same payment and staff block. The insured branch
                         // adds the service terms after it.
-                        if (wasDukas)
+                        if (insuranceListed)
                         {
                             CurrentY += 8;  // skip a line
 

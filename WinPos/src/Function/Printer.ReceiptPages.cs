@@ -1072,8 +1072,8 @@ namespace WinPos.Function
                             // +10 and +2 steps leave room for the larger text.
                             normalFont = new Font("TH SarabunPSK", 20, FontStyle.Bold);
                             fmPrint = "*ใบเสร็จรับเงินนี้ถูกยกเลิกแล้ว*";
-                            var rm = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
-                            var LogoXj = (rightMargin - rm) / 2;
+                            var textWidth = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
+                            var LogoXj = (rightMargin - textWidth) / 2;
                             g.DrawString(fmPrint, normalFont, BlackBrush, LogoXj, CurrentY);
 
                             // Resets the font for the reason line. The cursor advances by the
@@ -1082,19 +1082,19 @@ namespace WinPos.Function
                             CurrentY = CurrentY + normalFontHeight;
                             CurrentY = CurrentY + normalFontHeight;
                             fmPrint = "เหตุผล/สาเหตุ : " + ReceiptRemark;
-                            rm = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
-                            LogoXj = (rightMargin - rm) / 2;
+                            textWidth = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
+                            LogoXj = (rightMargin - textWidth) / 2;
                             g.DrawString(fmPrint, normalFont, BlackBrush, CurrentX, CurrentY);
                             normalFont = new Font("TH SarabunPSK", 12, FontStyle.Bold);
                             CurrentY = CurrentY + normalFontHeight + 2;
                             fmPrint = "ยกเลิกโดย : " + Canceler + " [" + CanceledDate + "]";
-                            rm = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
-                            LogoXj = (rightMargin - rm) / 2;
+                            textWidth = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
+                            LogoXj = (rightMargin - textWidth) / 2;
                             g.DrawString(fmPrint, normalFont, BlackBrush, CurrentX, CurrentY);
                             CurrentY = CurrentY + normalFontHeight + 2;
                             fmPrint = "ชำระเงินด้วย : " + ReceiveType;
-                            rm = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
-                            LogoXj = (rightMargin - rm) / 2;
+                            textWidth = Convert.ToInt32(g.MeasureString(fmPrint, normalFont).Width);
+                            LogoXj = (rightMargin - textWidth) / 2;
                             g.DrawString(fmPrint, normalFont, BlackBrush, CurrentX, CurrentY);
                         }
 

@@ -32,10 +32,10 @@ namespace WinPos.Views
         {
             try
             {
-                frmWeightTest weitestform = new frmWeightTest();
-                weitestform.ShowDialog();
+                frmWeightTest weightForm = new frmWeightTest();
+                weightForm.ShowDialog();
 
-                if (weitestform.DialogResult == DialogResult.OK)
+                if (weightForm.DialogResult == DialogResult.OK)
                 {
                     if (!string.IsNullOrEmpty(lblWeightValue.Text))
                     {

@@ -60,32 +60,32 @@ namespace WinPos.Views
             // as zero plus the form-level charges.
             if (chSD.Checked && dgvLicensePlate.Rows.Count > 0)
             {
-                int Process = 0;
+                int rowIndex = 0;
                 // Copies every grid row into _tempDatatable first because the grid is cleared next
                 // and then refilled from this copy. Reading from the grid while clearing it would
                 // lose the rows.
-                for (; Process < dgvLicensePlate.Rows.Count; Process++)
+                for (; rowIndex < dgvLicensePlate.Rows.Count; rowIndex++)
                 {
                     DataRow dr_2 = _tempDatatable.NewRow();
-                    dr_2["No"] = dgvLicensePlate.Rows[Process].Cells["No"].Value;
+                    dr_2["No"] = dgvLicensePlate.Rows[rowIndex].Cells["No"].Value;
                     // Box Size and Dim/Weight are read by column index (1 and 3), not by name, so
                     // reordering the grid columns changes what these fields receive.
-                    dr_2["Box Size"] = dgvLicensePlate.Rows[Process].Cells[1].Value;
-                    dr_2["Weight"] = dgvLicensePlate.Rows[Process].Cells["Weight"].Value;
-                    dr_2["Dim/Weight"] = dgvLicensePlate.Rows[Process].Cells[3].Value;
-                    dr_2["Surcharge"] = dgvLicensePlate.Rows[Process].Cells["Surcharge"].Value;
-                    dr_2["PBR"] = dgvLicensePlate.Rows[Process].Cells["PBR"].Value;
-                    dr_2["PBR_FEE"] = dgvLicensePlate.Rows[Process].Cells["PBR_FEE"].Value;
-                    dr_2["Packaging"] = dgvLicensePlate.Rows[Process].Cells["Packaging"].Value;
-                    dr_2["Vat"] = dgvLicensePlate.Rows[Process].Cells["Vat"].Value;
-                    dr_2["Disc"] = dgvLicensePlate.Rows[Process].Cells["Disc"].Value;
-                    dr_2["Total"] = dgvLicensePlate.Rows[Process].Cells["Total"].Value;
-                    dr_2["SubPackage"] = dgvLicensePlate.Rows[Process].Cells["SubPackage"].Value;
-                    dr_2["SumDimension"] = dgvLicensePlate.Rows[Process].Cells["SumDimension"].Value;
-                    dr_2["Delete"] = dgvLicensePlate.Rows[Process].Cells["Delete"].Value;
-                    dr_2["CreatedDate"] = dgvLicensePlate.Rows[Process].Cells["CreatedDate"].Value;
-                    dr_2["SamplePkg"] = dgvLicensePlate.Rows[Process].Cells["SamplePkg"].Value;
-                    dr_2["PriceSchemeId"] = dgvLicensePlate.Rows[Process].Cells["PriceSchemeId"].Value;
+                    dr_2["Box Size"] = dgvLicensePlate.Rows[rowIndex].Cells[1].Value;
+                    dr_2["Weight"] = dgvLicensePlate.Rows[rowIndex].Cells["Weight"].Value;
+                    dr_2["Dim/Weight"] = dgvLicensePlate.Rows[rowIndex].Cells[3].Value;
+                    dr_2["Surcharge"] = dgvLicensePlate.Rows[rowIndex].Cells["Surcharge"].Value;
+                    dr_2["PBR"] = dgvLicensePlate.Rows[rowIndex].Cells["PBR"].Value;
+                    dr_2["PBR_FEE"] = dgvLicensePlate.Rows[rowIndex].Cells["PBR_FEE"].Value;
+                    dr_2["Packaging"] = dgvLicensePlate.Rows[rowIndex].Cells["Packaging"].Value;
+                    dr_2["Vat"] = dgvLicensePlate.Rows[rowIndex].Cells["Vat"].Value;
+                    dr_2["Disc"] = dgvLicensePlate.Rows[rowIndex].Cells["Disc"].Value;
+                    dr_2["Total"] = dgvLicensePlate.Rows[rowIndex].Cells["Total"].Value;
+                    dr_2["SubPackage"] = dgvLicensePlate.Rows[rowIndex].Cells["SubPackage"].Value;
+                    dr_2["SumDimension"] = dgvLicensePlate.Rows[rowIndex].Cells["SumDimension"].Value;
+                    dr_2["Delete"] = dgvLicensePlate.Rows[rowIndex].Cells["Delete"].Value;
+                    dr_2["CreatedDate"] = dgvLicensePlate.Rows[rowIndex].Cells["CreatedDate"].Value;
+                    dr_2["SamplePkg"] = dgvLicensePlate.Rows[rowIndex].Cells["SamplePkg"].Value;
+                    dr_2["PriceSchemeId"] = dgvLicensePlate.Rows[rowIndex].Cells["PriceSchemeId"].Value;
                     _tempDatatable.Rows.Add(dr_2);
 
                 }
@@ -228,26 +228,26 @@ namespace WinPos.Views
             }
             else if (!chSD.Checked && dgvLicensePlate.Rows.Count > 0)
             {
-                for (int Process = 0; Process < dgvLicensePlate.Rows.Count; Process++)
+                for (int rowIndex = 0; rowIndex < dgvLicensePlate.Rows.Count; rowIndex++)
                 {
                     DataRow dr_2 = _tempDatatable.NewRow();
-                    dr_2["No"] = dgvLicensePlate.Rows[Process].Cells["No"].Value;
-                    dr_2["Box Size"] = dgvLicensePlate.Rows[Process].Cells[1].Value;
-                    dr_2["Weight"] = dgvLicensePlate.Rows[Process].Cells["Weight"].Value;
-                    dr_2["Dim/Weight"] = dgvLicensePlate.Rows[Process].Cells[3].Value;
-                    dr_2["Surcharge"] = dgvLicensePlate.Rows[Process].Cells["Surcharge"].Value;
-                    dr_2["PBR"] = dgvLicensePlate.Rows[Process].Cells["PBR"].Value;
-                    dr_2["PBR_FEE"] = dgvLicensePlate.Rows[Process].Cells["PBR_FEE"].Value;
-                    dr_2["Packaging"] = dgvLicensePlate.Rows[Process].Cells["Packaging"].Value;
-                    dr_2["Vat"] = dgvLicensePlate.Rows[Process].Cells["Vat"].Value;
-                    dr_2["Disc"] = dgvLicensePlate.Rows[Process].Cells["Disc"].Value;
-                    dr_2["Total"] = dgvLicensePlate.Rows[Process].Cells["Total"].Value;
-                    dr_2["SubPackage"] = dgvLicensePlate.Rows[Process].Cells["SubPackage"].Value;
-                    dr_2["SumDimension"] = dgvLicensePlate.Rows[Process].Cells["SumDimension"].Value;
-                    dr_2["Delete"] = dgvLicensePlate.Rows[Process].Cells["Delete"].Value;
-                    dr_2["CreatedDate"] = dgvLicensePlate.Rows[Process].Cells["CreatedDate"].Value;
-                    dr_2["SamplePkg"] = dgvLicensePlate.Rows[Process].Cells["SamplePkg"].Value;
-                    dr_2["PriceSchemeId"] = dgvLicensePlate.Rows[Process].Cells["PriceSchemeId"].Value;
+                    dr_2["No"] = dgvLicensePlate.Rows[rowIndex].Cells["No"].Value;
+                    dr_2["Box Size"] = dgvLicensePlate.Rows[rowIndex].Cells[1].Value;
+                    dr_2["Weight"] = dgvLicensePlate.Rows[rowIndex].Cells["Weight"].Value;
+                    dr_2["Dim/Weight"] = dgvLicensePlate.Rows[rowIndex].Cells[3].Value;
+                    dr_2["Surcharge"] = dgvLicensePlate.Rows[rowIndex].Cells["Surcharge"].Value;
+                    dr_2["PBR"] = dgvLicensePlate.Rows[rowIndex].Cells["PBR"].Value;
+                    dr_2["PBR_FEE"] = dgvLicensePlate.Rows[rowIndex].Cells["PBR_FEE"].Value;
+                    dr_2["Packaging"] = dgvLicensePlate.Rows[rowIndex].Cells["Packaging"].Value;
+                    dr_2["Vat"] = dgvLicensePlate.Rows[rowIndex].Cells["Vat"].Value;
+                    dr_2["Disc"] = dgvLicensePlate.Rows[rowIndex].Cells["Disc"].Value;
+                    dr_2["Total"] = dgvLicensePlate.Rows[rowIndex].Cells["Total"].Value;
+                    dr_2["SubPackage"] = dgvLicensePlate.Rows[rowIndex].Cells["SubPackage"].Value;
+                    dr_2["SumDimension"] = dgvLicensePlate.Rows[rowIndex].Cells["SumDimension"].Value;
+                    dr_2["Delete"] = dgvLicensePlate.Rows[rowIndex].Cells["Delete"].Value;
+                    dr_2["CreatedDate"] = dgvLicensePlate.Rows[rowIndex].Cells["CreatedDate"].Value;
+                    dr_2["SamplePkg"] = dgvLicensePlate.Rows[rowIndex].Cells["SamplePkg"].Value;
+                    dr_2["PriceSchemeId"] = dgvLicensePlate.Rows[rowIndex].Cells["PriceSchemeId"].Value;
                     _tempDatatable.Rows.Add(dr_2);
 
                 }
@@ -352,8 +352,8 @@ namespace WinPos.Views
             // Add Surcharge Air
             _count = dgvLicensePlate.Rows.Count;
             dbSD = 0;
-            for (int Process = 0; Process < dgvLicensePlate.Rows.Count; Process++)
-                dbSD += Convert.ToDouble(dgvLicensePlate["Total", Process].Value);
+            for (int rowIndex = 0; rowIndex < dgvLicensePlate.Rows.Count; rowIndex++)
+                dbSD += Convert.ToDouble(dgvLicensePlate["Total", rowIndex].Value);
 
             string VASID = "SVAM";
 
@@ -374,10 +374,10 @@ namespace WinPos.Views
             dbAmountPrice = 0;
             if (chPUP.Checked)
             {
-                for (int Process = 0; Process < dgvLicensePlate.Rows.Count; Process++)
+                for (int rowIndex = 0; rowIndex < dgvLicensePlate.Rows.Count; rowIndex++)
                 {
                     // The Size cell is read with ToString, so a null cell throws here.
-                    string sizeDesc = dgvLicensePlate["Size", Process].Value.ToString();
+                    string sizeDesc = dgvLicensePlate["Size", rowIndex].Value.ToString();
                     dbAmountPrice += RetrieveSurchargePickup(txtPostalCode.Tag.ToString(), sizeDesc);
                 }
             }

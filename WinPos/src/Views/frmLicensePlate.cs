@@ -321,50 +321,50 @@ namespace WinPos.Views
 
             // The postal code is read once, so every row is checked against the same value.
             string postalCodeCheckBlockSize = txtPostalCode.Text;
-            foreach (var test in RateSurcharge)
+            foreach (var rate in RateSurcharge)
             {
                 var isPackageType = true;
                 if (_packageList.Count > 0)
                 {
-                    isPackageType = _packageList.Where(x => x.Equals(test.packageType)).Any() ? true : false;
+                    isPackageType = _packageList.Where(x => x.Equals(rate.packageType)).Any() ? true : false;
                 }
-                System.Windows.Forms.Label lblSize = Controls.Find("lblSize" + test.sizeId, true).FirstOrDefault() as System.Windows.Forms.Label;
-                System.Windows.Forms.Label lblKG = Controls.Find("lblKg" + test.sizeId, true).FirstOrDefault() as System.Windows.Forms.Label;
-                if (test.adjustDays == 0)
+                System.Windows.Forms.Label lblSize = Controls.Find("lblSize" + rate.sizeId, true).FirstOrDefault() as System.Windows.Forms.Label;
+                System.Windows.Forms.Label lblKG = Controls.Find("lblKg" + rate.sizeId, true).FirstOrDefault() as System.Windows.Forms.Label;
+                if (rate.adjustDays == 0)
                 {
                     if (isPackageType)
                     {
                         lblSize.Enabled = true;
                         lblKG.Enabled = true;
-                        lblSize.Text = test.sizeDesc;
-                        lblSize.Tag = test.sizeId;
-                        if (LicensePlateConst.SizeDimMax.Contains(test.sizeId))
+                        lblSize.Text = rate.sizeDesc;
+                        lblSize.Tag = rate.sizeId;
+                        if (LicensePlateConst.SizeDimMax.Contains(rate.sizeId))
                         {
-                            lblKG.Text = test.weightMax.ToString() + " Kg";
+                            lblKG.Text = rate.weightMax.ToString() + " Kg";
                         }
                         else
                         {
-                            lblKG.Text = test.weightMax.ToString() + " Kg ≤" + test.dimMax.ToString() + "CM";
+                            lblKG.Text = rate.weightMax.ToString() + " Kg ≤" + rate.dimMax.ToString() + "CM";
                         }
                         // For normal sizes the Tag holds the numeric weightMax. For adjusted sizes
                         // the Tag is a string with the "(+n)" prefix, so readers of lblKG.Tag must
                         // handle both forms.
-                        lblKG.Tag = test.weightMax;
+                        lblKG.Tag = rate.weightMax;
                     }
 
                     // Block-size rules apply only to non-special members, and only when an active
                     // entry matches both the postal code and the package type. This check runs
                     // even when the package-type filter skipped the row, so such a size is still
                     // marked "(X)" and disabled.
-                    if (!isSpecialMember && WinPos.Models.Master.oMasterData.masterBlockSize.Where(x => x.postalCode.Equals(postalCodeCheckBlockSize) && x.packageId.Equals(test.packageType) && x.isActive).Any())
+                    if (!isSpecialMember && WinPos.Models.Master.oMasterData.masterBlockSize.Where(x => x.postalCode.Equals(postalCodeCheckBlockSize) && x.packageId.Equals(rate.packageType) && x.isActive).Any())
                     {
-                        if (LicensePlateConst.SizeDimMax.Contains(test.sizeId))
+                        if (LicensePlateConst.SizeDimMax.Contains(rate.sizeId))
                         {
-                            lblKG.Text = "(X) " + test.weightMax.ToString() + " Kg";
+                            lblKG.Text = "(X) " + rate.weightMax.ToString() + " Kg";
                         }
                         else
                         {
-                            lblKG.Text = "(X) " + test.weightMax.ToString() + " Kg ≤" + test.dimMax.ToString() + "CM";
+                            lblKG.Text = "(X) " + rate.weightMax.ToString() + " Kg ≤" + rate.dimMax.ToString() + "CM";
                         }
                         lblKG.BackColor = Color.Salmon;
                         lblSize.Enabled = false;
@@ -377,18 +377,18 @@ namespace WinPos.Views
                     {
                         lblSize.Enabled = true;
                         lblKG.Enabled = true;
-                        lblSize.Text = test.sizeDesc;
-                        lblSize.Tag = test.sizeId;
-                        if (LicensePlateConst.SizeDimMax.Contains(test.sizeId))
+                        lblSize.Text = rate.sizeDesc;
+                        lblSize.Tag = rate.sizeId;
+                        if (LicensePlateConst.SizeDimMax.Contains(rate.sizeId))
                         {
-                            lblKG.Text = $"(+{test.adjustDays}) " + test.weightMax.ToString() + " Kg";
+                            lblKG.Text = $"(+{rate.adjustDays}) " + rate.weightMax.ToString() + " Kg";
                         }
                         else
                         {
-                            lblKG.Text = $"(+{test.adjustDays}) " + test.weightMax.ToString() + " Kg ≤" + test.dimMax.ToString() + "CM";
+                            lblKG.Text = $"(+{rate.adjustDays}) " + rate.weightMax.ToString() + " Kg ≤" + rate.dimMax.ToString() + "CM";
                         }
 
-                        lblKG.Tag = $"(+{test.adjustDays}) " + test.weightMax.ToString();
+                        lblKG.Tag = $"(+{rate.adjustDays}) " + rate.weightMax.ToString();
                         lblKG.BackColor = Color.Wheat;
                     }
                 }

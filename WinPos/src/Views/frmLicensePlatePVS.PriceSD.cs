@@ -370,9 +370,9 @@ namespace WinPos.Views
                 double vat = 0;
                 // The fee and its VAT come back separately through the ref argument, and both are
                 // added to the total and shown together.
-                var ss = InsuranceExtension.CalculateExtraCareServiceFee(declare, ref vat);
-                GDTotal += ss + vat;
-                this.txtSurINSUR.Text = Strings.FormatNumber(ss + vat, 2, TriState.UseDefault, TriState.UseDefault, TriState.UseDefault);
+                var extraCareFee = InsuranceExtension.CalculateExtraCareServiceFee(declare, ref vat);
+                GDTotal += extraCareFee + vat;
+                this.txtSurINSUR.Text = Strings.FormatNumber(extraCareFee + vat, 2, TriState.UseDefault, TriState.UseDefault, TriState.UseDefault);
             }
             else {
                 this.txtSurINSUR.Text = Strings.FormatNumber(0, 2, TriState.UseDefault, TriState.UseDefault, TriState.UseDefault);
@@ -388,9 +388,9 @@ namespace WinPos.Views
             if (odCodAmtString > 0 && !Master.oMasterData.Profile.codpEnable)
             {
                 double vat = 0;
-                var ss = CODExtension.CODSurcharge(odCodAmtString, ref vat);
-                GDTotal += ss + vat;
-                this.txtSurCOD.Text = Strings.FormatNumber(ss + vat, 2, TriState.UseDefault, TriState.UseDefault, TriState.UseDefault);
+                var codFee = CODExtension.CODSurcharge(odCodAmtString, ref vat);
+                GDTotal += codFee + vat;
+                this.txtSurCOD.Text = Strings.FormatNumber(codFee + vat, 2, TriState.UseDefault, TriState.UseDefault, TriState.UseDefault);
             }
             else
             {

@@ -323,27 +323,27 @@ namespace WinPos.Views
                 // and the assignments throw.
                 if (result && string.IsNullOrWhiteSpace((Tag ?? "").ToString()))
                 {
-                    ShipmentMDE o1 = new ShipmentMDE();
-                    o1.consignmentNo = Master.oCreateShipmentRs.consignmentNo;
-                    o1.sender = request.sender.senderName;
-                    o1.recipient = request.recipient.recipientName;
-                    o1.recipeintPhone = request.recipient.mobileNo;
-                    o1.check = true;
+                    ShipmentMDE mdeRow = new ShipmentMDE();
+                    mdeRow.consignmentNo = Master.oCreateShipmentRs.consignmentNo;
+                    mdeRow.sender = request.sender.senderName;
+                    mdeRow.recipient = request.recipient.recipientName;
+                    mdeRow.recipeintPhone = request.recipient.mobileNo;
+                    mdeRow.check = true;
                     // The amount, VAT, quantity and COD columns of a new row start at zero.
-                    o1.amount = 0;
-                    o1.totalVat = 0;
-                    o1.QTY = 0;
+                    mdeRow.amount = 0;
+                    mdeRow.totalVat = 0;
+                    mdeRow.QTY = 0;
                     // Service code "AM" is displayed as "ND" in the grid. All other codes pass
                     // through unchanged.
-                    o1.ServiceCode = "AM".Equals(Master.oCreateShipmentRs.bsa.ServiceCode) ? "ND" : Master.oCreateShipmentRs.bsa.ServiceCode;
-                    o1.totalDiscount = 0;
-                    o1.codAmount = 0;
-                    o1.codAccountId = string.Empty;
-                    o1.boxValue = 0;
-                    o1.surcharge = 0;
-                    o1.packageStandard = (chkNoneStandardBox.Checked ? false : true);
-                    o1.shipmentType = shipmentType;
-                    Master.oShipmentMDE.Add(o1);
+                    mdeRow.ServiceCode = "AM".Equals(Master.oCreateShipmentRs.bsa.ServiceCode) ? "ND" : Master.oCreateShipmentRs.bsa.ServiceCode;
+                    mdeRow.totalDiscount = 0;
+                    mdeRow.codAmount = 0;
+                    mdeRow.codAccountId = string.Empty;
+                    mdeRow.boxValue = 0;
+                    mdeRow.surcharge = 0;
+                    mdeRow.packageStandard = (chkNoneStandardBox.Checked ? false : true);
+                    mdeRow.shipmentType = shipmentType;
+                    Master.oShipmentMDE.Add(mdeRow);
                 }
                 else if (result && !string.IsNullOrWhiteSpace((Tag ?? "").ToString()))
                 {

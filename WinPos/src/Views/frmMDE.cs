@@ -457,13 +457,13 @@ namespace WinPos.Views
 												// RateSurcharge table, falling back to the VAS name
 												// for the item's package type. Items with no
 												// matching member price add 0.
-												var zone_get =
+												var priceZone =
 													Master.oMasterData.PostalCode.Where(l =>
 															l.postalCode == item.sender_zipcode)
 														.Select(s => s.pricezone)
 														.FirstOrDefault();
 
-												var zoneId = PostalCodeExtension.GetZoneType(zone_get,
+												var zoneId = PostalCodeExtension.GetZoneType(priceZone,
 													item.serviceCode);
 
 												foreach (var itemDetail in item.PackageDetail.item.Where(i => i != null))
@@ -621,9 +621,9 @@ namespace WinPos.Views
 															//Check 1925
 															if (proList.discountMemberId == "DRABENEX1915" && queryCount > 5)
 															{
-																var f4 = new frmWarringPromotion();
-																f4.ShowDialog();
-																if (f4.DialogResult == DialogResult.OK)
+																var promotionWarning = new frmWarringPromotion();
+																promotionWarning.ShowDialog();
+																if (promotionWarning.DialogResult == DialogResult.OK)
 																{
 																	removeAmount1925 = true;
 																}
