@@ -311,7 +311,7 @@ namespace WinPos.Common
                 return baseUrl;
             baseUrl = baseUrl.TrimEnd(new char[] { '/' });
             relativeUrl = relativeUrl.TrimStart(new char[] { '/' });
-            return (((string)baseUrl) + "/" + relativeUrl);
+            return baseUrl + "/" + relativeUrl;
         }
 
         // Dispose() จะถูกเรียกใช้เพื่อทำความสะอาดทรัพยากร

@@ -269,7 +269,6 @@ namespace WinPos.Function
                 rightMargin = 200;
                 /* #endregion A5*/
 
-                int t = 0;
 
                 //Invoice
                 InvTitleFont = new XFont("TH SarabunPSK", 10, XFontStyle.Bold, pdfOption);

@@ -467,7 +467,6 @@ namespace WinPos.Function
                                             len = Convert.ToInt32(graphicsPDF.MeasureString(string.Format("{0:#,##0.00}", amt.ToString("###0.#0")), normalFont).Width);
                                             conName = string.Format("{0:#,##0.00}", amt);
                                             graphicsPDF.DrawString(conName, InvTitleFont8, BlackBrush, rightMargin - len, CurrentY);
-                                            var tsetisPkgStd = saveReceiptDetail.isPkgStd;
                                             // The non-standard box note is repeated under every
                                             // listed line of that consignment, not once per
                                             // consignment.
@@ -990,14 +989,14 @@ namespace WinPos.Function
                             CurrentY = CurrentY + normalFontHeight;
                             CurrentY = CurrentY + 5;
                             string qrcordLink = "https://th.parcel-service.example/th/track";
-                            Bitmap bitmap1 = new Bitmap((Image)ByteToBmp(QRCoder.GenerateQrCodePayIn(qrcordLink)));
+                            Bitmap bitmap1 = new Bitmap(ByteToBmp(QRCoder.GenerateQrCodePayIn(qrcordLink)));
                             // Both QR codes are placed relative to the x computed for the "Terms
                             // and Conditions" heading, so changing that heading's text moves both
                             // codes.
                             graphicsPDF.DrawImage(ToXImage(bitmap1), x - 50, CurrentY, 70, 70);
 
                             string qrcordLin = "https://th.parcel-service.example/th/terms-and-conditions-of-carriage";
-                            Bitmap bitmap3 = new Bitmap((Image)ByteToBmp(QRCoder.GenerateQrCodePayIn(qrcordLin)));
+                            Bitmap bitmap3 = new Bitmap(ByteToBmp(QRCoder.GenerateQrCodePayIn(qrcordLin)));
                             graphicsPDF.DrawImage(ToXImage(bitmap3), x + 65, CurrentY, 70, 70);
                             // This advance is 65 while the codes are 70 high. The following lines
                             // rely on the two extra line steps to clear the images.

@@ -75,7 +75,6 @@ namespace WinPos.Views
                                     continue;
                                 }
                                 var conFirst = rowPaymentSenderCon.FirstOrDefault();
-                                var consigtup = conFirst.ConsignmentNo;
                                 sendername = conFirst.SenderName;
 
                                 var codAccount = string.Empty;

@@ -296,8 +296,7 @@ namespace WinPos.Views
         private bool IsOthersProductItem()
         {
             var productItemKey = this.GetProductItemKey();
-            bool result = productItemKey.HasValue && productItemKey == 9999;
-            return result;
+            return productItemKey.HasValue && productItemKey == 9999;
         }
         private bool IsProductCode(string productCode)
         {
@@ -306,8 +305,7 @@ namespace WinPos.Views
         private bool IsOthersProductCategory()
         {
             var productCategoryKey = this.GetProductCategoryKey();
-            bool result = productCategoryKey != null && productCategoryKey == "9999";
-            return result;
+            return productCategoryKey != null && productCategoryKey == "9999";
         }
         /// <summary>
         /// Returns null when nothing is selected or the value is not numeric, so comparisons

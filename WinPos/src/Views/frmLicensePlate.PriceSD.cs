@@ -364,7 +364,7 @@ namespace WinPos.Views
                 // The air surcharge is the SVAM unit price times the number of grid rows. For
                 // example, 20.00 across 3 packages gives 60.00. If SVAM is missing, FirstOrDefault
                 // returns 0.
-                dblFuel = Convert.ToDouble(amprice * _count);
+                dblFuel = amprice * _count;
             }
 
             txtSurAM.Text = Strings.FormatNumber(dblFuel, 2);

@@ -59,7 +59,7 @@ namespace WinPos.Views
                 // before parsing.
                 var isInsurance = string.Empty;
                 decimal declareValue = ParseUtil.ParseStringToFormatNumberDecimal(ParseUtil.ParseObjectToString(txtDeclareValue.Text.Replace(",", string.Empty)));
-                var serviceCode = txtServiceCode.Text.ToString();
+                var serviceCode = txtServiceCode.Text;
 
                 // The AM and SD check boxes override whatever is typed in the service code box; AM
                 // wins when both are checked.

@@ -601,7 +601,7 @@ namespace WinPos.Views
                                 pDeclare.totalVat = _resp.totalVat;
                                 pDeclare.QTY = _resp.qty;
                                 pDeclare.ServiceCode = txtServiceCode.Text;
-                                pDeclare.totalDiscount = (decimal)(_Shipment.PromotionDiscountAmount ?? 0);
+                                pDeclare.totalDiscount = _Shipment.PromotionDiscountAmount ?? 0;
                                 //ECommerce
                                 pDeclare.codAmount = _resp.codAmount;
                                 pDeclare.codAccountId = _resp.codAccountId;

@@ -57,8 +57,7 @@ namespace WinPos.Views
 
                 string accountCode = txtAccountCode.Text;
                 string accId = ParseObjectToString(txtAccountCode.Tag);
-                string tmpStatus = "";
-                string tmpService = txtServiceCode.Text.ToString();
+                string tmpService = txtServiceCode.Text;
                 // Commas are removed first so "1,500" reads as 1500.
                 decimal declareValue = ParseUtil.ParseStringToFormatNumberDecimal(ParseObjectToString(txtDeclareValue.Text.Replace(",", "")));
                 int createQty;

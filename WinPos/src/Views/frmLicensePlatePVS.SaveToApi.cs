@@ -725,7 +725,7 @@ namespace WinPos.Views
 
                                 if (cons.codAmount > 0)
                                 {
-                                    milestone.codAmount = (decimal)(cons.codAmount);
+                                    milestone.codAmount = cons.codAmount;
                                     milestone.codAccountId = cons.codAccountId;
                                     milestone.codAccountGroup = cons.codAccountGroup;
                                     milestone.codSurcharge = !string.IsNullOrWhiteSpace(Models.Master.oMember.MemberNo) ? Models.Master.oMember.Surcharge : CODConst.CODPercentageDefault;

@@ -223,7 +223,7 @@ namespace WinPos.Views
                 {
                     if (((Label)c).Name.Contains("lblSize"))
                     {
-                        ((Label)c).BackColor = ((System.Drawing.Color)System.Drawing.Color.FromKnownColor(KnownColor.ButtonFace));
+                        ((Label)c).BackColor = System.Drawing.Color.FromKnownColor(KnownColor.ButtonFace);
                         ((Label)c).ForeColor = System.Drawing.Color.Black;
                     }
                 }

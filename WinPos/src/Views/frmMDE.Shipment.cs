@@ -304,10 +304,10 @@ namespace WinPos.Views
                         // DelRoute for RouteCode, LineHual for LinehualRoute and PresortOption for
                         // BatchType. A blank value is shown as the "empty value" text.
                         string messError = string.Empty;
-                        messError += string.Format(Convert.ToString("DC") + " เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.DcCode) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.DcCode)) + "\n";
-                        messError += string.Format(Convert.ToString("DelRoute") + " เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.RouteCode) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.RouteCode)) + "\n";
-                        messError += string.Format(Convert.ToString("LineHual") + " เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.LinehualRoute) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.LinehualRoute)) + "\n";
-                        messError += string.Format(Convert.ToString("PresortOption") + " เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.BatchType) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.BatchType)) + "\n";
+                        messError += string.Format("DC เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.DcCode) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.DcCode)) + "\n";
+                        messError += string.Format("DelRoute เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.RouteCode) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.RouteCode)) + "\n";
+                        messError += string.Format("LineHual เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.LinehualRoute) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.LinehualRoute)) + "\n";
+                        messError += string.Format("PresortOption เป็น {0}", (string.IsNullOrWhiteSpace(Master.oCreateShipmentRs.bsa.BatchType) ? "ค่าว่าง" : Master.oCreateShipmentRs.bsa.BatchType)) + "\n";
                         MessageBox.Show(string.Format("ไม่สามารถออกลาเบลได้เนื่องจากมีค่าไม่ถูกต้อง\n" + messError + "กรุณาติดต่อผู้ดูแลระบบ", messError));
                         return false;
                     }

@@ -670,9 +670,6 @@ namespace WinPos.Views
 																packageDetailBasePriceGroups[j]
 																	.consignmentNo;
 
-															var packageNo =
-																packageDetailBasePriceGroups[j]
-																	.packageNo;
 
 															// The price is looked up for group j and the
 															// discount is written to group j.
