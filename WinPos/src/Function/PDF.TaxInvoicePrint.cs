@@ -31,10 +31,10 @@ namespace WinPos.Function
                     // A count of 100 or fewer gives one page. Above that, the extra pages are the
                     // count divided by 100, rounded up, minus one. For example, 250 gives 1 + 1 =
                     // 2 extra, so 3 pages, and 200 gives 2 pages.
-                    if (consignmentCount > 100)
+                    if (consignmentCount > ConstantCenter.MaxConsignmentPerPage)
                     {
-                        _Page2 = (consignmentCount / 100) - 1;
-                        if (consignmentCount % 100 != 0)
+                        _Page2 = (consignmentCount / ConstantCenter.MaxConsignmentPerPage) - 1;
+                        if (consignmentCount % ConstantCenter.MaxConsignmentPerPage != 0)
                         {
                             _Page2++;
                         }
@@ -51,7 +51,7 @@ namespace WinPos.Function
 
                             // Each page takes up to 100 distinct consignment numbers in first-seen
                             // order. Page 3, for example, skips the first 200.
-                            _conGroupPage = taxInvoiceDetails.Select(x => x.consignmentNo).Distinct().Skip((i - 1) * 100).Take(100).ToList();
+                            _conGroupPage = taxInvoiceDetails.Select(x => x.consignmentNo).Distinct().Skip((i - 1) * ConstantCenter.MaxConsignmentPerPage).Take(ConstantCenter.MaxConsignmentPerPage).ToList();
 
                             _maxPageTaxInvoice = _maxPage;
                             _isLastPage = _last;

@@ -86,11 +86,11 @@ namespace WinPos.Function
             loyaltyDetailModel = loyaltyDetail;
 
             List<string> consignments = saveReceiptDetails.Select(x => x.consignmentNo).Distinct().ToList();
-            int maxPage = Math.Max(1, (consignments.Count + 99) / 100);
+            int maxPage = Math.Max(1, (consignments.Count + ConstantCenter.MaxConsignmentPerPage - 1) / ConstantCenter.MaxConsignmentPerPage);
             for (int page = 1; page <= maxPage; page++)
             {
                 int thisPage = page;
-                List<string> conGroupPage = consignments.Skip((page - 1) * 100).Take(100).ToList();
+                List<string> conGroupPage = consignments.Skip((page - 1) * ConstantCenter.MaxConsignmentPerPage).Take(ConstantCenter.MaxConsignmentPerPage).ToList();
                 using (PrintDocument document = new PrintDocument())
                 {
                     document.PrinterSettings.PrinterName = printerName;

@@ -639,7 +639,7 @@ namespace WinPos.Views
                 var h = string.IsNullOrWhiteSpace(txtHeight.Text) ? 0 : txtHeight.Text == "สูง" ? 0 : Convert.ToInt32(txtHeight.Text.Trim());
 
                 //validate if sum of dimension (width + length + height) exceeds 205 cm, arise warning dialog
-                if (w + l + h > 205)
+                if (w + l + h > ConstantCenter.LicensePlateDetailConst.LimitDimensionCM)
                 {
                     var msg = $"กรุณาระบุ ผลรวมของขนาดพัสดุ|(กว้าง + ยาว + สูง) = 0-205 ซม.";
                     msg.PopupAlert("ผลรวมของขนาดพัสดุไม่ถูกต้อง", showErrorIcon: false);
