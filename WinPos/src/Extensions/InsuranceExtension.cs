@@ -43,7 +43,6 @@ namespace WinPos.Extensions
             return totalPrice;
         }
 
-        //KADS-631
         public static double CalculateExtraCareServiceFeeForPVS(this double extraCareServiceFee, ref double total_vat)
         {
             // Takes a ready fee instead of a declared value; the VAT split is the same as in

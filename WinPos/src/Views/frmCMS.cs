@@ -119,7 +119,7 @@ namespace WinPos.Views
                 {
                     log.Info("Request API CMS : " + json);
                     var url2 = objConf.getCMSWebAPIAddress() + "/v1/scanqrcode";
-                    // The same flag also decides whether parcel detail is built at 149, so the
+                    // The same flag also decides whether parcel detail is built below, so the
                     // endpoint and that block stay in step.
                     if (FeatureSettingExtensions.FeatureActive(FeatureNames.ParcelEasyShip))
                     {
@@ -143,7 +143,7 @@ namespace WinPos.Views
                     {
 
                         var eShipInfo = response.res.info.FirstOrDefault();
-                        // The duplicate check runs before oShipment is replaced at 139. Stopping
+                        // The duplicate check runs before oShipment is replaced below. Stopping
                         // here leaves the previous shared shipment untouched.
                         var ht1 = new Hashtable { { "consignmentNo", eShipInfo.consignment_no }, { "userId", Models.Master.oUser.UserID } };
                         var rp = api.GetWebAPI<GetDataByConsignment>(
@@ -275,7 +275,7 @@ namespace WinPos.Views
                                 // This is null when the master data has no row matching the shop's
                                 // sub-district and postal code.
                                 var recipientPostalCodeId = Models.Master.oMasterData.PostalCode.Find(x => x.district == shopData.Address.SubDistrict.Th && x.postalCode == shopData.Address.PostalCode)?.postalCodeId;
-                                // This replaces the counter's own branch set at 140 with the shop
+                                // This replaces the counter's own branch set when oShipment was made with the shop
                                 // code.
                                 Models.Master.oShipment.branchId = shopData.Address.Code;
                                 Models.Master.oShipment.recipientMobile1 = shopData.Address.Mobile.RemoveCountryCode();

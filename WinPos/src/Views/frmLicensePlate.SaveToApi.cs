@@ -59,7 +59,7 @@ namespace WinPos.Views
 
                 double TotalInsur = 0;
                 double TotalVatCOD = 0;
-                //V2.18.3.3 Time buffer , out of request.
+                // Timings of the request's steps.
                 Stopwatch swCalPackageVas = new Stopwatch();
                 Stopwatch swSaveMember = new Stopwatch();
                 Stopwatch swSaveShipment = new Stopwatch();
@@ -417,7 +417,6 @@ namespace WinPos.Views
                         _APIPkg.totalVat = _pkg.vat;
                         _APIPkg.weight = _pkg.Weight;
                         _APIPkg.priceSchemeId = _pkg.priceSchemeId;
-                        // Hotfix 2.18.7
                         _APIPkg.GoodsProductName = !(bool)txtGoodsProductName.Tag ? txtGoodsProductName.Text : string.Empty;
                         _APIPkg.GoodsType = cboGoodsType.Text;
                         _APIPkg.GoodsTypeDetail = !(bool)txtGoodsTypeDetail.Tag ? txtGoodsTypeDetail.Text : string.Empty;
@@ -474,7 +473,6 @@ namespace WinPos.Views
                     }
                     rq.shipment = new SaveShipment();
 
-                    // Hotfix 2.18.7
                     rq.branchId = Master.oProfile.branchId;
                     rq.shipment.consignmentNo = txtConsignmentNo.Text;
                     rq.shipment.qty = _Shipment.QTY;
@@ -494,7 +492,7 @@ namespace WinPos.Views
                     rq.shipment.codAccountId = _Shipment.codAccountId;
                     // Members use their own COD surcharge rate. Non-members get the default
                     // percentage.
-                    rq.shipment.codSurcharge = (!string.IsNullOrWhiteSpace(Master.oMember.MemberNo) ? Master.oMember.Surcharge : WinPos.Const.CODConst.CODPercentageDefault); // Hotfix 2.18.9, CRUD EZShip
+                    rq.shipment.codSurcharge = (!string.IsNullOrWhiteSpace(Master.oMember.MemberNo) ? Master.oMember.Surcharge : WinPos.Const.CODConst.CODPercentageDefault);
                     rq.shipment.isMde = true;
                     rq.shipment.pkgStd = _Shipment.packageStandard;
                     rq.shipment.onTime = onTime;
@@ -595,7 +593,7 @@ namespace WinPos.Views
                                 pDeclare.idCard = _resp.idCard;
                                 pDeclare.recipient = _resp.recipientName;
                                 pDeclare.recipeintPhone = _resp.recipientMobile;
-                                // This value is overwritten at 550, so the amount that is stored
+                                // This value is overwritten below, so the amount that is stored
                                 // is the full TotalCustomerAmount.
                                 pDeclare.amount = ((decimal)TotalRecipientAmount) > 0 ? 0 : (decimal)TotalCustomerAmount - _resp.pkgAmount;
                                 pDeclare.totalVat = _resp.totalVat;
@@ -606,7 +604,7 @@ namespace WinPos.Views
                                 pDeclare.codAmount = _resp.codAmount;
                                 pDeclare.codAccountId = _resp.codAccountId;
                                 pDeclare.codAccountGroup = _resp.codAccountGroup;
-                                // Hotfix 2.18.9: add missing data for online payment
+                                // Data for online payment
                                 pDeclare.boxValue = _resp.pkgAmount;
                                 pDeclare.surcharge = _Shipment.surcharge;
                                 pDeclare.shipmentType = _shipmentType;
@@ -716,7 +714,7 @@ namespace WinPos.Views
                 txtDeclareValue.Enabled = false;
                 txtSealNo.Enabled = false;
 
-                //Hotfix 2.18.9, Disable COD field if user's branch is not allow to use cod feature
+                // COD fields are off when the user's branch may not use COD
                 txtCodAmount.Enabled = false;
                 txtAccountCode.Enabled = false;
                 txtCODPercentage.Enabled = false;
