@@ -27,7 +27,7 @@ namespace WinPos.Tests
         // each request as "METHOD url body".
         private static List<string> Serve(string reply, Action call)
         {
-            using (Listener listener = new Listener(reply, 18080))
+            using (Listener listener = new Listener(reply, Backend.Server.DefaultPort))
             {
                 call();
                 return listener.Requests.Select(r => r.Method + " " + r.Url + " " + r.Body).ToList();

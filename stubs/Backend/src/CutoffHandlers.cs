@@ -30,7 +30,7 @@ namespace Backend
                 .Where(s => s["receiptNo"] != null && s["canceled"] == null && s["batchNo"] == null && s["bagNo"] == null).ToArray();
 
             // Scanout.GetDataScanOutReady: GetDataScanOutReadyRs{booking[{bookingNo}], readyToScan[ScanOutModel], bagReadyToScan[{bagNo}], batchDetail[ScanOutBatch]}.
-            // ScanOutModel is not in the code yet: one row per package {consignmentNo, packageNo, shipmentType, serviceCode, routeCode, scanOutDatetime, status} is inferred.
+            // ScanOutModel is not in the code: one row per package {consignmentNo, packageNo, shipmentType, serviceCode, routeCode, scanOutDatetime, status} is inferred.
             r.Add("GET " + S + "/CutOff/GetScanOut/{branchId}", c => Json.Status(new
             {
                 booking = store.All("booking").Where(b => ((DateTime)b["bookingDate"]).Date == DateTime.Today).Select(b => new { bookingNo = (string)b["bookingNo"] }),
@@ -261,13 +261,13 @@ namespace Backend
                 store.Save("autoBooking", (string)rq["booking_no"], rq);
                 return PosWeb(new { branch_id = (string)rq["branch_id"], booking_date = DateTime.Today, booking_desc = store.All("autoBooking").Where(b => (string)b["branch_id"] == (string)rq["branch_id"]) });
             });
-            // GetBookingPupStatusAPI: BookingPupStatusResponseModel{BookingPupStatus} (class not in the code yet; both spellings sent): picked up once a batch took the booking.
+            // GetBookingPupStatusAPI: BookingPupStatusResponseModel{BookingPupStatus} (class not in the code; both spellings sent): picked up once a batch took the booking.
             r.Add("GET " + A + "/pup-status", c =>
             {
                 var picked = store.All("shipment").Any(s => (string)s["bookingNo"] == c.Get("booking_no") && s["batchNo"] != null);
                 return PosWeb(new { BookingPupStatus = picked, booking_pup_status = picked });
             });
-            // GetAutoBookingDelayMinuteAPI: AutoBookingDelayMinuteModel{DelayMinute} (class not in the code yet): the profile's delayMinuteAutoCutOff.
+            // GetAutoBookingDelayMinuteAPI: AutoBookingDelayMinuteModel{DelayMinute} (class not in the code): the profile's delayMinuteAutoCutOff.
             r.Add("GET " + A + "/delay-minute", c =>
             {
                 var minutes = (int?)seed.Profile["delayMinuteAutoCutOff"] ?? 0;

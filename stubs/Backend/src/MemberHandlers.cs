@@ -59,7 +59,7 @@ namespace Backend
                     }).ToList();
             });
 
-            // Member.SaveBillingAccount: ReqCreateBillingAccountModel -> ResCreateBillingAccountModel (not in the code yet): status + billingId; kept.
+            // Member.SaveBillingAccount: ReqCreateBillingAccountModel -> ResCreateBillingAccountModel (not in the code): status + billingId; kept.
             r.Add("POST " + S + "/Shipment/SaveBillingAddress", c =>
             {
                 if (string.IsNullOrWhiteSpace(c.Get("billingName"))) return Json.Status(null, "400", "billingName is required");
@@ -69,9 +69,9 @@ namespace Backend
                 store.Save("billing", id, rq);
                 return Json.Status(new { billingId = id });
             });
-            // Member.SearchCODAccount(memberId): ResGetDataBillingAddressListModel (not in the code yet): status + result[BillingAddress{codAccount,codType,codName,taxId,address}].
+            // Member.SearchCODAccount(memberId): ResGetDataBillingAddressListModel (not in the code): status + result[BillingAddress{codAccount,codType,codName,taxId,address}].
             r.Add("GET " + S + "/Shipment/BillingAddressList/{branchId}", c => Json.Status(new { result = Billing(store, seedMembers(), c.Get("memberId"), null) }));
-            // Member.GetOTPBillingAddress(mobileNo): ResGetOTPBillingAddressModel (not in the code yet): status + {token, reference, otp sent to}; the code is the
+            // Member.GetOTPBillingAddress(mobileNo): ResGetOTPBillingAddressModel (not in the code): status + {token, reference, otp sent to}; the code is the
             // last 6 digits of the number (see /otp).
             r.Add("GET " + S + "/Shipment/GetOTP/{branchId}", c =>
             {
@@ -82,7 +82,7 @@ namespace Backend
                 store.Save("otp", token, new JObject { ["Token"] = token, ["Reference"] = reference, ["Otp"] = mobile.Substring(mobile.Length - 6), ["Recipient"] = mobile, ["ExpiryDate"] = DateTime.Now.AddMinutes(5) });
                 return Json.Status(new { token, reference, mobileNo = mobile });
             });
-            // Member.GetBillingAddress (WebApiBillingHelper to [WebAPICustomerIO]Address): {mobile} -> ResGetBillingAddressModel (not in the code yet):
+            // Member.GetBillingAddress (WebApiBillingHelper to [WebAPICustomerIO]Address): {mobile} -> ResGetBillingAddressModel (not in the code):
             // status + result[BillingAddress] of the customer with that mobile.
             r.Add("POST /customerio/{path?}", c => Json.Status(new { result = Billing(store, seedMembers(), null, c.Get("mobile")) }));
             // Member.GetBillingAddressDetail (to [AddressIO]Address): {postcode,address} -> ResGetAddressModeil{total, info{...}} (info's class inferred) from the postal codes.
@@ -152,7 +152,7 @@ namespace Backend
                 store.Save("clubMember", c.Get("mobileNo"), (JObject)c.Json);
                 return new { code = "200", description = "Success" };
             });
-            // Firstmile.MemberServiceReject: {mobileNo,branchID,userID} -> ResMemberServiceReject (not in the code yet): {code, description}; the refusal is kept for today.
+            // Firstmile.MemberServiceReject: {mobileNo,branchID,userID} -> ResMemberServiceReject (not in the code): {code, description}; the refusal is kept for today.
             r.Add("POST " + F + "/reject", c =>
             {
                 var rq = (JObject)c.Json;
@@ -168,7 +168,7 @@ namespace Backend
                 store.Save("senderHistory", c.Get("identificationNo"), (JObject)c.Json);
                 return Json.Flat();
             });
-            // MasterData.GetBlacklisted(idCard): ResGetBlacklistedModel (not in the code yet): status + isBlacklisted, from the ID cards in data/blacklist.json.
+            // MasterData.GetBlacklisted(idCard): ResGetBlacklistedModel (not in the code): status + isBlacklisted, from the ID cards in data/blacklist.json.
             r.Add("GET " + S + "/MasterData/GetBlacklisted/{branchId}", c =>
             {
                 var listed = seed["blacklist"].Any(x => (string)x == c.Get("idCard"));

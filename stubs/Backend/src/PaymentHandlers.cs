@@ -61,7 +61,7 @@ namespace Backend
                     }),
             }));
 
-            // ---- COD changes (Function.COD); ResSaveCodChangeAccount / ResCodChangePaymentModel are not in the code yet: status envelope. ----
+            // ---- COD changes (Function.COD); ResSaveCodChangeAccount / ResCodChangePaymentModel are not in the code: status envelope. ----
             r.Add("POST " + S + "/Sale/CodChangeAccount", c =>
             {
                 var s = store.Find("shipment", c.Get("consignmentNo"));
@@ -143,7 +143,7 @@ namespace Backend
                 });
             });
 
-            // ---- AIS / MPay (Function.MPay). Res* models are not in the code yet (nobody reads them): status envelope plus the ids and amounts. ----
+            // ---- AIS / MPay (Function.MPay). Res* models are not in the code (nobody reads them): status envelope plus the ids and amounts. ----
             // Bills come from data/aisbills.json by mobile number.
             Func<string, JObject> bill = mobile => ((JArray)seed["aisbills"]).OfType<JObject>().FirstOrDefault(b => (string)b["mobileNo"] == mobile);
             Func<Call, string, object> topup = (c, kind) =>
@@ -226,7 +226,7 @@ namespace Backend
                 t["processedDate"] = c.Json["processedDate"];
                 return Json.Flat();
             });
-            // CheckEDCPaymentStatus: ReqCheckEDCPaymentStatusModel -> ResCheckEDCPaymentStatusModel (not in the code yet): status + the saved transaction.
+            // CheckEDCPaymentStatus: ReqCheckEDCPaymentStatusModel -> ResCheckEDCPaymentStatusModel (not in the code): status + the saved transaction.
             r.Add("POST " + S + "/Shipment/CheckEDCPaymentStatus", c =>
             {
                 var t = store.Find("edcTran", c.Get("branchId") + "|" + c.Get("requestId"));
@@ -246,7 +246,7 @@ namespace Backend
             {
                 order = new { minOrderAmount = 100 }, result = seed["products"], mapping_free_item = new JArray(),
             }));
-            // SaveOrder: ReqSaveOrderModel -> ResSaveOrderModel (not in the code yet): status + result[{orderNo,orderCode,qrRef1,qrRef2,qrCode,paymentAmount}].
+            // SaveOrder: ReqSaveOrderModel -> ResSaveOrderModel (not in the code): status + result[{orderNo,orderCode,qrRef1,qrRef2,qrCode,paymentAmount}].
             // The amount is recomputed from the product prices; the order number is a running number.
             r.Add("POST " + S + "/Stock/SaveOrder", c =>
             {
@@ -279,7 +279,7 @@ namespace Backend
                     orderStatusId = (int)Num(o, "orderStatusId"), orderStatus = (string)o["orderStatus"], orderType = (string)o["orderType"], remark = (string)o["remark"],
                 }),
             }));
-            // GetOrderDetail(orderCode): ResGetOrderDetailModel (not in the code yet): status + the order head and result[product lines].
+            // GetOrderDetail(orderCode): ResGetOrderDetailModel (not in the code): status + the order head and result[product lines].
             r.Add("GET " + S + "/Stock/GetOrderDetail/{branchId}", c =>
             {
                 var o = store.Find("stockOrder", c.Get("orderCode"));
@@ -289,7 +289,7 @@ namespace Backend
                     result = o["productDetail"],
                 });
             });
-            // GenarateQRPayment(orderNo): ResGenarateQRPaymentDetailModel (not in the code yet): status + {orderNo,qrCode,qrRef1,qrRef2,amount}.
+            // GenarateQRPayment(orderNo): ResGenarateQRPaymentDetailModel (not in the code): status + {orderNo,qrCode,qrRef1,qrRef2,amount}.
             r.Add("GET " + S + "/Stock/GenarateQRPayment/{branchId}", c =>
             {
                 var o = store.Find("stockOrder", c.Get("orderNo"));

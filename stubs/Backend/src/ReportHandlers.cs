@@ -182,7 +182,7 @@ namespace Backend
                 return Json.Flat();
             });
 
-            // EOD close-shop payment (bank transfer of the day's cash): customer info, OTP, request, verify. Res* models are not in the code yet;
+            // EOD close-shop payment (bank transfer of the day's cash): customer info, OTP, request, verify. Res* models are not in the code;
             // the status envelope plus the fields named after the request are inferred.
             r.Add("GET " + S + "/EOD/PyamentCustomerInformation/{branchId}", c => Json.Status(new
             {

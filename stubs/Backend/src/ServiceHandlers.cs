@@ -16,7 +16,7 @@ namespace Backend
             var idle = (JArray)seed["idlecustomers"];   // one copy: the quotas change
 
             // frmCMS (v1, or v5 with ParcelEasyShip) and CMSService: GetDataEasyShipRq{qrcode,search_order_no,search_receiver_mobile,search_sender_mobile} ->
-            // GetDataEasyShipRs{res{info[...]}} (class not in the code yet; fields from frmCMS) from data/easyship.json; cms_api carries the first match
+            // GetDataEasyShipRs{res{info[...]}} (class not in the code; fields from frmCMS) from data/easyship.json; cms_api carries the first match
             // for CMSService's D2HScanResponse. SCL.UpdateTransactionCapacity posts {branch,status,pkg} to v1 too -> ResUpdateTransactionCapacityModel{item1:200,item2}.
             Func<Call, object> scan = c =>
             {
@@ -51,7 +51,7 @@ namespace Backend
                         .Select(s => new { Address = s, EffectiveDate = DateTime.Today }),
                 };
             });
-            // SCL.CheckPendingScanSCL: ResCheckPendingScanSCLModel (not in the code yet): status + isPending: any SCL shipment of the branch with a receipt not yet in a batch.
+            // SCL.CheckPendingScanSCL: ResCheckPendingScanSCLModel (not in the code): status + isPending: any SCL shipment of the branch with a receipt not yet in a batch.
             r.Add("POST /scltoken/v5/SelfCollection/IsPendingScan/{branchId}", c =>
             {
                 var pending = store.All("shipment").Count(s => (string)s["branchId"] == c.Get("branchId") && (string)s["shipment"]?["shipmentType"] == "SCL" && s["receiptNo"] != null && s["batchNo"] == null);
@@ -78,7 +78,7 @@ namespace Backend
                     : receipt["consignment_list"]?.Select(t => (string)t) ?? ReportHandlers.Cons(receipt));
             });
 
-            // Setting.SaveVerifyWeightScale / SaveVerifyWeightScaleToPOSWeb: ReqSaveVerifyWeightScale{branchId,counterNo,...}; the Res* classes are not in the code yet (status envelope).
+            // Setting.SaveVerifyWeightScale / SaveVerifyWeightScaleToPOSWeb: ReqSaveVerifyWeightScale{branchId,counterNo,...}; the Res* classes are not in the code (status envelope).
             r.Add("POST " + S + "/Settings/SaveVerifyWeightScale", c =>
             {
                 store.Save("weightScale", c.Get("branchId") + "|" + c.Get("counterNo"), (JObject)c.Json);
@@ -97,7 +97,7 @@ namespace Backend
                 return CutoffHandlers.PosWeb(null);
             });
 
-            // DiscountService idle customers (BaseResponse<IdleCustomerResponse>; the class is not in the code yet): quota per mobile from data/idlecustomers.json.
+            // DiscountService idle customers (BaseResponse<IdleCustomerResponse>; the class is not in the code): quota per mobile from data/idlecustomers.json.
             Func<string, JObject> idleOf = m => idle.OfType<JObject>().FirstOrDefault(x => (string)x["mobileNo"] == m);
             Func<JObject, object> idleResult = x => new
             {
@@ -124,7 +124,7 @@ namespace Backend
                 x["quota"] = (int)x["quota"] + 1;
                 return CutoffHandlers.PosWeb(idleResult(x));
             });
-            // DiscountService.UseCoupon: UseCouponRequest (not in the code yet; the coupon code as in coupon/detail) -> BaseResponse<UseCouponResponse>;
+            // DiscountService.UseCoupon: UseCouponRequest (not in the code; the coupon code as in coupon/detail) -> BaseResponse<UseCouponResponse>;
             // a coupon of data/coupons.json is used once per receipt.
             r.Add("POST " + P + "/discount/coupon/used", c =>
             {

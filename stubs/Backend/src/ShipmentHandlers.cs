@@ -229,7 +229,7 @@ namespace Backend
                 });
             });
 
-            // ShipmentService.GetShipmentIssue(issueDate): ShipmentIssueModel (not in the code yet): status + issues[{consignmentNo, issue, createdDate}]:
+            // ShipmentService.GetShipmentIssue(issueDate): ShipmentIssueModel (not in the code): status + issues[{consignmentNo, issue, createdDate}]:
             // the day's shipments still without a receipt (NO_RECEIPT) or cancelled (CANCELED).
             r.Add("GET " + S + "/issue/{branchId}", c => Json.Status(new
             {
@@ -237,7 +237,7 @@ namespace Backend
                     .Select(x => new { consignmentNo = ReportHandlers.Con(x), issue = x["canceled"] != null ? "CANCELED" : "NO_RECEIPT", createdDate = ReportHandlers.Date(x) }),
             }));
 
-            // Shipment.GetReadyShipmentToReceipt(userId): ReadyShipmentToReceiptRs (not in the code yet): status + shipments[...] saved and not yet paid
+            // Shipment.GetReadyShipmentToReceipt(userId): ReadyShipmentToReceiptRs (not in the code): status + shipments[...] saved and not yet paid
             // (no receipt and no drop receipt).
             r.Add("GET " + S + "/ReadyShipmentToReceipt/{branchId}", c => Json.Status(new
             {
@@ -270,7 +270,7 @@ namespace Backend
                 };
             });
 
-            // Shipment.CanceledConsignment (PUT): CanceledConsignmentRq (not in the code yet: consignmentNo, canceledBy/userId, canceledRemark) ->
+            // Shipment.CanceledConsignment (PUT): CanceledConsignmentRq (not in the code: consignmentNo, canceledBy/userId, canceledRemark) ->
             // CanceledConsignmentRs (inferred: status + consignmentNo). A paid consignment is refused.
             r.Add("PUT " + S + "/CanceledConsignment", c =>
             {
@@ -289,7 +289,7 @@ namespace Backend
                 return r.Dispatch(new Call("POST", S + "/SaveReceiptV2", "", rq.ToString()));
             });
 
-            // Shipment.SaveReceiptDLY29: CreateShipmentDLY29Request (not in the code yet: inferred as a shipment plus its receipt in one call,
+            // Shipment.SaveReceiptDLY29: CreateShipmentDLY29Request (not in the code: inferred as a shipment plus its receipt in one call,
             // consignmentNo or consignmentDetails[], sender/recipient, totals) -> SaveReceiptDLY29Rs{status, detail{profile, receiptHead, receiptDetail[...]}}.
             r.Add("POST " + S + "/SaveReceiptDLY29", c =>
             {
@@ -326,7 +326,7 @@ namespace Backend
                 });
             });
 
-            // Shipment.VerifyTotalAmount: VerifyTotalAmountByConsingmentRequest (not in the code yet: consignments/consignmentNo list + totalAmount) ->
+            // Shipment.VerifyTotalAmount: VerifyTotalAmountByConsingmentRequest (not in the code: consignments/consignmentNo list + totalAmount) ->
             // BaseResponse<VerifyTotalAmountByConsingmentResponse> (inferred: {isValid, totalAmount}): the saved shipments' surcharge + VAS against the amount sent.
             r.Add("POST " + S + "/verifytotalamount", c =>
             {
