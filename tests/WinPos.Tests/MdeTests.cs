@@ -53,8 +53,11 @@ namespace WinPos.Tests
                         }
                         Open<frmInformationDialog>()?.Close();
                         if (step < steps.Length && steps[step]()) step++;
+                        // A dialog is hidden first, which ends its ShowDialog: Mono's modal loop stops only on a closing or hidden
+                        // form, not on one whose handle is gone. Once shown no more, it is disposed on a later tick.
                         if (step == steps.Length || DateTime.Now > deadline)
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList()) f.Dispose();
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).Reverse().ToList())
+                                if (f.Modal && f.Visible) f.Hide(); else f.Dispose();
                     }
                     finally { busy = false; }
                 };
