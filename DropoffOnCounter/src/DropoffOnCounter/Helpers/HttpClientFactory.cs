@@ -58,6 +58,8 @@ namespace DropoffOnCounter.Helpers
             }
 
             _client = new HttpClient();
+            // Timeout may be set only before the client sends its first request.
+            _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
             _client.BaseAddress = baseURI;
 
             // Kept apart from _client.BaseAddress; assigning this property later does not change
@@ -88,6 +90,8 @@ namespace DropoffOnCounter.Helpers
             handler.ClientCertificates.Add(cert);
 
             _client = new HttpClient(handler);
+            // Timeout may be set only before the client sends its first request.
+            _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
             _client.BaseAddress = baseURI;
 
             this.BaseAddress = baseURI;
@@ -112,6 +116,8 @@ namespace DropoffOnCounter.Helpers
             handler.ClientCertificates.Add(cert);
 
             _client = new HttpClient(handler);
+            // Timeout may be set only before the client sends its first request.
+            _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
             _client.BaseAddress = baseURI;
 
             this.BaseAddress = baseURI;
@@ -133,9 +139,8 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                // Timeout, Accept and Authorization are set on the shared client before each send,
+                // Accept and Authorization are set on the shared client before each send,
                 // so they apply to this request and to any later one.
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
@@ -179,8 +184,6 @@ namespace DropoffOnCounter.Helpers
         {
             try
             {
-
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
 
                 var credentials = clientId + ":" + clientSecret;
                 // The result of this extension is used as-is as the Basic credential for the
@@ -237,8 +240,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
-
                 // Here the client id and secret go in the form body instead of a header.
                 var request = new HttpRequestMessage() { Method = HttpMethod.Post, RequestUri = requestUri, Content = new StringContent("grant_type=client_credentials" + "&client_id=" + Uri.EscapeDataString(clientId) + "&client_secret=" + Uri.EscapeDataString(clientSecret)) };
                 // StringContent defaults to text/plain; the content type is replaced so the server
@@ -271,7 +272,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 // Bearer token on the shared client; it is also sent by later calls on this
@@ -311,7 +311,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
@@ -359,7 +358,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 // Accept is not set here, so whatever Accept an earlier call left on the client is
                 // sent.
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue(scheme, token);
@@ -405,7 +403,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
@@ -450,7 +447,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -487,7 +483,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.TryAddWithoutValidation("Content-Type", "application/json");
@@ -523,7 +518,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -562,7 +556,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
@@ -599,7 +592,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
 
@@ -641,7 +633,6 @@ namespace DropoffOnCounter.Helpers
             try
             {
 
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
                 _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("bearer", token);
 
 
@@ -686,8 +677,6 @@ namespace DropoffOnCounter.Helpers
         {
             try
             {
-
-                if (_client.Timeout != TimeSpan.FromMilliseconds(TIMEOUT)) _client.Timeout = TimeSpan.FromMilliseconds(TIMEOUT);
 
                 _client.DefaultRequestHeaders.Accept.Clear();
                 _client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue(MediaType));
