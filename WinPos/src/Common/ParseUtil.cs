@@ -315,7 +315,7 @@ namespace WinPos.Common
             // isBaht is never reassigned, so every branch appends บาท; ถ้วน is appended only when
             // no satang follow.
             bool isBaht = true;
-            bool HaveSatang = strAmount.Split('.').Length > 1 && strAmount.Split('.')[1].Trim('0') != "";
+            bool HaveSatang = false;
             string text = string.Empty;
             try
             {
@@ -328,6 +328,7 @@ namespace WinPos.Common
 
                 string numText = "";
                 string[] tmpArray = strAmount.Split('.');
+                HaveSatang = tmpArray.Length > 1 && tmpArray[1].Trim('0') != "";
                 // Every Substring offset below counts from the first integer digit at position 0,
                 // so the amount is expected to be non-negative. Only integer parts of one to seven
                 // digits have a branch; a longer part gets no words. A part too large for int
