@@ -388,8 +388,6 @@ namespace WinPos.Function
                     bool isBox = false;
                     bool isFuelCharge = false;
                     double totalCodSurCharge = 0;
-                    double _fuelCharge = 0;
-                    double _fuelChargeTotal = 0;
 
                     if (saveReceiptDetails != null)
                     {
@@ -477,16 +475,6 @@ namespace WinPos.Function
                                                 conName = "  (กล่องไม่ได้มาตรฐาน)";
                                                 graphicsPDF.DrawString(conName, InvTitleFont8, BlackBrush, CurrentX + 12, CurrentY);
                                             }
-
-                                            // _fuelChargeTotal collects FUEL lines drawn on this
-                                            // page. It is recomputed for the whole receipt before
-                                            // the totals block uses it.
-                                            if (("FUEL").Equals(detail.productId))
-                                            {
-                                                _fuelCharge = amt;
-                                                _fuelChargeTotal += _fuelCharge;
-
-                                            }
                                         }
                                     }
 
@@ -500,7 +488,8 @@ namespace WinPos.Function
                     // included, not just the consignments on this page. The totals drawn on the
                     // last page therefore cover the whole receipt.
                     totalAmount = saveReceiptDetails.Sum(s => s.detail.Sum(ss => ss.amount));
-                    _fuelChargeTotal = saveReceiptDetails.Sum(s => s.detail.Where(ss => ("FUEL").Equals(ss.productId)).Sum(ss => ss.amount));
+                    // The fuel total is the receipt's FUEL lines, for the Sub Total and the fuel line.
+                    double _fuelChargeTotal = saveReceiptDetails.Sum(s => s.detail.Where(ss => ("FUEL").Equals(ss.productId)).Sum(ss => ss.amount));
                     string strPaymentType = string.Empty;
                     string strCheckNo = string.Empty;
                     string strMoneyCH = string.Empty;

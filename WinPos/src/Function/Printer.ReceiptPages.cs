@@ -382,8 +382,6 @@ namespace WinPos.Function
                     // The quantity total sums every detail row on the receipt, not only this page.
                     string totalQty = Printer.SaveReceiptDetail.Sum(x => x.qty).ToString();
                     double totalShiping = 0;
-                    double additionFuelCharge = 0;
-                    double totalAdditionFuelCharge = 0;
                     if (conGroupPage != null && conGroupPage.Count > 0)
                     {
                         foreach (var con in conGroupPage)
@@ -483,14 +481,6 @@ namespace WinPos.Function
                                             fmPrint = "  (กล่องไม่ได้มาตรฐาน)";
                                             g.DrawString(fmPrint, InvTitleFont8, BlackBrush, CurrentX + 12, CurrentY);
                                         }
-                                        // Each FUEL line's amount is added to the fuel total. The
-                                        // Sub Total line subtracts that total, and the fuel line
-                                        // shows it.
-                                        if ("FUEL".Equals(ss.productId))
-                                        {
-                                            additionFuelCharge = lineAmount;
-                                            totalAdditionFuelCharge += additionFuelCharge;
-                                        }
 
                                     }
                                 }
@@ -504,7 +494,8 @@ namespace WinPos.Function
                     // consignments on this page. So the last page's figures cover all pages, and
                     // they include the "COD" lines that the listing above skips.
                     totalAmount1 = Printer.SaveReceiptDetail.Sum(s => s.detail.Sum(ss => ss.amount));
-                    totalAdditionFuelCharge = Printer.SaveReceiptDetail.Sum(s => s.detail.Where(ss => "FUEL".Equals(ss.productId)).Sum(ss => ss.amount));
+                    // The Sub Total line subtracts the receipt's FUEL lines, and the fuel line shows them.
+                    double totalAdditionFuelCharge = Printer.SaveReceiptDetail.Sum(s => s.detail.Where(ss => "FUEL".Equals(ss.productId)).Sum(ss => ss.amount));
 
                     string cash = string.Empty;
                     string Tranfer = string.Empty;
