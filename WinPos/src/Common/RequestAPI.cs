@@ -194,14 +194,7 @@ namespace WinPos.Common
             }
             catch (ApiException apiEx)
             {
-                BaseResponse errorMsg = null;
-                try
-                {
-                    errorMsg = JsonConvert.DeserializeObject<BaseResponse>(apiEx.Message);
-                }
-                catch (JsonException)
-                {
-                }
+                BaseResponse errorMsg = ErrorReply(apiEx.Message);
                 if (errorMsg == null)
                     throw;
                 // The error is reshaped into T through a JSON round trip, so only ResponseCode and
@@ -231,14 +224,7 @@ namespace WinPos.Common
                                         // most once.
                                         _endResponseCatch = true;
                                         var contetnt = sr.ReadToEnd();
-                                        BaseResponse errorMsg = null;
-                                        try
-                                        {
-                                            errorMsg = JsonConvert.DeserializeObject<BaseResponse>(contetnt);
-                                        }
-                                        catch (JsonException)
-                                        {
-                                        }
+                                        BaseResponse errorMsg = ErrorReply(contetnt);
                                         if (errorMsg == null)
                                             throw new ApiException((webEx.Response as HttpWebResponse).StatusCode);
                                         var defaultErrorResponse = new BaseResponse<GetCouponDetailResponse>
@@ -301,6 +287,21 @@ namespace WinPos.Common
             request.Method = System.Net.Http.HttpMethod.Get;
             request.Endpoint = endpoint.Replace("\"", "");
             return Send<T>(request);
+        }
+
+        /// <summary>
+        /// The error reply's envelope, or null when the text is empty or not such JSON.
+        /// </summary>
+        private static BaseResponse ErrorReply(string text)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<BaseResponse>(text);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
 
         private string UrlCombineHelper(string baseUrl, string relativeUrl)
