@@ -17,16 +17,25 @@ namespace WinPos.Tests
 {
     public class StartTests
     {
-        [Fact]
-        public void StartUpWithoutTheBackEndShowsItsErrorAndEnds()
+        /// <summary>
+        /// Runs program.cs's Main on a thread of its own, whose message queue keeps the quit that frmPST's
+        /// Application.Exit posts; act meets each form it shows. Returns the message boxes' texts.
+        /// </summary>
+        private static List<string> RunMain(Func<Form, bool> act)
         {
-            // No stand-in listens: frmPST fails, and Main returns instead of running the main window. On a
-            // thread of its own, whose message queue keeps the quit that frmPST's Application.Exit posts.
             List<string> boxes = null;
-            var main = new Thread(() => boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), f => true));
+            var main = new Thread(() => boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), act));
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
             Assert.True(main.Join(TimeSpan.FromMinutes(1)));
+            return boxes;
+        }
+
+        [Fact]
+        public void StartUpWithoutTheBackEndShowsItsErrorAndEnds()
+        {
+            // No stand-in listens: frmPST fails, and Main returns instead of running the main window.
+            List<string> boxes = RunMain(f => true);
 
             Assert.Equal(new[] { "ไม่สามารถ Download ค่าตั้งต้นได้ กรุณาติดต่อผู้ดูแลระบบ Error" }, boxes);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMain);
@@ -47,11 +56,7 @@ namespace WinPos.Tests
             bool mainOpened = false;
             try
             {
-                var main = new Thread(() => boxes = SaleTests.Drive(() => Type.GetType("WinPos.Program, WinPos").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null),
-                    f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; }));
-                main.SetApartmentState(ApartmentState.STA);
-                main.Start();
-                Assert.True(main.Join(TimeSpan.FromMinutes(1)));
+                boxes = RunMain(f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
             }
             finally
             {
