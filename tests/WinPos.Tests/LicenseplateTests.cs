@@ -216,6 +216,17 @@ namespace WinPos.Tests
         }
 
         [Fact]
+        public void DeclaredValueBetweenWholeBahtBandsIsChargedItsBandsFee()
+        {
+            using (frmLicensePlate frm = Open(Book("0812223333")))
+            {
+                AddParcel(frm, "S", "1.5");
+                Find<TextBox>(frm, "txtDeclareValue").Text = "5000.50";
+                Assert.Equal("20.00", Find<TextBox>(frm, "txtSurINSUR").Text);
+            }
+        }
+
+        [Fact]
         public void WeightMustBeAboveZeroAndWithinTheLargestSize()
         {
             using (frmLicensePlate frm = Open(Book("0812223333")))

@@ -15,21 +15,21 @@ namespace WinPos.Extensions
         {
             double extraCareServiceFee = 0.0;
             if (declare_value > 0.0 & declare_value <= 2000.0) extraCareServiceFee = 0.0;
-            else if (declare_value >= 2001 && declare_value <= 5000) extraCareServiceFee = 10.0;
-            else if (declare_value >= 5001 && declare_value <= 10000) extraCareServiceFee = 20.0;
-            else if (declare_value >= 10001 && declare_value <= 15000) extraCareServiceFee = 30.0;
-            else if (declare_value >= 15001 && declare_value <= 20000) extraCareServiceFee = 40.0;
-            else if (declare_value >= 20001 && declare_value <= 25000) extraCareServiceFee = 50.0;
-            else if (declare_value >= 25001 && declare_value <= 30000) extraCareServiceFee = 60.0;
-            else if (declare_value >= 30001 && declare_value <= 35000) extraCareServiceFee = 70.0;
-            else if (declare_value >= 35001 && declare_value <= 40000) extraCareServiceFee = 80.0;
-            else if (declare_value >= 40001 && declare_value <= 45000) extraCareServiceFee = 90.0;
-            else if (declare_value >= 45001 && declare_value <= 50000) extraCareServiceFee = 100.0;
-            else if (declare_value >= 50001 && declare_value <= 60000) extraCareServiceFee = 120.0;
-            else if (declare_value >= 60001 && declare_value <= 70000) extraCareServiceFee = 140.0;
-            else if (declare_value >= 70001 && declare_value <= 80000) extraCareServiceFee = 160.0;
-            else if (declare_value >= 80001 && declare_value <= 90000) extraCareServiceFee = 180.0;
-            else if (declare_value >= 90001 && declare_value <= 100000) extraCareServiceFee = 200.0;
+            else if (declare_value > 2000 && declare_value <= 5000) extraCareServiceFee = 10.0;
+            else if (declare_value > 5000 && declare_value <= 10000) extraCareServiceFee = 20.0;
+            else if (declare_value > 10000 && declare_value <= 15000) extraCareServiceFee = 30.0;
+            else if (declare_value > 15000 && declare_value <= 20000) extraCareServiceFee = 40.0;
+            else if (declare_value > 20000 && declare_value <= 25000) extraCareServiceFee = 50.0;
+            else if (declare_value > 25000 && declare_value <= 30000) extraCareServiceFee = 60.0;
+            else if (declare_value > 30000 && declare_value <= 35000) extraCareServiceFee = 70.0;
+            else if (declare_value > 35000 && declare_value <= 40000) extraCareServiceFee = 80.0;
+            else if (declare_value > 40000 && declare_value <= 45000) extraCareServiceFee = 90.0;
+            else if (declare_value > 45000 && declare_value <= 50000) extraCareServiceFee = 100.0;
+            else if (declare_value > 50000 && declare_value <= 60000) extraCareServiceFee = 120.0;
+            else if (declare_value > 60000 && declare_value <= 70000) extraCareServiceFee = 140.0;
+            else if (declare_value > 70000 && declare_value <= 80000) extraCareServiceFee = 160.0;
+            else if (declare_value > 80000 && declare_value <= 90000) extraCareServiceFee = 180.0;
+            else if (declare_value > 90000 && declare_value <= 100000) extraCareServiceFee = 200.0;
             else extraCareServiceFee = declare_value;
 
             // The INSUR rate only decides whether VAT applies; the fee is treated as VAT-inclusive
