@@ -117,13 +117,14 @@ namespace WinPos.Tests
             PDF.TaxInvoice(false, false,
                 new TaxInvoice { taxInvoiceNo = "T0001", companyName = "Parcel Co", branchName = "สาขาทดสอบ", address1 = "1 Road", address2 = "Bangkok", postalCode = "10110", taxId = "0105", telephone = "021",
                     printedTimes = "1", userId = "U1", userName = "Clerk", receiptStaff = "U1", receivedType = "เงินสด", custName = "บริษัท ลูกค้า", custIdCard = "", custBranchName = "", custAddress = "2 Road",
-                    custDistrict = "D", custAmphur = "A", custProvince = "P", custPostalCode = "10120", custTaxId = "0106", custTelephone = "022", taxInvoiceDate = new DateTime(2026, 12, 13), totalAmount = 50 },
+                    custDistrict = "D", custAmphur = "A", custProvince = "P", custPostalCode = "10120", custTaxId = "0106", custTelephone = "022", taxInvoiceDate = new DateTime(2026, 12, 13), totalAmount = 50, isFullReceipt = true },
                 new List<TaxInvoiceDetail> { new TaxInvoiceDetail { consignmentNo = "CN0002", productId = "BOX", itemNo = "1", desc = "Box S", amount = 50, sealNo = "", discount = "0" } },
                 new List<MemberDetail>());
 
             string text = PdfText(file);
             Assert.Contains("T0001", text);
             Assert.Contains("บริษัท ลูกค้า", text);
+            Assert.Contains("P 10120", text); // the customer's postal code, not the company's
         }
 
         [Fact]

@@ -104,7 +104,7 @@ namespace WinPos.Function
                     string _CustomerDistrict = taxInvoice.custDistrict;
                     string _CustomerAmphur = taxInvoice.custAmphur;
                     string _CustomerProvince = taxInvoice.custProvince;
-                    string _CustomerPostalCode = taxInvoice.postalCode;
+                    string _CustomerPostalCode = taxInvoice.custPostalCode;
                     string _CustomerTelephone = taxInvoice.custTelephone;
                     bool _IsFullReceipt = taxInvoice.isFullReceipt;
                     string _CustomerTaxId = taxInvoice.custTaxId;

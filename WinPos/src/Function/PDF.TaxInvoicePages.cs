@@ -112,7 +112,7 @@ namespace WinPos.Function
                     string custDistrict = taxInvoice.custDistrict;
                     string custAmphur = taxInvoice.custAmphur;
                     string custProvince = taxInvoice.custProvince;
-                    string custPostalCode = taxInvoice.postalCode;
+                    string custPostalCode = taxInvoice.custPostalCode;
                     string custTelephone = taxInvoice.custTelephone;
                     bool isFullReceipt = taxInvoice.isFullReceipt;
                     string custTaxId = taxInvoice.custTaxId;
