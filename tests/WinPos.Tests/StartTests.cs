@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MasterData = DropoffOnCounter.Models.MasterData;
+using Newtonsoft.Json.Linq;
 using WinPos.Models;
 using WinPos.Services;
 using WinPos.Views;
@@ -41,30 +42,47 @@ namespace WinPos.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmMain);
         }
 
-        [Fact]
-        public void StartUpStopsAtItsWarningWhileTheBranchsStockCountIsNotConfirmed()
+        /// <summary>
+        /// RunMain against the stand-in serving a copy of the seed whose branch (branch.json) is changed first.
+        /// </summary>
+        private static List<string> RunMainOnBranch(Action<JObject> change, Func<Form, bool> act)
         {
-            // frmPST warns and Main ends, with no welcome box and no main window.
-            string data = Path.Combine(Path.GetTempPath(), "unconfirmed-stock");
+            string data = Path.Combine(Path.GetTempPath(), "changed-seed");
             Directory.CreateDirectory(data);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data")))
                 File.Copy(file, Path.Combine(data, Path.GetFileName(file)), true);
-            File.WriteAllText(Path.Combine(data, "branch.json"), File.ReadAllText(Path.Combine(data, "branch.json")).Replace("\"stockCountConfirmed\": true", "\"stockCountConfirmed\": false"));
+            JObject branch = JObject.Parse(File.ReadAllText(Path.Combine(data, "branch.json")));
+            change(branch);
+            File.WriteAllText(Path.Combine(data, "branch.json"), branch.ToString());
             var server = new Backend.Server();
             server.Start(Backend.Server.DefaultPort, data);
-            List<string> boxes = null;
-            bool mainOpened = false;
             try
             {
-                boxes = RunMain(f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
+                return RunMain(act);
             }
             finally
             {
                 server.Stop();
                 Directory.Delete(data, true);
             }
+        }
+
+        [Fact]
+        public void StartUpStopsAtItsWarningWhileTheBranchsStockCountIsNotConfirmed()
+        {
+            // frmPST warns and Main ends, with no welcome box and no main window.
+            bool mainOpened = false;
+            List<string> boxes = RunMainOnBranch(branch => branch["stockCountConfirmed"] = false, f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
             Assert.Equal(new[] { "ไม่สามารถใช้งานระบบได้ เนื่องจากยังไม่มีการ ยืนยัน Stock count" + Environment.NewLine + "กรุณาทำ Stock count ให้เรียบร้อยก่อนใช้งานระบบ ไม่สามารถใช้งานระบบได้" }, boxes);
             Assert.False(mainOpened);
+        }
+
+        [Fact]
+        public void StartUpGoesOnToTheMainWindowWhenTheBackEndListsNoRelease()
+        {
+            bool mainOpened = false;
+            RunMainOnBranch(branch => branch["release"] = null, f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
+            Assert.True(mainOpened);
         }
 
         [Fact]

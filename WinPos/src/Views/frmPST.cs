@@ -346,12 +346,12 @@ namespace WinPos.Views
                         config.getAppIDServerless(), config.getAppKeyServerless(), _branchId, valueHashtable);
                     if (responseData == null || responseData.res == null) throw new Exception("Check ReleaseVersion Error");
 
-                    string downloadPath = responseData.res.FirstOrDefault().download_url;
+                    string downloadPath = responseData.res.FirstOrDefault()?.download_url;
 
                     bool bAutoUpdate = (string.IsNullOrWhiteSpace(config.ReadConfigAutoUpdate()) || !"1".Equals(config.ReadConfigAutoUpdate())) ? false : true;
                     if (bAutoUpdate) config.WriteConfigAutoUpdate(false);
 
-                    if (IsNewVersion(responseData.res.FirstOrDefault().app_Version) && (responseData.res.FirstOrDefault().enable_update || bAutoUpdate))
+                    if (IsNewVersion(responseData.res.FirstOrDefault()?.app_Version) && (responseData.res.FirstOrDefault().enable_update || bAutoUpdate))
                     {
                         DownloadNewVersion(downloadPath);
                         if (MessageBox.Show("Winpos มีการอัพเดท เวอร์ชันใหม่ กรุณาปิด-เปิดโปรแกรมใหม่", "Update Winpos", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
