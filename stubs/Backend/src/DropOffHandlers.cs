@@ -170,7 +170,7 @@ namespace Backend
                 });
             });
 
-            // frmDropoffGrab.SaveShipmentToServer: ReqSaveShipmentForGrabModel, kept under the booking; the reply is not read.
+            // frmDropoffGrab.SaveShipmentToServer: ReqSaveShipmentForGrabModel, kept under the booking; its status is read.
             r.Add(apis, "POST /Shipment/SaveShipmentForGrab", c =>
             {
                 store.Save("grabShipment", c.Get("bookingNo"), (JObject)c.Json);

@@ -290,8 +290,7 @@ namespace DropoffOnCounter.Views
         }
 
         /// <summary>
-        /// Returns true once the received shipments are found and posted; the response to the post
-        /// is not read.
+        /// Returns true once the received shipments are found and the post of them answers "200".
         /// </summary>
         private bool SaveShipmentToServer(string receiptNo, string branchId)
         {
@@ -316,7 +315,7 @@ namespace DropoffOnCounter.Views
                 jsonData = JsonConvert.SerializeObject(reqShipment);
                 resData = ApiHelper.WebApiHelper(sApiDropOffDetail.urlApi, "Shipment", "SaveShipmentForGrab", string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, jsonData, 0);
 
-                output = true;
+                output = ((ResGetShipmentGrab)JsonConvert.DeserializeObject(resData, typeof(ResGetShipmentGrab)))?.status?.statusCode == "200";
             }
             else
             {
@@ -524,10 +523,12 @@ namespace DropoffOnCounter.Views
                             if (SaveBooking(sProfile.branchId))
                             {
                                 _logger.Info("Save booking complete booking : " + bookingNo + " ");
-                                // The success message is shown whatever SaveShipmentToServer
-                                // returns.
-                                SaveShipmentToServer(receiveNo, sProfile.branchId);
-                                ShowDialogHelper.ShowDialogWarning("แจ้งเตือน", $"นำฝาก " + bookingNo + " สำเร็จ");
+                                // The success message is shown only when SaveShipmentToServer
+                                // returns true; the form is reset either way.
+                                if (SaveShipmentToServer(receiveNo, sProfile.branchId))
+                                    ShowDialogHelper.ShowDialogWarning("แจ้งเตือน", $"นำฝาก " + bookingNo + " สำเร็จ");
+                                else
+                                    ShowDialogHelper.ShowDialogWarning("แจ้งเตือน", $"นำฝาก " + bookingNo + " ไม่สำเร็จ");
                                 SetAlready();
                             }
                             else
