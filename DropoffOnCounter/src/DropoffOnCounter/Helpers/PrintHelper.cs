@@ -173,6 +173,11 @@ namespace DropoffOnCounter.Helpers
                 // Errors are logged and swallowed. The method still returns true.
                 _logger.Fatal(exp, MethodBase.GetCurrentMethod().Name + "()");
             }
+            finally
+            {
+                crpt.Close();
+                crpt.Dispose();
+            }
 
             _logger.Info($"{SmartLog.endMethod}{MethodBase.GetCurrentMethod().Name}()");
             return true;
@@ -401,6 +406,10 @@ namespace DropoffOnCounter.Helpers
                 }
 
             }
+            crpt.Close();
+            crpt.Dispose();
+            crptC.Close();
+            crptC.Dispose();
 
             _logger.Info($"{SmartLog.endMethod}{MethodBase.GetCurrentMethod().Name}()");
         }
