@@ -51,9 +51,11 @@ namespace WinPos.Tests
         /// Opens the main window (its loader reads the branch from the stand-in) and the screen of its menu item, and runs
         /// the steps on that screen one a tick; its dialogs are answered: OK (ตกลง) for the D2H questions, the slip list,
         /// the loyalty choice and the cash received, message boxes and the coupon dialog closed (so the full receipt is declined).
+        /// Returns the message boxes' captions and texts.
         /// </summary>
-        private static void Run(string menu, params Action<frmD2H>[] steps)
+        private static List<string> Run(string menu, params Action<frmD2H>[] steps)
         {
+            var boxes = new List<string>();
             var queue = new Queue<Action<frmD2H>>(steps);
             bool busy = false;
             using (var pst = new frmPST()) FormsTests.Answer(() => pst.ShowDialog()); // start-up, as program.cs runs it
@@ -64,6 +66,7 @@ namespace WinPos.Tests
                 {
                     List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                     Form dialog = open.LastOrDefault(f => f.Modal && !(f is frmD2H));
+                    if (dialog?.GetType().Name == "MessageBoxForm") boxes.Add(dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
                     if (dialog?.GetType().Name == "MessageBoxForm" || dialog is frmCoupon) dialog.Close(); // no coupon
                     else if (dialog != null) (dialog.AcceptButton as Button ?? dialog.Controls.OfType<Button>().First(b => b.Text == "ตกลง")).PerformClick();
                     else if (open.OfType<frmD2H>().FirstOrDefault() is frmD2H screen && !busy)
@@ -76,6 +79,7 @@ namespace WinPos.Tests
                 timer.Start();
                 main.MainMenuStrip.Items[menu].PerformClick();
             }
+            return boxes;
         }
 
         private static Action<frmD2H> Scan(string qr) => frm =>
@@ -161,10 +165,15 @@ namespace WinPos.Tests
             var steps = new List<Action<frmD2H>>
             {
                 Scan("EZP100000002 1 2"),
-                // sizes typed, no standard box (PKGCUSTOM)
+                // a width too large to read is refused with a message, then sizes typed, no standard box (PKGCUSTOM)
                 frm =>
                 {
                     Find<ComboBox>(frm, "cbbPackage").SelectedValue = "0";
+                    (Find<TextBox>(frm, "txtWidth").Text, Find<TextBox>(frm, "txtLength").Text, Find<TextBox>(frm, "txtHeight").Text) = ("99999999999", "20", "10");
+                    Confirm(frm);
+                },
+                frm =>
+                {
                     (Find<TextBox>(frm, "txtWidth").Text, Find<TextBox>(frm, "txtLength").Text, Find<TextBox>(frm, "txtHeight").Text) = ("20", "20", "10");
                     Confirm(frm);
                     d2hNo = Find<TextBox>(frm, "txtD2HNo").Text;
@@ -175,10 +184,11 @@ namespace WinPos.Tests
                 frm => Click(frm, "btnComplete"),
             };
             steps.AddRange(Pay);
-            Run("mnuD2HPVS", steps.ToArray());
+            List<string> boxes = Run("mnuD2HPVS", steps.ToArray());
 
             // priced by PVS from Bangkok 10500 to 10110 (ids 1050001, 1011001), zone 1: 50 cm and 2.5 kg fit size S, the box's 100 cm size M
             Assert.Contains(_server.Requests, r => r.Path.EndsWith("/price/pvs") && r.Body.Contains("\"origin_id\":1050001") && r.Body.Contains("\"destination_id\":1011001"));
+            Assert.Contains(boxes, b => b.StartsWith("แจ้งเตือน: ") && b.Contains("Int32"));
             Assert.Equal(new[] { "30", "45", "25" }, boxSizes);
             List<D2HDetail> parcels = D2HDetailService.GetD2HDetailByD2HNo(d2hNo);
             Assert.Equal(new[] { ("PKGCUSTOM", 20, 45m, true), ("M", 30, 80m, true) }, parcels.Select(x => (x.DimWtPackageID, x.Width.Value, x.TRANS, x.CreatedShipment)));

@@ -551,6 +551,7 @@ namespace WinPos.Views
             {
                 var msg = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
                 _log.Error($"{Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod())} Exception: {msg}");
+                msg.PopupAlert("แจ้งเตือน");
             }
             finally
             {
@@ -570,7 +571,7 @@ namespace WinPos.Views
                 }
                 var hasVerify = D2HDto.CurrentScanResponse.CMSAPI;
                 // decimal.Parse throws on a label that is not numeric. The catch below rethrows
-                // only the message, and btnConfirm_Click logs it.
+                // only the message, and btnConfirm_Click logs and shows it.
                 var weight = decimal.Parse(lblWeightValue.Text);
                 if (D2HExtention.D2HCheckVerifySubmitting(hasVerify, weight))
                 {

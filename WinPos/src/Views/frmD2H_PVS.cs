@@ -508,6 +508,7 @@ namespace WinPos.Views
             {
                 var exception_message = ex.InnerException == null ? ex.Message : ex.InnerException.Message;
                 _log.Error(Common.Common.GetCurrentMethod(MethodBase.GetCurrentMethod()) + $" Exception: {exception_message}");
+                exception_message.PopupAlert("แจ้งเตือน", showErrorIcon: false);
             }
             finally
             {
@@ -632,8 +633,8 @@ namespace WinPos.Views
                 !string.IsNullOrWhiteSpace(txtHeight.Text) && txtHeight.Text != "สูง")
             {
                 // Convert.ToInt32 throws on text that is not a number. The exception reaches
-                // btnConfirm_Click through the rethrow in ExcuteConfirmEvent and is only logged
-                // there.
+                // btnConfirm_Click through the rethrow in ExcuteConfirmEvent, which logs and shows
+                // it.
                 var w = string.IsNullOrWhiteSpace(txtWidth.Text) ? 0 : txtWidth.Text == "กว้าง" ? 0 : Convert.ToInt32(txtWidth.Text.Trim());
                 var l = string.IsNullOrWhiteSpace(txtLength.Text) ? 0 : txtLength.Text == "ยาว" ? 0 : Convert.ToInt32(txtLength.Text.Trim());
                 var h = string.IsNullOrWhiteSpace(txtHeight.Text) ? 0 : txtHeight.Text == "สูง" ? 0 : Convert.ToInt32(txtHeight.Text.Trim());
