@@ -43,9 +43,10 @@ namespace WinPos.Tests
         }
 
         /// <summary>
-        /// RunMain against the stand-in serving a copy of the seed whose branch (branch.json) is changed first.
+        /// RunMain against the stand-in serving a copy of the seed whose branch (branch.json) is changed first; a main
+        /// window that opens is closed. Returns the message boxes' texts and whether the main window opened.
         /// </summary>
-        private static List<string> RunMainOnBranch(Action<JObject> change, Func<Form, bool> act)
+        private static (List<string> boxes, bool mainOpened) RunMainOnBranch(Action<JObject> change)
         {
             string data = Path.Combine(Path.GetTempPath(), "changed-seed");
             Directory.CreateDirectory(data);
@@ -56,9 +57,11 @@ namespace WinPos.Tests
             File.WriteAllText(Path.Combine(data, "branch.json"), branch.ToString());
             var server = new Backend.Server();
             server.Start(Backend.Server.DefaultPort, data);
+            bool mainOpened = false;
             try
             {
-                return RunMain(act);
+                List<string> boxes = RunMain(f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
+                return (boxes, mainOpened);
             }
             finally
             {
@@ -71,8 +74,7 @@ namespace WinPos.Tests
         public void StartUpStopsAtItsWarningWhileTheBranchsStockCountIsNotConfirmed()
         {
             // frmPST warns and Main ends, with no welcome box and no main window.
-            bool mainOpened = false;
-            List<string> boxes = RunMainOnBranch(branch => branch["stockCountConfirmed"] = false, f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
+            (List<string> boxes, bool mainOpened) = RunMainOnBranch(branch => branch["stockCountConfirmed"] = false);
             Assert.Equal(new[] { "ไม่สามารถใช้งานระบบได้ เนื่องจากยังไม่มีการ ยืนยัน Stock count" + Environment.NewLine + "กรุณาทำ Stock count ให้เรียบร้อยก่อนใช้งานระบบ ไม่สามารถใช้งานระบบได้" }, boxes);
             Assert.False(mainOpened);
         }
@@ -80,9 +82,7 @@ namespace WinPos.Tests
         [Fact]
         public void StartUpGoesOnToTheMainWindowWhenTheBackEndListsNoRelease()
         {
-            bool mainOpened = false;
-            RunMainOnBranch(branch => branch["release"] = null, f => { if (f is frmMain) { mainOpened = true; f.Close(); } return true; });
-            Assert.True(mainOpened);
+            Assert.True(RunMainOnBranch(branch => branch["release"] = null).mainOpened);
         }
 
         [Fact]
