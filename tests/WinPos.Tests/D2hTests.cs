@@ -66,8 +66,12 @@ namespace WinPos.Tests
                 {
                     List<Form> open = Application.OpenForms.Cast<Form>().ToList();
                     Form dialog = open.LastOrDefault(f => f.Modal && !(f is frmD2H));
-                    if (dialog?.GetType().Name == "MessageBoxForm") boxes.Add(dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
-                    if (dialog?.GetType().Name == "MessageBoxForm" || dialog is frmCoupon) dialog.Close(); // no coupon
+                    if (dialog?.GetType().Name == "MessageBoxForm")
+                    {
+                        boxes.Add(dialog.Text + ": " + dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+                        dialog.Close();
+                    }
+                    else if (dialog is frmCoupon) dialog.Close(); // no coupon
                     else if (dialog != null) (dialog.AcceptButton as Button ?? dialog.Controls.OfType<Button>().First(b => b.Text == "ตกลง")).PerformClick();
                     else if (open.OfType<frmD2H>().FirstOrDefault() is frmD2H screen && !busy)
                     {
